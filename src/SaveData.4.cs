@@ -1,0 +1,301 @@
+using System;
+using System.Windows.Forms;
+using Aspose.Email.Storage.Pst;
+using Aspose.Email.Mapi;
+using Aspose.Email;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using static ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd;
+
+namespace RaldaZo
+{
+    public partial class SaveData : System.Windows.Forms.Form
+    {
+        string folderPath1;
+        string folderPath2;
+
+        /// <summary>
+        /// Runs off the UI thread, so every control change below is posted with BeginInvoke and
+        /// runs later, in posting order, on the form's thread.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            int textFileSize1;
+            // Locks the input controls and shows the busy indicator until one of the restore
+            // blocks below runs.
+            BeginInvoke(new MethodInvoker(delegate { fMsZ8i8JQ9.Enabled = false;
+                NkRZ33pbgJ.Enabled = false;
+                wKiZ1bCXN2.Enabled = false;
+                jmFZYLK5cu.Enabled = false;
+                dnYZcgwj6N.Enabled = false;
+                textFileSize1 = Convert.ToInt32(FL6Zr7H4Gk.Text);
+                iMTZxv92Ye.Visible = true;
+                xYLZjLGaYm.Active = true;
+                })
+            );
+              // The chosen export mode selects one of three branches; any other value falls
+              // through and nothing is exported or restored.
+              string selection = Gard20JhnC(211).ToString();
+              if (selection == Gard20JhnC(224))
+                    {
+                        
+                         FolderInfo folderInfo = null;
+                         // When this control is hidden, a fixed subfolder is exported; otherwise
+                         // the folder named by the selected tree node is used. This lookup is
+                         // outside the try, so a failure here skips the restore blocks below.
+                         if (jmFZYLK5cu.Visible == false)
+                         {
+                             folderInfo = personalInbox.GetSubFolder(Gard20JhnC(246));
+
+                         }
+                         else
+                             folderInfo = personalInbox.GetSubFolder(NkRZ33pbgJ.SelectedNode.Text);
+                        try
+                        {
+                            // The count comes from a cast to List<MessageInfo>, so the collection
+                            // must be a List<MessageInfo> or this throws InvalidCastException,
+                            // which the outer catch handles.
+                            MessageInfoCollection messageInfoCollection = personalInbox.GetContents(folderInfo);
+                            BeginInvoke(new MethodInvoker(delegate {
+                                // Maximum is count + 1 and Value only reaches count - 1. For 10
+                                // messages, Maximum is 11 and the last Value is 9, so the bar
+                                // never shows full before it is reset to 0.
+                                oILZGnjBlH.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
+                                dKIZBvrR4Q.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath().ToString() + Gard20JhnC(558);
+                                }));
+                            int counter = 0;
+                            // The count is read on each pass; the collection is not changed inside
+                            // the loop.
+                            for (int i = 0; i < ((List<MessageInfo>)messageInfoCollection).Count; i++)
+                            {
+                                MessageInfo eachItem = (MessageInfo)messageInfoCollection[i];
+                                MapiMessage message = personalInbox.ExtractMessage(eachItem);
+                                // Each message has its own try, so one failing message shows a box
+                                // and the loop goes on with the next one.
+                                try
+                                {
+                                    BeginInvoke(new MethodInvoker(delegate
+                                    {
+                                        oILZGnjBlH.Value = i;
+                                        // A message with no subject keeps the previous progress
+                                        // text.
+                                        if (message.Subject != null)
+                                        {
+                                            vxhZA7dZYp.Text = Gard20JhnC(566) + i + Gard20JhnC(600) + counter + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
+                                        }
+                                    }));
+
+
+                                    // Writes each message to a path built from the output folder.
+                                    message.Save(V32sbXAgk + Gard20JhnC(635) + Gard20JhnC(225));
+                                    // counter counts only messages that did not throw, so it can
+                                    // fall behind i when some fail.
+                                    counter++;
+                                }
+                                catch (Exception ecx1) { MessageBox.Show(Gard20JhnC(1112) + ecx1.Message); }
+                            }
+                        }
+                        catch (Exception ecx) { BeginInvoke(new MethodInvoker(delegate
+                            {
+                                dKIZBvrR4Q.Text = Gard20JhnC(1050) + ecx.Message;
+                                
+                                        fMsZ8i8JQ9.Enabled = true;
+                                        NkRZ33pbgJ.Enabled = true;
+                                        wKiZ1bCXN2.Enabled = true;
+                                        jmFZYLK5cu.Enabled = true;
+                                        dnYZcgwj6N.Enabled = true;
+                                        oILZGnjBlH.Value = 0;
+                                        dKIZBvrR4Q.Text = Gard20JhnC(460);
+                                        iMTZxv92Ye.Visible = false;
+                                        xYLZjLGaYm.Active = false;
+                                }
+                                )); }
+                        // Runs after the loop whether or not the outer catch fired. It unlocks the
+                        // controls, resets the progress and opens the output folder in the shell.
+                        BeginInvoke(new MethodInvoker(delegate {
+
+                            fMsZ8i8JQ9.Enabled = true;
+                            NkRZ33pbgJ.Enabled = true;
+                            wKiZ1bCXN2.Enabled = true;
+                            jmFZYLK5cu.Enabled = true;
+                            dnYZcgwj6N.Enabled = true;
+                            oILZGnjBlH.Value = 0;
+                            dKIZBvrR4Q.Text = Gard20JhnC(460);
+                            iMTZxv92Ye.Visible = false;
+                            xYLZjLGaYm.Active = false;
+                            vxhZA7dZYp.Text = Gard20JhnC(1040);
+                            MessageBox.Show(Gard20JhnC(1040), pd.pd_title);
+                            System.Diagnostics.Process.Start(V32sbXAgk);
+                            }));
+                    }
+              else if (selection == Gard20JhnC(256))
+                    {
+
+                            // Same flow as the first branch, but reads from personalInbox2 and
+                            // adds each message to a mail folder under folderPath2 instead of
+                            // saving it as a file.
+                            FolderInfo folderInfo = null;
+                            if (jmFZYLK5cu.Visible == false)
+                            {
+                                folderInfo = personalInbox2.GetSubFolder(Gard20JhnC(268));
+
+                            }
+                            else
+                                folderInfo = personalInbox2.GetSubFolder(NkRZ33pbgJ.SelectedNode.Text);
+                            try
+                            {
+                                MessageInfoCollection messageInfoCollection = personalInbox2.GetContents(folderInfo);
+                            BeginInvoke(new MethodInvoker(delegate {
+                                oILZGnjBlH.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
+                                dKIZBvrR4Q.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath().ToString() + Gard20JhnC(558);
+                            }));
+                            int counter = 0;
+                                for (int i = 0; i < ((List<MessageInfo>)messageInfoCollection).Count; i++)
+                                {
+                                    MessageInfo eachItem = (MessageInfo)messageInfoCollection[i];
+                                    MapiMessage message = personalInbox2.ExtractMessage(eachItem);
+                                    try
+                                    {
+                                    BeginInvoke(new MethodInvoker(delegate
+                                    {
+                                        oILZGnjBlH.Value = i;
+                                        if (message.Subject != null)
+                                        {
+                                            vxhZA7dZYp.Text = Gard20JhnC(566) + i + Gard20JhnC(600) + counter + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
+                                        }
+                                    }));
+
+                                    // The target folder object is built and created again for each
+                                    // message before the message is added to it.
+                                    string folderPath3 = folderPath2 + Gard20JhnC(288);
+                                    Folder folder1 = new Folder(folderPath3);
+                                    folder1.CreateAsNewItemContainer();
+                                    // The counter is increased only after AddMessage returns
+                                    // without throwing.
+                                    folder1.AddMessage(message);  counter ++;
+
+                                }
+                                catch (Exception ecx1) { MessageBox.Show(Gard20JhnC(1112) + ecx1.Message); }
+                                }
+                            }
+                            catch (Exception ecx) { BeginInvoke(new MethodInvoker(delegate
+                                {
+                                    dKIZBvrR4Q.Text = Gard20JhnC(1211) + ecx.Message;
+                            fMsZ8i8JQ9.Enabled = true;
+                            NkRZ33pbgJ.Enabled = true;
+                            wKiZ1bCXN2.Enabled = true;
+                            jmFZYLK5cu.Enabled = true;
+                            dnYZcgwj6N.Enabled = true;
+                            oILZGnjBlH.Value = 0;
+                            dKIZBvrR4Q.Text = Gard20JhnC(460);
+                            iMTZxv92Ye.Visible = false;
+                            xYLZjLGaYm.Active = false;
+                                        iMTZxv92Ye.Visible = false;
+                                        xYLZjLGaYm.Active = false;
+                                    }
+                                    )); }
+                        // Runs after the loop whether or not the outer catch fired, and opens
+                        // folderPath2.
+                        BeginInvoke(new MethodInvoker(delegate {
+
+                            fMsZ8i8JQ9.Enabled = true;
+                            NkRZ33pbgJ.Enabled = true;
+                            wKiZ1bCXN2.Enabled = true;
+                            jmFZYLK5cu.Enabled = true;
+                            dnYZcgwj6N.Enabled = true;
+                            oILZGnjBlH.Value = 0;
+                            dKIZBvrR4Q.Text = Gard20JhnC(460);
+                            iMTZxv92Ye.Visible = false;
+                            xYLZjLGaYm.Active = false;
+                            vxhZA7dZYp.Text = Gard20JhnC(1215);
+                            MessageBox.Show(Gard20JhnC(1215), pd.pd_title);
+                            System.Diagnostics.Process.Start(folderPath2);
+                        }));
+                    
+                    }
+              else if (selection == Gard20JhnC(280))
+                    {
+
+                            // Same flow as the second branch, but reads from personalInbox3 and
+                            // writes under folderPath1.
+                            FolderInfo folderInfo = null;
+                            if (jmFZYLK5cu.Visible == false)
+                            {
+                                folderInfo = personalInbox3.GetSubFolder(Gard20JhnC(292));
+
+                            }
+                            else
+                                folderInfo = personalInbox3.GetSubFolder(NkRZ33pbgJ.SelectedNode.Text);
+                            try
+                            {
+                                MessageInfoCollection messageInfoCollection = personalInbox3.GetContents(folderInfo);
+                            BeginInvoke(new MethodInvoker(delegate {
+                                oILZGnjBlH.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
+                                dKIZBvrR4Q.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath().ToString() + Gard20JhnC(558);
+                            }));
+                            int counter = 0;
+                                for (int i = 0; i < ((List<MessageInfo>)messageInfoCollection).Count; i++)
+                                {
+                                    MessageInfo eachItem = (MessageInfo)messageInfoCollection[i];
+                                    MapiMessage message = personalInbox3.ExtractMessage(eachItem);
+                                try
+                                {
+                                    BeginInvoke(new MethodInvoker(delegate
+                                    {
+                                        oILZGnjBlH.Value = i;
+                                        if (message.Subject != null)
+                                        {
+                                            vxhZA7dZYp.Text = Gard20JhnC(566) + i + Gard20JhnC(600) + counter + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
+                                        }
+                                    }));
+
+
+                                    // Each message is added under folderPath1, and the folder is
+                                    // created again on each pass.
+                                    string folderPath3 = folderPath1 + Gard20JhnC(302);
+                                    Folder folder1 = new Folder(folderPath3);
+                                    folder1.CreateAsNewItemContainer();
+                                    folder1.AddMessage(message);  counter ++;
+
+                                }
+                                catch (Exception ecx1) { MessageBox.Show(Gard20JhnC(1111) + ecx1.Message); }
+                                }
+                            }
+                            catch (Exception ecx) { BeginInvoke(new MethodInvoker(delegate
+                                {
+                                    dKIZBvrR4Q.Text = Gard20JhnC(1202) + ecx.Message;
+                            fMsZ8i8JQ9.Enabled = true;
+                            NkRZ33pbgJ.Enabled = true;
+                            wKiZ1bCXN2.Enabled = true;
+                            jmFZYLK5cu.Enabled = true;
+                            dnYZcgwj6N.Enabled = true;
+                            oILZGnjBlH.Value = 0;
+                            dKIZBvrR4Q.Text = Gard20JhnC(460);
+                            iMTZxv92Ye.Visible = false;
+                            xYLZjLGaYm.Active = false;
+                                        iMTZxv92Ye.Visible = false;
+                                        xYLZjLGaYm.Active = false;
+                                    }
+                                    )); }
+                        // Runs after the loop whether or not the outer catch fired, and opens
+                        // folderPath1.
+                        BeginInvoke(new MethodInvoker(delegate {
+
+                            fMsZ8i8JQ9.Enabled = true;
+                            NkRZ33pbgJ.Enabled = true;
+                            wKiZ1bCXN2.Enabled = true;
+                            jmFZYLK5cu.Enabled = true;
+                            dnYZcgwj6N.Enabled = true;
+                            oILZGnjBlH.Value = 0;
+                            dKIZBvrR4Q.Text = Gard20JhnC(460);
+                            iMTZxv92Ye.Visible = false;
+                            xYLZjLGaYm.Active = false;
+                            vxhZA7dZYp.Text = Gard20JhnC(1205);
+                            MessageBox.Show(Gard20JhnC(1205), pd.pd_title);
+                            System.Diagnostics.Process.Start(folderPath1);
+                        }));                     
+
+                    }
+        }
+    }
+}
