@@ -1,5 +1,3 @@
-using Aspose.Email.Mail;
-using MarkupConverter;
 using MRG.Controls.UI;
 using System;
 using System.Data;

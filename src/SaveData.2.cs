@@ -43,9 +43,8 @@ namespace RaldaZo
                             btnStop.Enabled = false;
                             btnSearch.Enabled = false;
                             btnBrowse.Enabled = false;
-                            // Convert.ToInt32 throws on empty or non-numeric text. That exception
-                            // reaches the outer catch, so the export never starts.
-                            pstSize = Convert.ToInt32(textFileSize.Text);
+                            // Empty or non-numeric text gives 0, which turns splitting off.
+                            int.TryParse(textFileSize.Text, out pstSize);
                             LinkLabel5.Visible = true;
                             loadingCircle1.Active = true;
                         });
@@ -59,7 +58,7 @@ namespace RaldaZo
                         btnBrowse.Enabled = false;
                         // This is the same parse as in the invoked branch. Both branches must stay
                         // in step, because pstSize is captured by the delegate.
-                        pstSize = Convert.ToInt32(textFileSize.Text);
+                        int.TryParse(textFileSize.Text, out pstSize);
                         LinkLabel5.Visible = true;
                         loadingCircle1.Active = true;
                     }
@@ -86,7 +85,7 @@ namespace RaldaZo
                             // checked in the UI are exported, in list order.
                             foreach (var folderList in FolderList)
                             {
-                                if (FolderListItemChecked(folderList.FullPath))
+                                if (CheckNodeExists(folderList.FullPath))
                                 {
                                     try
                                     {
@@ -103,7 +102,7 @@ namespace RaldaZo
                                         {
                                             // The gigabyte count is scaled to bytes. For example,
                                             // 2 becomes 2 × 1024 × 1024 × 1024 bytes.
-                                            MaxPstSize = pstSize * 1024 * 1024 * 1024;
+                                            MaxPstSize = pstSize * 1024L * 1024 * 1024;
                                             // A new file is started only when the computed limit
                                             // is positive. A non-positive product skips splitting
                                             // for this folder.
@@ -195,7 +194,7 @@ namespace RaldaZo
                                                         // from the worker thread without Invoke.
                                                         if (chkDateFilter.Checked)
                                                         {
-                                                            if (DateRange(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
+                                                            if (IsDateBeween(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
                                                             {
                                                                 skipMessage = false;
                                                             }
@@ -254,7 +253,7 @@ namespace RaldaZo
                             // decides how each item is written.
                             foreach (var folderList in FolderList)
                             {
-                                if (FolderListItemChecked(folderList.FullPath))
+                                if (CheckNodeExists(folderList.FullPath))
                                 {
                                     try
                                     {
@@ -262,7 +261,7 @@ namespace RaldaZo
                                         // Each checked folder becomes a directory under the
                                         // destination. The full source path is flattened by
                                         // ReplaceSpecialChar into a single name.
-                                        var folderPath = Destination_Folder_Path + "\\" + ReplaceSpecialChar(folderInfo.RetrieveFullPath().ToString());
+                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
                                         // CreateDirectory does nothing if the directory already
                                         // exists, so re-running into the same destination adds
                                         // files beside the old ones.
@@ -312,7 +311,7 @@ namespace RaldaZo
                                                     var skipMessage = false;
                                                     if (chkDateFilter.Checked)
                                                     {
-                                                        if (DateRange(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
+                                                        if (IsDateBeween(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
                                                         {
                                                             skipMessage = false;
                                                         }
@@ -339,7 +338,7 @@ namespace RaldaZo
                                                         // characters. The folder path itself is never
                                                         // shortened, so a long folder path can still exceed
                                                         // the limit.
-                                                        if (GetPathLength(folderPath + "\\" + fileName + i.ToString()) > 250)
+                                                        if (GetLength(folderPath + "\\" + fileName + i.ToString()) > 250)
                                                             fileName = fileName.Substring(0, Math.Min(25, fileName.Length));
                                                         // The EML choice takes the item as a contact and
                                                         // writes a vCard. Items that are not contacts fail
@@ -430,12 +429,12 @@ namespace RaldaZo
                             // into a file with an .html extension.
                             foreach (var folderList in FolderList)
                             {
-                                if (FolderListItemChecked(folderList.FullPath))
+                                if (CheckNodeExists(folderList.FullPath))
                                 {
                                     try
                                     {
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
-                                        var folderPath = Destination_Folder_Path + "\\" + ReplaceSpecialChar(folderInfo.RetrieveFullPath().ToString());
+                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
                                         System.IO.Directory.CreateDirectory(folderPath);
                                         if (LinkLabel4.InvokeRequired)
                                         {
@@ -480,7 +479,7 @@ namespace RaldaZo
                                                     var skipMessage = false;
                                                     if (chkDateFilter.Checked)
                                                     {
-                                                        if (DateRange(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
+                                                        if (IsDateBeween(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
                                                         {
                                                             skipMessage = false;
                                                         }
@@ -500,7 +499,7 @@ namespace RaldaZo
                                                         if (string.IsNullOrEmpty(fileName))
                                                             fileName = "";
                                                         fileName = fileName.Replace(":", "").Replace(@"\xA0", "").Replace("(", "").Replace(":", "").Replace("\0", "").Replace("\\", "").Replace("/", "").Replace("?", "").Replace("*", "").Replace("<", "");
-                                                        if (GetPathLength(folderPath + "\\" + fileName + i.ToString()) > 250)
+                                                        if (GetLength(folderPath + "\\" + fileName + i.ToString()) > 250)
                                                             fileName = fileName.Substring(0, Math.Min(25, fileName.Length));
                                                         // The EML save options are used with an .html
                                                         // extension. The written content follows the chosen
@@ -548,12 +547,12 @@ namespace RaldaZo
                             // deleted.
                             foreach (var folderList in FolderList)
                             {
-                                if (FolderListItemChecked(folderList.FullPath))
+                                if (CheckNodeExists(folderList.FullPath))
                                 {
                                     try
                                     {
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
-                                        var folderPath = Destination_Folder_Path + "\\" + ReplaceSpecialChar(folderInfo.RetrieveFullPath().ToString());
+                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
                                         // Dots in the directory path are turned into spaces.
                                         // Unlike the other branches, this also affects dots in
                                         // Destination_Folder_Path itself.
@@ -619,7 +618,7 @@ namespace RaldaZo
                                                             var skipMessage = false;
                                                             if (chkDateFilter.Checked)
                                                             {
-                                                                if (DateRange(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
+                                                                if (IsDateBeween(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
                                                                 {
                                                                     skipMessage = false;
                                                                 }
@@ -634,7 +633,7 @@ namespace RaldaZo
                                                                 if (string.IsNullOrEmpty(fileName))
                                                                     fileName = "";
                                                                 fileName = fileName.Replace(":", "").Replace(@"\xA0", "").Replace("(", "").Replace(":", "").Replace("\0", "").Replace("\\", "").Replace("/", "").Replace("?", "").Replace("*", "").Replace("<", "");
-                                                                if (GetPathLength(folderPath + "\\" + fileName + i.ToString()) > 250)
+                                                                if (GetLength(folderPath + "\\" + fileName + i.ToString()) > 250)
                                                                     fileName = fileName.Substring(0, Math.Min(25, fileName.Length));
                                                                 // This per-item file is only a staging file. It is
                                                                 // read back and deleted after it has been appended
@@ -719,12 +718,12 @@ namespace RaldaZo
                             // writes it through WriteOutputFile.
                             foreach (var folderList in FolderList)
                             {
-                                if (FolderListItemChecked(folderList.FullPath))
+                                if (CheckNodeExists(folderList.FullPath))
                                 {
                                     try
                                     {
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
-                                        var folderPath = Destination_Folder_Path + "\\" + ReplaceSpecialChar(folderInfo.RetrieveFullPath().ToString());
+                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
                                         System.IO.Directory.CreateDirectory(folderPath);
                                         if (LinkLabel4.InvokeRequired)
                                         {
@@ -767,7 +766,7 @@ namespace RaldaZo
                                                     var skipMessage = false;
                                                     if (chkDateFilter.Checked)
                                                     {
-                                                        if (DateRange(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
+                                                        if (IsDateBeween(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
                                                         {
                                                             skipMessage = false;
                                                         }
@@ -782,7 +781,7 @@ namespace RaldaZo
                                                         if (string.IsNullOrEmpty(fileName))
                                                             fileName = "";
                                                         fileName = fileName.Replace(":", "").Replace(@"\xA0", "").Replace("(", "").Replace(":", "").Replace("\0", "").Replace("\\", "").Replace("/", "").Replace("?", "").Replace("*", "").Replace("<", "");
-                                                        if (GetPathLength(folderPath + "\\" + fileName + i.ToString()) > 250)
+                                                        if (GetLength(folderPath + "\\" + fileName + i.ToString()) > 250)
                                                             fileName = fileName.Substring(0, Math.Min(25, fileName.Length));
 
                                                         // The body is taken in whichever form the message
@@ -868,7 +867,7 @@ namespace RaldaZo
                                                         // The headers are converted to text through
                                                         // object.ToString. The result depends on how the
                                                         // header collection overrides it.
-                                                        WriteOutputFile(outputFilePath, ((object)message.Headers).ToString(), body, bodyFormat, attachmentFiles, from, to, cc, bcc, message.DeliveryTime.ToString(), message.Subject);
+                                                        SaveMimeMessage(outputFilePath, ((object)message.Headers).ToString(), body, bodyFormat, attachmentFiles, from, to, cc, bcc, message.DeliveryTime.ToString(), message.Subject);
 
                                                     }
                                                     if (lblStatus.InvokeRequired)
@@ -908,12 +907,12 @@ namespace RaldaZo
                             // with the HTML save options.
                             foreach (var folderList in FolderList)
                             {
-                                if (FolderListItemChecked(folderList.FullPath))
+                                if (CheckNodeExists(folderList.FullPath))
                                 {
                                     try
                                     {
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
-                                        var folderPath = Destination_Folder_Path + "\\" + ReplaceSpecialChar(folderInfo.RetrieveFullPath().ToString());
+                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
                                         System.IO.Directory.CreateDirectory(folderPath);
                                         if (LinkLabel4.InvokeRequired)
                                         {
@@ -956,7 +955,7 @@ namespace RaldaZo
                                                     var skipMessage = false;
                                                     if (chkDateFilter.Checked)
                                                     {
-                                                        if (DateRange(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
+                                                        if (IsDateBeween(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
                                                         {
                                                             skipMessage = false;
                                                         }
@@ -971,7 +970,7 @@ namespace RaldaZo
                                                         if (string.IsNullOrEmpty(fileName))
                                                             fileName = "";
                                                         fileName = fileName.Replace(":", "").Replace(@"\xA0", "").Replace("(", "").Replace(":", "").Replace("\0", "").Replace("\\", "").Replace("/", "").Replace("?", "").Replace("*", "").Replace("<", "");
-                                                        if (GetPathLength(folderPath + "\\" + fileName + i.ToString()) > 250)
+                                                        if (GetLength(folderPath + "\\" + fileName + i.ToString()) > 250)
                                                             fileName = fileName.Substring(0, Math.Min(25, fileName.Length));
                                                         // The appended extension is empty, so the file name
                                                         // is the sanitized subject plus the index, and the

@@ -88,7 +88,7 @@ namespace RaldaZo
             this.GB_Saving_Types.Size = new System.Drawing.Size(482, 144);
             this.GB_Saving_Types.TabIndex = 7;
             this.GB_Saving_Types.TabStop = false;
-            this.GB_Saving_Types.Enter += new System.EventHandler(this.GB_Saving_Types_Enter);
+            this.GB_Saving_Types.Enter += new System.EventHandler(this.OnControlEnter);
             // 
             // radio_Españollocal
             // 
@@ -100,7 +100,7 @@ namespace RaldaZo
             this.radio_Españollocal.TabStop = true;
             this.radio_Españollocal.Text = "European";
             this.radio_Españollocal.UseVisualStyleBackColor = true;
-            this.radio_Españollocal.CheckedChanged += new System.EventHandler(this.radio_Españollocal_CheckedChanged);
+            this.radio_Españollocal.CheckedChanged += new System.EventHandler(this.rbFormat8_CheckedChanged);
             // 
             // rdo_intunewin
             // 
@@ -112,7 +112,7 @@ namespace RaldaZo
             this.rdo_intunewin.TabStop = true;
             this.rdo_intunewin.Text = "Intunewin";
             this.rdo_intunewin.UseVisualStyleBackColor = true;
-            this.rdo_intunewin.CheckedChanged += new System.EventHandler(this.rdo_intunewin_CheckedChanged);
+            this.rdo_intunewin.CheckedChanged += new System.EventHandler(this.rbFormat7_CheckedChanged);
             // 
             // rdo_SolvarioOneDrives
             // 
@@ -124,7 +124,7 @@ namespace RaldaZo
             this.rdo_SolvarioOneDrives.TabStop = true;
             this.rdo_SolvarioOneDrives.Text = "SolvarioOneDrives";
             this.rdo_SolvarioOneDrives.UseVisualStyleBackColor = true;
-            this.rdo_SolvarioOneDrives.CheckedChanged += new System.EventHandler(this.rdo_SolvarioOneDrives_CheckedChanged);
+            this.rdo_SolvarioOneDrives.CheckedChanged += new System.EventHandler(this.rbFormat6_CheckedChanged);
             // 
             // radio_Emails
             // 
@@ -136,7 +136,7 @@ namespace RaldaZo
             this.radio_Emails.TabStop = true;
             this.radio_Emails.Text = "Individual EML";
             this.radio_Emails.UseVisualStyleBackColor = true;
-            this.radio_Emails.CheckedChanged += new System.EventHandler(this.radio_Emails_CheckedChanged);
+            this.radio_Emails.CheckedChanged += new System.EventHandler(this.rbFormat5_CheckedChanged);
             // 
             // radio_Splitting
             // 
@@ -148,7 +148,7 @@ namespace RaldaZo
             this.radio_Splitting.TabStop = true;
             this.radio_Splitting.Text = "Splitting PDF\'s";
             this.radio_Splitting.UseVisualStyleBackColor = true;
-            this.radio_Splitting.CheckedChanged += new System.EventHandler(this.radio_Splitting_CheckedChanged);
+            this.radio_Splitting.CheckedChanged += new System.EventHandler(this.rbFormat4_CheckedChanged);
             // 
             // radio_Text
             // 
@@ -160,7 +160,7 @@ namespace RaldaZo
             this.radio_Text.TabStop = true;
             this.radio_Text.Text = "Individual Text";
             this.radio_Text.UseVisualStyleBackColor = true;
-            this.radio_Text.CheckedChanged += new System.EventHandler(this.radio_Text_CheckedChanged);
+            this.radio_Text.CheckedChanged += new System.EventHandler(this.rbFormat3_CheckedChanged);
             // 
             // radio_CSV
             // 
@@ -172,7 +172,7 @@ namespace RaldaZo
             this.radio_CSV.TabStop = true;
             this.radio_CSV.Text = "Combined CSV";
             this.radio_CSV.UseVisualStyleBackColor = true;
-            this.radio_CSV.CheckedChanged += new System.EventHandler(this.radio_CSV_CheckedChanged);
+            this.radio_CSV.CheckedChanged += new System.EventHandler(this.rbFormat2_CheckedChanged);
             // 
             // radio_Combineted_Single_PDF
             // 
@@ -184,7 +184,7 @@ namespace RaldaZo
             this.radio_Combineted_Single_PDF.TabStop = true;
             this.radio_Combineted_Single_PDF.Text = "Combined PDF";
             this.radio_Combineted_Single_PDF.UseVisualStyleBackColor = true;
-            this.radio_Combineted_Single_PDF.CheckedChanged += new System.EventHandler(this.radio_Combineted_Single_PDF_CheckedChanged);
+            this.radio_Combineted_Single_PDF.CheckedChanged += new System.EventHandler(this.rbFormat1_CheckedChanged);
             // 
             // radio_Single_PDF
             // 
@@ -197,7 +197,7 @@ namespace RaldaZo
             this.radio_Single_PDF.TabStop = true;
             this.radio_Single_PDF.Text = "Individual PDF";
             this.radio_Single_PDF.UseVisualStyleBackColor = true;
-            this.radio_Single_PDF.CheckedChanged += new System.EventHandler(this.radio_Single_PDF_CheckedChanged);
+            this.radio_Single_PDF.CheckedChanged += new System.EventHandler(this.rbFormatDefault_CheckedChanged);
             // 
             // GB_Save_Path
             // 
@@ -217,7 +217,7 @@ namespace RaldaZo
             this.btn_Another_Folder.TabIndex = 6;
             this.btn_Another_Folder.Text = "Browse";
             this.btn_Another_Folder.UseVisualStyleBackColor = true;
-            this.btn_Another_Folder.Click += new System.EventHandler(this.btn_Another_Folder_Click);
+            this.btn_Another_Folder.Click += new System.EventHandler(this.BrowseButton_Click);
             // 
             // link_Saved_Data_Folder
             // 
@@ -238,7 +238,7 @@ namespace RaldaZo
             this.btn_Convert.TabIndex = 14;
             this.btn_Convert.Text = "Save";
             this.btn_Convert.UseVisualStyleBackColor = true;
-            this.btn_Convert.Click += new System.EventHandler(this.btn_Convert_Click);
+            this.btn_Convert.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // btn_Cancel
             // 
@@ -248,7 +248,7 @@ namespace RaldaZo
             this.btn_Cancel.TabIndex = 15;
             this.btn_Cancel.Text = "Cancel";
             this.btn_Cancel.UseVisualStyleBackColor = true;
-            this.btn_Cancel.Click += new System.EventHandler(this.btn_Cancel_Click);
+            this.btn_Cancel.Click += new System.EventHandler(this.CancelButton_Click);
             // 
             // conversion_process_bar
             // 
@@ -264,7 +264,7 @@ namespace RaldaZo
             this.url_Link.Name = "url_Link";
             this.url_Link.Size = new System.Drawing.Size(470, 29);
             this.url_Link.TabIndex = 18;
-            this.url_Link.Click += new System.EventHandler(this.url_Link_Click);
+            this.url_Link.Click += new System.EventHandler(this.OnControlClick);
             // 
             // Instruction_Url
             // 
@@ -288,7 +288,7 @@ namespace RaldaZo
             this.FileOrFolderTreeView.SelectedImageIndex = 0;
             this.FileOrFolderTreeView.Size = new System.Drawing.Size(198, 599);
             this.FileOrFolderTreeView.TabIndex = 20;
-            this.FileOrFolderTreeView.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.FileOrFolderTreeView_AfterCheck);
+            this.FileOrFolderTreeView.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterCheck);
             // 
             // MyImageList
             // 
@@ -452,7 +452,7 @@ namespace RaldaZo
             this.dtstart.Name = "dtstart";
             this.dtstart.Size = new System.Drawing.Size(183, 20);
             this.dtstart.TabIndex = 0;
-            this.dtstart.ValueChanged += new System.EventHandler(this.dtstart_ValueChanged);
+            this.dtstart.ValueChanged += new System.EventHandler(this.OnOptionChanged);
             // 
             // groupBox1
             // 
@@ -514,7 +514,7 @@ namespace RaldaZo
             this.MELVAZA.TabStop = true;
             this.MELVAZA.Text = "MSG2K";
             this.MELVAZA.UseVisualStyleBackColor = true;
-            this.MELVAZA.CheckedChanged += new System.EventHandler(this.MELVAZA_CheckedChanged);
+            this.MELVAZA.CheckedChanged += new System.EventHandler(this.rbFormat9_CheckedChanged);
             // 
             // SaveData
             // 

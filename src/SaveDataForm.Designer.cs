@@ -29,7 +29,7 @@ namespace RaldaZo
                             if (part != "")
                             {
                                 nodeKey += part + separator;
-                                imageIndex = teu9yN0cv(part, folder.folderInfo.ContainerClass);
+                                imageIndex = GetTypeIndex(part, folder.folderInfo.ContainerClass);
                                 foundNodes = NkRZ33pbgJ.Nodes.Find(nodeKey, true);
                                 if (foundNodes.Length == 0)
                                 {
@@ -53,7 +53,7 @@ namespace RaldaZo
                             if (part != "")
                             {
                                 nodeKey += part + separator;
-                                imageIndex = teu9yN0cv(part, folder.folderInfo.ContainerClass);
+                                imageIndex = GetTypeIndex(part, folder.folderInfo.ContainerClass);
                                 foundNodes = NkRZ33pbgJ.Nodes.Find(nodeKey, true);
                                 if (foundNodes.Length == 0)
                                 {
@@ -77,7 +77,7 @@ namespace RaldaZo
                             if (part != "")
                             {
                                 nodeKey += part + separator;
-                                imageIndex = teu9yN0cv(part, folder.folderInfo.ContainerClass);
+                                imageIndex = GetTypeIndex(part, folder.folderInfo.ContainerClass);
                                 foundNodes = NkRZ33pbgJ.Nodes.Find(nodeKey, true);
                                 if (foundNodes.Length == 0)
                                 {
@@ -101,7 +101,7 @@ namespace RaldaZo
                             if (part != "")
                             {
                                 nodeKey += part + separator;
-                                imageIndex = teu9yN0cv(part, folder.folderInfo.ContainerClass);
+                                imageIndex = GetTypeIndex(part, folder.folderInfo.ContainerClass);
                                 foundNodes = NkRZ33pbgJ.Nodes.Find(nodeKey, true);
                                 if (foundNodes.Length == 0)
                                 {
@@ -125,7 +125,7 @@ namespace RaldaZo
                             if (part != "")
                             {
                                 nodeKey += part + separator;
-                                imageIndex = teu9yN0cv(part, folder.folderInfo.ContainerClass);
+                                imageIndex = GetTypeIndex(part, folder.folderInfo.ContainerClass);
                                 foundNodes = NkRZ33pbgJ.Nodes.Find(nodeKey, true);
                                 if (foundNodes.Length == 0)
                                 {
@@ -149,7 +149,7 @@ namespace RaldaZo
                             if (part != "")
                             {
                                 nodeKey += part + separator;
-                                imageIndex = teu9yN0cv(part, folder.folderInfo.ContainerClass);
+                                imageIndex = GetTypeIndex(part, folder.folderInfo.ContainerClass);
                                 foundNodes = NkRZ33pbgJ.Nodes.Find(nodeKey, true);
                                 if (foundNodes.Length == 0)
                                 {
