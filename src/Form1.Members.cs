@@ -22,6 +22,7 @@ namespace RaldaZo
         List<clsMessageHeader> BUWf166yFK = new List<clsMessageHeader>();
         PersonalStorage mtkoyBDexT;
         bool elGfKcUBIa = false;
+        BackgroundWorker backgroundWorker1;
 
         public Form1()
         {
@@ -64,16 +65,18 @@ namespace RaldaZo
 
         /// <summary>
         /// Lists the messages of the folder whose node was selected. The node is matched by its full
-        /// path, which also holds for the nodes that FillTree rebuilds; the root has no entry.
+        /// path, which also holds for the nodes that FillTree rebuilds; the root has no entry. The
+        /// tree stays locked while a folder loads, so a selection made meanwhile (as rebuilding the
+        /// tree makes) starts no second load.
         /// </summary>
         void selectedFolderWithNodes(TreeNode node, bool isChecked)
         {
             clsFolderList folder = Hltfo5rIvU.Find(f => f.FullPath == node.FullPath);
-            if (folder == null)
+            if (folder == null || (backgroundWorker1 != null && backgroundWorker1.IsBusy))
                 return;
             AxBf5Q3U4G = folder;
             ClearObjectListView();
-            BackgroundWorker backgroundWorker1 = new BackgroundWorker();
+            backgroundWorker1 = new BackgroundWorker();
             backgroundWorker1.DoWork += new DoWorkEventHandler(backgroundWorker1_DoWork);
             backgroundWorker1.RunWorkerAsync();
         }
