@@ -332,7 +332,7 @@ namespace RaldaZo
                                         && !message.MessageClass.ToLower().Contains("task")
                                         && !message.MessageClass.ToLower().Contains("journal")
                                         && !message.MessageClass.ToLower().Contains("appointment")
-                                        && !message.MessageClass.ToLower().Contains("note"))
+                                        && !message.MessageClass.ToLower().Contains("stickynote"))
                                         {
                                             string subject = message.Subject;
                                             if (string.IsNullOrEmpty(subject))
@@ -489,7 +489,7 @@ namespace RaldaZo
                                             && !message.MessageClass.ToLower().Contains("task")
                                             && !message.MessageClass.ToLower().Contains("journal")
                                             && !message.MessageClass.ToLower().Contains("appointment")
-                                            && !message.MessageClass.ToLower().Contains("note"))
+                                            && !message.MessageClass.ToLower().Contains("stickynote"))
                                             {
                                                 string subject = message.Subject;
                                                 if (string.IsNullOrEmpty(subject))
@@ -585,7 +585,7 @@ namespace RaldaZo
                                         && !message.MessageClass.ToLower().Contains("task")
                                         && !message.MessageClass.ToLower().Contains("journal")
                                         && !message.MessageClass.ToLower().Contains("appointment")
-                                        && !message.MessageClass.ToLower().Contains("note"))
+                                        && !message.MessageClass.ToLower().Contains("stickynote"))
                                         {
                                             string subject = message.Subject;
                                             if (string.IsNullOrEmpty(subject))
@@ -659,7 +659,7 @@ namespace RaldaZo
                                         && !message.MessageClass.ToLower().Contains("task")
                                         && !message.MessageClass.ToLower().Contains("journal")
                                         && !message.MessageClass.ToLower().Contains("appointment")
-                                        && !message.MessageClass.ToLower().Contains("note"))
+                                        && !message.MessageClass.ToLower().Contains("stickynote"))
                                         {
                                             string subject = message.Subject;
                                             if (string.IsNullOrEmpty(subject))
@@ -995,7 +995,7 @@ namespace RaldaZo
                 {
                     try
                     {
-                        string[] ctrl = System.Text.RegularExpressions.Regex.Split(Tos, @"" + @"");
+                        string[] ctrl = System.Text.RegularExpressions.Regex.Split(Tos, ";");
                         foreach (string txttoname in ctrl)
                         {
                             if (txttoname != "")
@@ -1041,7 +1041,7 @@ namespace RaldaZo
                     {
                         mainPart.From = new AddressList();
                         sender.Trim();
-                        string[] potos = System.Text.RegularExpressions.Regex.Split(sender, @"" + @"");
+                        string[] potos = System.Text.RegularExpressions.Regex.Split(sender, ";");
                         foreach (string senderr in potos)
                         {
 
@@ -1086,7 +1086,7 @@ namespace RaldaZo
                     {
                         mainPart.Cc = new AddressList();
                         Ccs.Trim();
-                        string[] potos = System.Text.RegularExpressions.Regex.Split(Ccs, @"" + @"");
+                        string[] potos = System.Text.RegularExpressions.Regex.Split(Ccs, ";");
                         foreach (string senderr in potos)
                         {
 
@@ -1130,7 +1130,7 @@ namespace RaldaZo
                     {
                         mainPart.Bcc = new AddressList();
                         Bccs.Trim();
-                        string[] potos = System.Text.RegularExpressions.Regex.Split(Bccs, @"" + @"");
+                        string[] potos = System.Text.RegularExpressions.Regex.Split(Bccs, ";");
                         foreach (string senderr in potos)
                         {
 

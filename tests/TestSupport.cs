@@ -101,6 +101,40 @@ namespace RaldaZo.Tests
         }
     }
 
+    static class Dialog
+    {
+        /// <summary>
+        /// Calls open, which shows a modal dialog of type T, and runs the steps against that dialog
+        /// from its message loop, one at a time: a step returns false to be tried again later.
+        /// </summary>
+        public static void Drive<T>(Action open, params Func<T, bool>[] steps) where T : Form
+        {
+            int next = 0;
+            bool busy = false;
+            DateTime end = DateTime.Now.AddSeconds(60);
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    T dialog = null;
+                    foreach (Form form in Application.OpenForms)
+                        dialog = dialog ?? form as T;
+                    if (busy || dialog == null)
+                        return;
+                    busy = true;
+                    if (DateTime.Now > end)
+                        dialog.Dispose();
+                    else if (next < steps.Length && steps[next](dialog))
+                        next++;
+                    busy = false;
+                };
+                timer.Start();
+                open();
+            }
+            Assert.Equal(steps.Length, next);
+        }
+    }
+
     /// <summary>
     /// Answers every message box that opens on this thread while it lives, with Yes or OK, and keeps
     /// their texts.
