@@ -121,10 +121,10 @@ namespace RaldaZo
         public void ToFile(string fileName)
         {
             MimeKit.MimeMessage message = new MimeKit.MimeMessage();
-            AddAddresses(message.From, MainEntity.From);
-            AddAddresses(message.To, MainEntity.To);
-            AddAddresses(message.Cc, MainEntity.Cc);
-            AddAddresses(message.Bcc, MainEntity.Bcc);
+            AddAddresses(message, "From", MainEntity.From);
+            AddAddresses(message, "To", MainEntity.To);
+            AddAddresses(message, "Cc", MainEntity.Cc);
+            AddAddresses(message, "Bcc", MainEntity.Bcc);
             if (MainEntity.Date != default(DateTime))
                 message.Date = MainEntity.Date;
             message.Subject = MainEntity.Subject ?? "";
@@ -132,12 +132,18 @@ namespace RaldaZo
             message.WriteTo(fileName);
         }
 
-        private static void AddAddresses(MimeKit.InternetAddressList target, AddressList addresses)
+        /// <summary>
+        /// Writes the addresses into the header as they are given, so an address that is not a
+        /// valid addr-spec is still written.
+        /// </summary>
+        private static void AddAddresses(MimeKit.MimeMessage message, string field, AddressList addresses)
         {
-            if (addresses == null)
+            if (addresses == null || addresses.Count == 0)
                 return;
+            List<string> values = new List<string>();
             foreach (MailboxAddress address in addresses)
-                target.Add(new MimeKit.MailboxAddress(address.DisplayName, address.EmailAddress));
+                values.Add(string.IsNullOrEmpty(address.DisplayName) ? address.EmailAddress : MimeKit.Utils.MimeUtils.Quote(address.DisplayName) + " <" + address.EmailAddress + ">");
+            message.Headers.Replace(field, string.Join(", ", values));
         }
     }
 }

@@ -73,7 +73,7 @@ namespace RaldaZo
         private StreamWriter Output_Handle { get => writer; set => writer = value; }
         private string CurrentPstFile { get => Destination_PST_File_Location; set => Destination_PST_File_Location = value; }
         private string Destination_PST_File_Location = "";
-        public string OutputFormat = "";
+        private string OutputFormat = "";
         private long MaxPstSize;
         private string TextFileExtention = ".txt";
 

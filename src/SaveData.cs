@@ -281,11 +281,11 @@ namespace RaldaZo
         }
         private void treeView1_AfterCheck(object sender, TreeViewEventArgs e)
         {
-            // Invoke from the UI thread runs the delegate synchronously, so check boxes are hidden
-            // before the children are updated.
+            // Invoke from the UI thread runs the delegate synchronously, so drawing is held before
+            // the children are updated. Hiding the check boxes instead clears every check under Mono.
             treeView1.Invoke((MethodInvoker)delegate
             {
-                treeView1.CheckBoxes = false;
+                treeView1.BeginUpdate();
             });
             // Children take the new state of the node the user changed.
             if (e.Node.Checked)
@@ -298,7 +298,7 @@ namespace RaldaZo
             }
             treeView1.Invoke((MethodInvoker)delegate
             {
-                treeView1.CheckBoxes = true;
+                treeView1.EndUpdate();
             });
 
         }
