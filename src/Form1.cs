@@ -97,6 +97,8 @@ namespace RaldaZo
         int GetIndexFromPath(string path, string Class)
         {
             int iimg = 0;
+            // FillTree passes node texts, whose " (n) " count suffix is not part of the name.
+            path = System.Text.RegularExpressions.Regex.Replace(path, @" \(\d+\) $", "");
 
             // A folder named the same as the product name gets image 0.
             if (path == ProductName)

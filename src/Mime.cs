@@ -5,7 +5,7 @@ using System.Text;
 
 namespace RaldaZo
 {
-    public enum MediaType_enum { Text_plain, Text_html, Multipart_mixed, Application_octet_stream }
+    public enum MediaType_enum { Text_plain, Text_html, Text_rtf, Multipart_mixed, Application_octet_stream }
 
     public enum ContentDisposition_enum { Inline, Attachment }
 
@@ -94,7 +94,7 @@ namespace RaldaZo
             }
             else
             {
-                MimeKit.TextPart text = new MimeKit.TextPart(ContentType == MediaType_enum.Text_html ? "html" : "plain");
+                MimeKit.TextPart text = new MimeKit.TextPart(ContentType == MediaType_enum.Text_html ? "html" : ContentType == MediaType_enum.Text_rtf ? "rtf" : "plain");
                 text.SetText(Encoding.UTF8, DataText);
                 part = text;
             }

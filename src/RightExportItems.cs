@@ -144,8 +144,8 @@ namespace RaldaZo
         /// <summary>
         /// Runs on a BackgroundWorker thread, so every control change goes through Invoke when
         /// InvokeRequired is true. Nothing happens unless SourceOSTPath names an existing file.
-        /// Exceptions are swallowed at each level, so a failed item is skipped and the run goes on
-        /// to the next index.
+        /// A failed item is skipped and the run goes on to the next index; any other failure ends
+        /// the run with its message.
         /// </summary>
         public void LoadData(object sender, DoWorkEventArgs doWorkEventArgs)
         {
@@ -161,6 +161,7 @@ namespace RaldaZo
                             btnExport.Enabled = false;
                             pnlLoading.Visible = true;
                             loadingCircle.Active = true;
+                            progressBar.Maximum = ExportItemIndex.Count;
                         });
                     }
                     else
@@ -168,6 +169,7 @@ namespace RaldaZo
                         btnExport.Enabled = false;
                         pnlLoading.Visible = true;
                         loadingCircle.Active = true;
+                        progressBar.Maximum = ExportItemIndex.Count;
                     }
 
                     // With an empty tempMessageList no format branch runs, but the controls are
@@ -209,9 +211,8 @@ namespace RaldaZo
                                             Label m_sender = lblStatus;
                                             m_sender.Invoke((MethodInvoker)delegate ()
                                             {
-                                                // progressBar.Value is set to the running count; the
-                                                // bar's Maximum is not set in this class, so it
-                                                // keeps the designer default.
+                                                // progressBar.Value is set to the running count, up
+                                                // to the number of items chosen.
                                                 progressBar.Value = i;
                                                 if (message.Subject != null)
                                                 {
@@ -275,10 +276,10 @@ namespace RaldaZo
                                         subject = subject.Replace(@"|", "");
                                         // Only the folder, subject and index are counted, not the
                                         // extension. When that exceeds 250 characters the subject
-                                        // is cut to its first 25 characters.
+                                        // is cut to at most its first 25 characters.
                                         if (GetLength(tempPath1 + "" + @"\" + subject + i.ToString()) > 250)
                                         {
-                                            subject = subject.Substring(0, 25);
+                                            subject = subject.Substring(0, Math.Min(25, subject.Length));
                                         }
                                         message.Save(tempPath1 + @"\" + subject + i.ToString() + ".pdf");
                                         if (lblStatus.InvokeRequired)
@@ -351,7 +352,7 @@ namespace RaldaZo
                                             subject = subject.Replace(@"|", "");
                                             if (GetLength(tempPath1 + "" + @"\" + subject + i.ToString()) > 250)
                                             {
-                                                subject = subject.Substring(0, 25);
+                                                subject = subject.Substring(0, Math.Min(25, subject.Length));
                                             }
                                             {
                                                 string tempPath2 = System.IO.Path.GetTempPath();
@@ -359,9 +360,8 @@ namespace RaldaZo
                                                 string emlattachments = "";
                                                 string strValue = "";
                                                 // The body type picks the MIME type handed to
-                                                // CreateEmlFile. Only "text/plain" and "text/html"
-                                                // get a body part there, so an RTF body is not
-                                                // written.
+                                                // CreateEmlFile, which writes a text/plain,
+                                                // text/html or text/rtf body part.
                                                 if (message.BodyType == Aspose.Email.Mapi.BodyContentType.Html)
                                                 {
                                                     tempPath2 = tempPath2 + ".html";
@@ -424,10 +424,9 @@ namespace RaldaZo
                                                         mBcc = mBcc + recipient.DisplayName + "<" + recipient.EmailAddress + ">;";
                                                     }
                                                 }
-                                                // This file name has no index suffix, so two
-                                                // messages whose cleaned subjects match write the
-                                                // same .eml path.
-                                                CreateEmlFile(tempPath1 + @"\" + subject + ".eml", message.Headers.ToString(), strValue, mimetype, emlattachments, mfrom, mTo, mCc, mBcc, message.DeliveryTime.ToString(), message.Subject);
+                                                // The index suffix keeps messages whose cleaned
+                                                // subjects match in separate .eml files.
+                                                CreateEmlFile(tempPath1 + @"\" + subject + i.ToString() + ".eml", message.Headers.ToString(), strValue, mimetype, emlattachments, mfrom, mTo, mCc, mBcc, message.DeliveryTime.ToString(), message.Subject);
                                             }
                                         }
                                         if (lblStatus.InvokeRequired)
@@ -508,7 +507,7 @@ namespace RaldaZo
                                                 subject = subject.Replace(@"|", "");
                                                 if (GetLength(tempPath + "" + @"\" + subject + i.ToString()) > 250)
                                                 {
-                                                    subject = subject.Substring(0, 25);
+                                                    subject = subject.Substring(0, Math.Min(25, subject.Length));
                                                 }
                                                 string tempfilename = tempPath + @"\" + subject + i.ToString() + ".eml";
                                                 message.Save(tempfilename, SaveOptions.DefaultEml);
@@ -518,7 +517,7 @@ namespace RaldaZo
                                                     {
                                                         // Each item is written as a header bar followed by
                                                         // an iframe whose src attribute is filled with the
-                                                        // raw EML text wrapped in single quotes.
+                                                        // HTML-encoded EML text wrapped in single quotes.
                                                         string preval = @"<div align=""left"" style=""background-color:#01A9DB;width:100%;""><font size=4px color=""white"">&nbsp;&nbsp;Read MIME Message</font></div><hr><iframe style=""width:100%;height:100%;"" width=""100%"" height=""100%"" src=""";
                                                         string selectedFile = tempfilename;
                                                         StreamReader reader = new StreamReader(selectedFile);
@@ -526,7 +525,7 @@ namespace RaldaZo
                                                         reader.Close();
                                                         writer.Write(preval);
                                                         writer.Write("'");
-                                                        writer.Write(text);
+                                                        writer.Write(System.Net.WebUtility.HtmlEncode(text));
                                                         writer.Write("'");
                                                         File.Delete(selectedFile);
                                                     }
@@ -604,7 +603,7 @@ namespace RaldaZo
                                             subject = subject.Replace(@"|", "");
                                             if (GetLength(tempPath1 + @"\" + subject + i.ToString()) > 250)
                                             {
-                                                subject = subject.Substring(0, 25);
+                                                subject = subject.Substring(0, Math.Min(25, subject.Length));
                                             }
                                             // EMLX files carry the index suffix like the other
                                             // per-item formats.
@@ -678,7 +677,7 @@ namespace RaldaZo
                                             subject = subject.Replace(@"|", "");
                                             if (GetLength(tempPath1 + "" + @"\" + subject + i.ToString()) > 250)
                                             {
-                                                subject = subject.Substring(0, 25);
+                                                subject = subject.Substring(0, Math.Min(25, subject.Length));
                                             }
                                             string tempfilename = tempPath1 + @"\" + subject + i.ToString() + ".txt";
                                             // The .txt file is produced with the library's default
@@ -749,7 +748,20 @@ namespace RaldaZo
                     ReleaseStore();
 
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    // A failure outside the per-item handlers ends the run: the controls come
+                    // back, the error is shown and the store is released.
+                    btnExport.Invoke((MethodInvoker)delegate ()
+                    {
+                        btnExport.Enabled = true;
+                        pnlLoading.Visible = false;
+                        loadingCircle.Active = false;
+                        lblStatus.Text = ex.Message;
+                        MessageBox.Show(ex.Message, pd.pd_title);
+                    });
+                    ReleaseStore();
+                }
             }
                 
         }
@@ -888,34 +900,32 @@ namespace RaldaZo
         }
         /// <summary>
         /// Builds the folder chain like initFolder, but new folders get a container class. A
-        /// recognised FolderType is first mapped to a folder name, and an empty FolderType is
+        /// recognised FolderType is first mapped to its container class, and an empty FolderType is
         /// derived from the first segment that has to be created and then kept for all later
         /// segments.
         /// </summary>
         public string AddFolder(string folderPath, string FolderType)
         {
             string[] pathArr = folderPath.Split(System.IO.Path.DirectorySeparatorChar);
-            // "Task" also appears in the later IPF.Task test, but this first branch matches it, so
-            // "Task" always maps to "Notes".
-            if (FolderType == "IPF.Note" || FolderType == "Task")
+            if (FolderType == "IPF.Note" || FolderType == "Note")
             {
-                FolderType = "Notes";
+                FolderType = "IPF.Note";
             }
             else if (FolderType == "IPF.Appointment" || FolderType == "Appointment")
             {
-                FolderType = "Calendar";
+                FolderType = "IPF.Appointment";
             }
             else if (FolderType == "IPF.Contact" || FolderType == "Contact")
             {
-                FolderType = "Contacts";
+                FolderType = "IPF.Contact";
             }
             else if (FolderType == "IPF.Journal" || FolderType == "Journal")
             {
-                FolderType = "Journal";
+                FolderType = "IPF.Journal";
             }
             else if (FolderType == "IPF.Task" || FolderType == "Task")
             {
-                FolderType = "Inbox";
+                FolderType = "IPF.Task";
             }
             Aspose.Email.Storage.Pst.FolderInfo curfolder = pstStore.RootFolder;
             foreach (string path in pathArr)
@@ -940,27 +950,27 @@ namespace RaldaZo
                             {
                                 if (path == "Notes")
                                 {
-                                    FolderType = "IPF.Note";
+                                    FolderType = "IPF.StickyNote";
                                 }
                                 else if (path == "Journal")
                                 {
-                                    FolderType = "Task";
+                                    FolderType = "IPF.Journal";
                                 }
                                 else if (path == "Contacts")
                                 {
-                                    FolderType = "Contact";
+                                    FolderType = "IPF.Contact";
                                 }
                                 else if (path == "Calendar")
                                 {
-                                    FolderType = "Appointment";
+                                    FolderType = "IPF.Appointment";
                                 }
                                 else if (path == "Inbox")
                                 {
-                                    FolderType = "Journal";
+                                    FolderType = "IPF.Note";
                                 }
                                 else if (path == "Sent Messages")
                                 {
-                                    FolderType = "Task";
+                                    FolderType = "IPF.Note";
                                 }
                                 else
                                 {
@@ -973,12 +983,12 @@ namespace RaldaZo
                     catch { }
                 }
             }
-            return pstStore.RootFolder.RetrieveFullPath();
+            return curfolder.RetrieveFullPath();
         }
         /// <summary>
         /// Builds an EML with the Mime class: a multipart/mixed root holding one base64 part per
-        /// attachment path, then a single body part. Any failure leaves a partial or missing file
-        /// but still returns emlFilename.
+        /// attachment path, then a single body part. Returns emlFilename, or an empty string when
+        /// the file could not be written.
         /// </summary>
         private string CreateEmlFile(string emlFilename, string headers, string body, string BodyMIMEtype, string attachments, string sender, string Tos, string Ccs, string Bccs, string deliverydate, string subject)
         {
@@ -989,8 +999,7 @@ namespace RaldaZo
                 MimeEntity mainPart = message.MainEntity;
 
                 mainPart.To = new AddressList();
-                // string.Trim returns a new string, so this call does not change Tos.
-                Tos.Trim();
+                Tos = Tos.Trim();
                 if (Tos != "")
                 {
                     try
@@ -1040,7 +1049,7 @@ namespace RaldaZo
                     try
                     {
                         mainPart.From = new AddressList();
-                        sender.Trim();
+                        sender = sender.Trim();
                         string[] potos = System.Text.RegularExpressions.Regex.Split(sender, ";");
                         foreach (string senderr in potos)
                         {
@@ -1085,7 +1094,7 @@ namespace RaldaZo
                     try
                     {
                         mainPart.Cc = new AddressList();
-                        Ccs.Trim();
+                        Ccs = Ccs.Trim();
                         string[] potos = System.Text.RegularExpressions.Regex.Split(Ccs, ";");
                         foreach (string senderr in potos)
                         {
@@ -1097,7 +1106,7 @@ namespace RaldaZo
                                 arr = potop.Length;
                                 if (arr == 1)
                                 {
-                                    mainPart.From.Add(new MailboxAddress(senderr));
+                                    mainPart.Cc.Add(new MailboxAddress(senderr));
                                 }
                                 else
                                 {
@@ -1129,7 +1138,7 @@ namespace RaldaZo
                     try
                     {
                         mainPart.Bcc = new AddressList();
-                        Bccs.Trim();
+                        Bccs = Bccs.Trim();
                         string[] potos = System.Text.RegularExpressions.Regex.Split(Bccs, ";");
                         foreach (string senderr in potos)
                         {
@@ -1141,7 +1150,7 @@ namespace RaldaZo
                                 arr = potop.Length;
                                 if (arr == 1)
                                 {
-                                    mainPart.From.Add(new MailboxAddress(senderr));
+                                    mainPart.Bcc.Add(new MailboxAddress(senderr));
                                 }
                                 else
                                 {
@@ -1230,6 +1239,13 @@ namespace RaldaZo
                                 entity.ContentDisposition = ContentDisposition_enum.Inline;
                                 entity.DataText = body;
                             }
+                            else if (BodyMIMEtype == "text/rtf")
+                            {
+                                entity.ContentType = MediaType_enum.Text_rtf;
+                                entity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+                                entity.ContentDisposition = ContentDisposition_enum.Inline;
+                                entity.DataText = body;
+                            }
                         }
                         catch { }
                         message.ToFile(emlFilename);
@@ -1237,14 +1253,13 @@ namespace RaldaZo
                     }
                 }
             }
-            catch { }
+            catch { emlFilename = ""; }
             return emlFilename;
         }
 
         /// <summary>
-        /// Reads the file one char at a time with UTF-8 detection and drops NUL characters. The
-        /// loop body runs once before EndOfStream is checked, so an empty file adds the char cast
-        /// of -1.
+        /// Reads the file one char at a time with UTF-8 detection and drops NUL characters; an
+        /// empty file gives an empty string.
         /// </summary>
         private static string ReadFileText(string path)
         {
@@ -1254,7 +1269,7 @@ namespace RaldaZo
             int counter = 0;
 
             streamReader = new StreamReader(path, System.Text.Encoding.UTF8, true);
-            do
+            while (!streamReader.EndOfStream)
             {
                 charRead = (char)streamReader.Read();
                 if (Convert.ToInt32(charRead) != 0)
@@ -1262,7 +1277,7 @@ namespace RaldaZo
                     returnStr = returnStr + charRead;
                 }
                 counter++;
-            } while (!streamReader.EndOfStream);
+            }
 
             streamReader.Close();
             streamReader.Dispose();
@@ -1381,10 +1396,10 @@ namespace RaldaZo
                 "",
                 RegexOptions.IgnoreCase);
 
-            // Each pass grows strOpt by "\r" and strTerm by "\t"; on the first pass both are empty
-            // strings.
-            string strOpt = "";
-            string strTerm = "";
+            // Each pass grows strOpt by "\r" and strTerm by "\t"; the first pass looks for one of
+            // each.
+            string strOpt = "\r";
+            string strTerm = "\t";
             for (int i = 0; i < result.Length; i++)
             {
                 result = result.Replace(strOpt, " ");
@@ -1479,7 +1494,7 @@ namespace RaldaZo
                 Directory.CreateDirectory(desti_text);
                 txtDestination.Text = desti_text;
             }
-
+            folderdia.Dispose();
         }
         /// <summary>
         /// Uses DestinationStoreName.pst in the destination; if that file exists, the current time
@@ -1542,7 +1557,7 @@ namespace RaldaZo
                     // swallows it; closing does not stop the BackgroundWorker.
                     if (t.ThreadState.ToString() == ThreadState.Running.ToString() && t != null)
                     {
-                        t.Suspend();
+                        t.Abort();
                         starter = null;
                     }
                 }
@@ -1556,7 +1571,7 @@ namespace RaldaZo
             {
                 if (t.ThreadState.ToString() == ThreadState.Running.ToString() && t != null)
                 {
-                    t.Suspend();
+                    t.Abort();
                     starter = null;
                 }
             }

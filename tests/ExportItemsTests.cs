@@ -19,13 +19,13 @@ namespace RaldaZo.Tests
         /// Lists the Inbox of the mailbox in the main window, opens Export Items from its menu,
         /// picks the destination and the format, exports and closes the dialog.
         /// </summary>
-        static string Export(string format, string xml = TestSupport.Mailbox, int rows = 2, Action<Form1> inMainWindow = null, Action<RightExportItems> choose = null)
+        static string Export(string format, string xml = TestSupport.Mailbox, int rows = 2, Action<Form1> inMainWindow = null, Action<RightExportItems> choose = null, string folder = "Inbox")
         {
             string destination = TestSupport.NewFolder();
             using (MessageBoxAnswerer answerer = new MessageBoxAnswerer())
             using (Form1 form = MainWindowTests.OpenMailbox(TestSupport.WriteMailbox(xml)))
             {
-                MainWindowTests.SelectFolder(form, "\\Inbox (" + rows + ") ", rows);
+                MainWindowTests.SelectFolder(form, "\\" + folder + " (" + rows + ") ", rows);
                 inMainWindow?.Invoke(form);
                 Dialog.Drive<RightExportItems>(() => TestSupport.Call(form, "ToolStripExportItems_Click", null, EventArgs.Empty),
                     dialog =>
@@ -62,6 +62,39 @@ namespace RaldaZo.Tests
         }
 
         [Fact]
+        public void PstGivesANewFolderTheContainerClassOfItsItems()
+        {
+            const string xml = "<mailbox><folder name='Sent Messages'><message subject='S' from='A' address='a@example.com'><body>b</body></message></folder>"
+                + "<folder name='Meetings' class='IPF.Appointment'><message class='IPM.Appointment' subject='M' from='A' address='a@example.com'/></folder></mailbox>";
+            using (PersonalStorage pst = PersonalStorage.FromFile(Path.Combine(Export("rbPST", xml, 1, folder: "Sent Messages"), "mail.pst")))
+                Assert.Equal("IPF.Note", pst.GetSubFolder("Sent Messages").ContainerClass);
+            using (PersonalStorage pst = PersonalStorage.FromFile(Path.Combine(Export("rbPST", xml, 1, folder: "Meetings"), "mail.pst")))
+                Assert.Equal("IPF.Appointment", pst.GetSubFolder("Meetings").ContainerClass);
+        }
+
+        [Fact]
+        public void AnExportThatFailsSaysWhyAndCanBeRunAgain()
+        {
+            using (MessageBoxAnswerer answerer = new MessageBoxAnswerer())
+            using (Form1 form = MainWindowTests.OpenMailbox(TestSupport.WriteMailbox()))
+            {
+                MainWindowTests.SelectFolder(form, "\\Inbox (2) ", 2);
+                Dialog.Drive<RightExportItems>(() => TestSupport.Call(form, "ToolStripExportItems_Click", null, EventArgs.Empty),
+                    dialog =>
+                    {
+                        // The destination chosen with Browse has been removed since.
+                        TestSupport.Set(dialog, "desti_text", Path.Combine(TestSupport.NewFolder(), "removed"));
+                        TestSupport.Get<Button>(dialog, "btnExport").PerformClick();
+                        return true;
+                    },
+                    dialog => answerer.Texts.Count == 2 && TestSupport.Get<Button>(dialog, "btnExport").Enabled,
+                    dialog => { TestSupport.Get<Button>(dialog, "btnClose").PerformClick(); return true; });
+                Assert.DoesNotContain(Complete, answerer.Texts);
+                Assert.False(string.IsNullOrEmpty(answerer.Texts[1]));
+            }
+        }
+
+        [Fact]
         public void PdfWritesEachMessageUnderItsNumberedName()
         {
             string destination = Export("rbPDF");
@@ -74,8 +107,8 @@ namespace RaldaZo.Tests
         public void EmlIsARealMimeFile()
         {
             string destination = Export("rbEML");
-            Assert.Equal(new[] { "HelloBob.eml", "Lunch.eml" }, Files(destination));
-            MimeKit.MimeMessage eml = MimeKit.MimeMessage.Load(Path.Combine(destination, "Inbox", "HelloBob.eml"));
+            Assert.Equal(new[] { "HelloBob1.eml", "Lunch2.eml" }, Files(destination));
+            MimeKit.MimeMessage eml = MimeKit.MimeMessage.Load(Path.Combine(destination, "Inbox", "HelloBob1.eml"));
             Assert.Equal("Hello Bob", eml.Subject);
             Assert.Equal("ann@example.com", eml.From.Mailboxes.Single().Address);
             Assert.Equal("Ann Lee", eml.From.Mailboxes.Single().Name);
@@ -90,9 +123,41 @@ namespace RaldaZo.Tests
                 attachment.Content.DecodeTo(bytes);
                 Assert.Equal("hello world", Encoding.ASCII.GetString(bytes.ToArray()));
             }
-            MimeKit.MimeMessage html = MimeKit.MimeMessage.Load(Path.Combine(destination, "Inbox", "Lunch.eml"));
+            MimeKit.MimeMessage html = MimeKit.MimeMessage.Load(Path.Combine(destination, "Inbox", "Lunch2.eml"));
             Assert.Equal("<p>Lunch at noon</p>", html.HtmlBody);
             Assert.Equal(MimeKit.ContentEncoding.QuotedPrintable, ((MimeKit.MimePart)html.BodyParts.First()).ContentTransferEncoding);
+        }
+
+        [Fact]
+        public void EmlKeepsMessagesOfOneSubjectApartAndWritesAnRtfBody()
+        {
+            const string xml = "<mailbox><folder name='Inbox' class='IPF.Note'>"
+                + "<message subject='Same' from='A' address='a@example.com'><body>one</body></message>"
+                + "<message subject='Same' from='B' address='b@example.com'><body>two</body></message>"
+                + "<message subject='Rich' from='C' address='c@example.com'><rtf>{\\rtf1 Rich text}</rtf></message></folder></mailbox>";
+            string destination = Export("rbEML", xml, 3);
+            Assert.Equal(new[] { "Rich3.eml", "Same1.eml", "Same2.eml" }, Files(destination));
+            Assert.Equal("two", MimeKit.MimeMessage.Load(Path.Combine(destination, "Inbox", "Same2.eml")).TextBody);
+            MimeKit.TextPart rtf = MimeKit.MimeMessage.Load(Path.Combine(destination, "Inbox", "Rich3.eml")).BodyParts.OfType<MimeKit.TextPart>().Single();
+            Assert.True(rtf.IsRichText);
+            Assert.Equal("{\\rtf1 Rich text}", rtf.Text);
+        }
+
+        [Fact]
+        public void EmlPutsBareCcAndBccAddressesInTheirOwnFields()
+        {
+            string eml = Path.Combine(TestSupport.NewFolder(), "bare.eml");
+            using (RightExportItems dialog = new RightExportItems())
+                TestSupport.Call(dialog, "CreateEmlFile", eml, "", "body", "text/plain", "", "", "bob@example.com;", "cy@example.com;", "dan@example.com;", "", "Bare");
+            MimeKit.MimeMessage message = MimeKit.MimeMessage.Load(eml);
+            Assert.Equal(new[] { "cy@example.com" }, message.Cc.Mailboxes.Select(m => m.Address));
+            Assert.Equal(new[] { "dan@example.com" }, message.Bcc.Mailboxes.Select(m => m.Address));
+        }
+
+        [Fact]
+        public void HtmlToTextReturnsTheText()
+        {
+            Assert.Contains("Lunch at noon", RightExportItems.ConvertHtmlToText("<p>Lunch at noon</p>"));
         }
 
         [Fact]
@@ -103,6 +168,8 @@ namespace RaldaZo.Tests
             string html = File.ReadAllText(Path.Combine(destination, "Inbox", "Inbox.html"));
             Assert.Contains("Subject: Hello Bob", html);
             Assert.Contains("Subject: Lunch", html);
+            Assert.Contains("&lt;p&gt;Lunch at noon&lt;/p&gt;", html);
+            Assert.DoesNotContain("<p>", html);
         }
 
         [Fact]
