@@ -162,6 +162,7 @@ namespace RaldaZo
 					Directory.CreateDirectory(this.V32sbXAgk);
 					this.GEFZf0dXqj.Text = this.V32sbXAgk;
 			}
+			folderBrowserDialog.Dispose();
 		}
 
 		public string getPSTPath(string SelectedFolder)
@@ -229,7 +230,7 @@ namespace RaldaZo
 							bool flag2 = this.du7FZbgwO.ThreadState.ToString() == ThreadState.Running.ToString() && this.du7FZbgwO != null;
 							if (flag2)
 							{
-									this.du7FZbgwO.Suspend();
+									this.du7FZbgwO.Abort();
 									this.ERIlbCmTo = null;
 							}
 					}
@@ -244,7 +245,7 @@ namespace RaldaZo
 
 		/// <summary>
 		/// Runs on every close path, including the X button, so a running conversion thread is also
-		/// suspended when the user does not go through the Cancel button.
+		/// stopped, releasing what it holds, when the user does not go through the Cancel button.
 		/// </summary>
 		private void SaveData_FormClosing(object sender, FormClosingEventArgs e)
 		{
@@ -255,7 +256,7 @@ namespace RaldaZo
 					if (flag)
 					{
 
-							this.du7FZbgwO.Suspend();
+							this.du7FZbgwO.Abort();
 							this.ERIlbCmTo = null;
 
 					}

@@ -24,8 +24,9 @@ namespace RaldaZo
             // no message is shown.
             if (File.Exists(SourceOSTPath))
             {
-                // Any failure that escapes the inner handlers ends the run silently. In that case
-                // the completion block below is skipped and the buttons stay disabled.
+                // Any failure that escapes the inner handlers ends the run: the completion block
+                // below is skipped, and the catch at the end shows the error and unlocks the
+                // buttons.
                 try
                 {
                     // This is the split size in gigabytes, read from the text box. It defaults to
@@ -553,10 +554,9 @@ namespace RaldaZo
                                     {
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
                                         var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
-                                        // Dots in the directory path are turned into spaces.
-                                        // Unlike the other branches, this also affects dots in
-                                        // Destination_Folder_Path itself.
-                                        folderPath = folderPath.Replace(".", " ");
+                                        // Dots in the folder's own directory name are turned
+                                        // into spaces; Destination_Folder_Path keeps its dots.
+                                        folderPath = Destination_Folder_Path + folderPath.Substring(Destination_Folder_Path.Length).Replace(".", " ");
                                         System.IO.Directory.CreateDirectory(folderPath);
                                         // Folders with a contact, calendar, notes, task or journal
                                         // container class get a directory but no master file.
@@ -786,17 +786,19 @@ namespace RaldaZo
 
                                                         // The body is taken in whichever form the message
                                                         // stores it: HTML, plain text, or RTF for any other
-                                                        // body type. bodyFormat stays empty in every case.
+                                                        // body type. bodyFormat names the HTML and plain
+                                                        // text forms as SaveMimeMessage compares them; it
+                                                        // stays empty for RTF, which gets no body part there.
                                                         var bodyFormat = "";
                                                         var body = "";
                                                         if (message.BodyType == BodyContentType.Html)
                                                         {
-                                                            bodyFormat = "";
+                                                            bodyFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(946);
                                                             body = message.BodyHtml;
                                                         }
                                                         else if (message.BodyType == BodyContentType.PlainText)
                                                         {
-                                                            bodyFormat = "";
+                                                            bodyFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(958);
                                                             body = message.Body;
                                                         }
                                                         else
@@ -1055,12 +1057,25 @@ namespace RaldaZo
                         MessageBox.Show("Task Completed.", pd.pd_title);
                         System.Diagnostics.Process.Start(Destination_Folder_Path);
                     }
-                    // ReleaseStore runs after the completion UI and is skipped if any earlier step
-                    // threw.
+                    // ReleaseStore runs after the completion UI; if any earlier step threw, the
+                    // catch below runs it.
                     ReleaseStore();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    // The failure is shown and the controls come back.
+                    btnConvert.Invoke((MethodInvoker)delegate {
+                        btnConvert.Enabled = true;
+                        btnSearch.Enabled = true;
+                        ExitBtn.Enabled = true;
+                        btnStop.Enabled = true;
+                        btnBrowse.Enabled = true;
+                        LinkLabel5.Visible = false;
+                        loadingCircle1.Active = false;
+                        lblStatus.Text = ex.Message;
+                        MessageBox.Show(ex.Message, pd.pd_title);
+                    });
+                    ReleaseStore();
                 }
             }
         }

@@ -103,12 +103,12 @@ namespace RaldaZo
                     }
                 }
                 // The current folder is stored only if the walk completes. If anything above
-                // throws, the previous value is kept, and the return line then reports that older
-                // folder, or throws if none was ever set.
+                // throws, the error goes to the caller, so no older folder is reported.
                 this.MQjW9IqFn = folderInfo;
             }
             catch
             {
+                throw;
             }
             return this.MQjW9IqFn.RetrieveFullPath();
         }
@@ -266,9 +266,8 @@ namespace RaldaZo
                 {
                 }
             }
-            // This returns the full path of the root folder, not of the folder just reached or
-            // created.
-            return this.IZKEwa5nZ.RootFolder.RetrieveFullPath();
+            // This returns the full path of the folder just reached or created.
+            return folderInfo.RetrieveFullPath();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -280,7 +279,7 @@ namespace RaldaZo
                 Mime mime = new Mime();
                 MimeEntity mainEntity = mime.MainEntity;
                 mainEntity.To = new AddressList();
-                to.Trim();
+                to = to.Trim();
                 if (to != "")
                 {
                     // A parse error in any entry abandons the remaining entries of that list,
@@ -337,7 +336,7 @@ namespace RaldaZo
                     try
                     {
                         mainEntity.From = new AddressList();
-                        from.Trim();
+                        from = from.Trim();
                         string[] array3 = Regex.Split(from, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150));
                         foreach (string text5 in array3)
                         {
@@ -382,7 +381,7 @@ namespace RaldaZo
                     try
                     {
                         mainEntity.Cc = new AddressList();
-                        cc.Trim();
+                        cc = cc.Trim();
                         string[] array5 = Regex.Split(cc, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150));
                         foreach (string text9 in array5)
                         {
@@ -427,7 +426,7 @@ namespace RaldaZo
                     try
                     {
                         mainEntity.Bcc = new AddressList();
-                        bcc.Trim();
+                        bcc = bcc.Trim();
                         string[] array7 = Regex.Split(bcc, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150));
                         foreach (string text12 in array7)
                         {
@@ -540,12 +539,12 @@ namespace RaldaZo
                 catch
                 {
                 }
-                // Any failure while writing is swallowed, and the path is returned whether or not
-                // the file was written.
+                // A failure while writing returns an empty string instead of the path.
                 mime.ToFile(filePath);
             }
             catch
             {
+                filePath = "";
             }
             return filePath;
         }
@@ -558,10 +557,10 @@ namespace RaldaZo
             char value;
             int count = 0;
             i = new StreamReader(e, Encoding.UTF8, true);
-            do
+            while (!i.EndOfStream)
             {
-                // The first Read happens before any end-of-stream check, so an empty file yields
-                // one character made from the -1 end marker, which is not NUL and is appended.
+                // End of stream is checked before each Read, so an empty file gives an empty
+                // string.
                 value = (char)i.Read();
                 if (Convert.ToInt32(value) != 0)
                 {
@@ -569,7 +568,6 @@ namespace RaldaZo
                 }
                 count++;
             }
-            while (!i.EndOfStream);
             i.Close();
             i.Dispose();
             return text;

@@ -39,10 +39,12 @@ namespace RaldaZo
               if (selection == Gard20JhnC(224))
                     {
                         
+                        try
+                        {
                          FolderInfo folderInfo = null;
                          // When this control is hidden, a fixed subfolder is exported; otherwise
                          // the folder named by the selected tree node is used. This lookup is
-                         // outside the try, so a failure here skips the restore blocks below.
+                         // inside the try, so a failure here reaches the catch below.
                          if (jmFZYLK5cu.Visible == false)
                          {
                              folderInfo = personalInbox.GetSubFolder(Gard20JhnC(246));
@@ -50,8 +52,6 @@ namespace RaldaZo
                          }
                          else
                              folderInfo = personalInbox.GetSubFolder(NkRZ33pbgJ.SelectedNode.Text);
-                        try
-                        {
                             // The count comes from a cast to List<MessageInfo>, so the collection
                             // must be a List<MessageInfo> or this throws InvalidCastException,
                             // which the outer catch handles.
@@ -69,25 +69,28 @@ namespace RaldaZo
                             for (int i = 0; i < ((List<MessageInfo>)messageInfoCollection).Count; i++)
                             {
                                 MessageInfo eachItem = (MessageInfo)messageInfoCollection[i];
-                                MapiMessage message = personalInbox.ExtractMessage(eachItem);
                                 // Each message has its own try, so one failing message shows a box
                                 // and the loop goes on with the next one.
                                 try
                                 {
+                                    MapiMessage message = personalInbox.ExtractMessage(eachItem);
+                                    // The delegate runs later, so it takes this pass's values.
+                                    int index = i, done = counter;
                                     BeginInvoke(new MethodInvoker(delegate
                                     {
-                                        oILZGnjBlH.Value = i;
+                                        oILZGnjBlH.Value = index;
                                         // A message with no subject keeps the previous progress
                                         // text.
                                         if (message.Subject != null)
                                         {
-                                            vxhZA7dZYp.Text = Gard20JhnC(566) + i + Gard20JhnC(600) + counter + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
+                                            vxhZA7dZYp.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
                                         }
                                     }));
 
 
-                                    // Writes each message to a path built from the output folder.
-                                    message.Save(V32sbXAgk + Gard20JhnC(635) + Gard20JhnC(225));
+                                    // Writes each message to a path built from the output folder
+                                    // and its index, so no message overwrites another.
+                                    message.Save(V32sbXAgk + Gard20JhnC(635) + i + Gard20JhnC(225));
                                     // counter counts only messages that did not throw, so it can
                                     // fall behind i when some fail.
                                     counter++;
@@ -97,7 +100,6 @@ namespace RaldaZo
                         }
                         catch (Exception ecx) { BeginInvoke(new MethodInvoker(delegate
                             {
-                                dKIZBvrR4Q.Text = Gard20JhnC(1050) + ecx.Message;
                                 
                                         fMsZ8i8JQ9.Enabled = true;
                                         NkRZ33pbgJ.Enabled = true;
@@ -108,9 +110,10 @@ namespace RaldaZo
                                         dKIZBvrR4Q.Text = Gard20JhnC(460);
                                         iMTZxv92Ye.Visible = false;
                                         xYLZjLGaYm.Active = false;
+                                dKIZBvrR4Q.Text = Gard20JhnC(1050) + ecx.Message;
                                 }
-                                )); }
-                        // Runs after the loop whether or not the outer catch fired. It unlocks the
+                                )); return; }
+                        // Runs after the loop unless the outer catch fired. It unlocks the
                         // controls, resets the progress and opens the output folder in the shell.
                         BeginInvoke(new MethodInvoker(delegate {
 
@@ -134,6 +137,8 @@ namespace RaldaZo
                             // Same flow as the first branch, but reads from personalInbox2 and
                             // adds each message to a mail folder under folderPath2 instead of
                             // saving it as a file.
+                            try
+                            {
                             FolderInfo folderInfo = null;
                             if (jmFZYLK5cu.Visible == false)
                             {
@@ -142,8 +147,6 @@ namespace RaldaZo
                             }
                             else
                                 folderInfo = personalInbox2.GetSubFolder(NkRZ33pbgJ.SelectedNode.Text);
-                            try
-                            {
                                 MessageInfoCollection messageInfoCollection = personalInbox2.GetContents(folderInfo);
                             BeginInvoke(new MethodInvoker(delegate {
                                 oILZGnjBlH.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
@@ -153,15 +156,16 @@ namespace RaldaZo
                                 for (int i = 0; i < ((List<MessageInfo>)messageInfoCollection).Count; i++)
                                 {
                                     MessageInfo eachItem = (MessageInfo)messageInfoCollection[i];
-                                    MapiMessage message = personalInbox2.ExtractMessage(eachItem);
                                     try
                                     {
+                                    MapiMessage message = personalInbox2.ExtractMessage(eachItem);
+                                    int index = i, done = counter;
                                     BeginInvoke(new MethodInvoker(delegate
                                     {
-                                        oILZGnjBlH.Value = i;
+                                        oILZGnjBlH.Value = index;
                                         if (message.Subject != null)
                                         {
-                                            vxhZA7dZYp.Text = Gard20JhnC(566) + i + Gard20JhnC(600) + counter + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
+                                            vxhZA7dZYp.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
                                         }
                                     }));
 
@@ -180,7 +184,6 @@ namespace RaldaZo
                             }
                             catch (Exception ecx) { BeginInvoke(new MethodInvoker(delegate
                                 {
-                                    dKIZBvrR4Q.Text = Gard20JhnC(1211) + ecx.Message;
                             fMsZ8i8JQ9.Enabled = true;
                             NkRZ33pbgJ.Enabled = true;
                             wKiZ1bCXN2.Enabled = true;
@@ -192,9 +195,10 @@ namespace RaldaZo
                             xYLZjLGaYm.Active = false;
                                         iMTZxv92Ye.Visible = false;
                                         xYLZjLGaYm.Active = false;
+                                    dKIZBvrR4Q.Text = Gard20JhnC(1211) + ecx.Message;
                                     }
-                                    )); }
-                        // Runs after the loop whether or not the outer catch fired, and opens
+                                    )); return; }
+                        // Runs after the loop unless the outer catch fired, and opens
                         // folderPath2.
                         BeginInvoke(new MethodInvoker(delegate {
 
@@ -218,6 +222,8 @@ namespace RaldaZo
 
                             // Same flow as the second branch, but reads from personalInbox3 and
                             // writes under folderPath1.
+                            try
+                            {
                             FolderInfo folderInfo = null;
                             if (jmFZYLK5cu.Visible == false)
                             {
@@ -226,8 +232,6 @@ namespace RaldaZo
                             }
                             else
                                 folderInfo = personalInbox3.GetSubFolder(NkRZ33pbgJ.SelectedNode.Text);
-                            try
-                            {
                                 MessageInfoCollection messageInfoCollection = personalInbox3.GetContents(folderInfo);
                             BeginInvoke(new MethodInvoker(delegate {
                                 oILZGnjBlH.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
@@ -237,15 +241,16 @@ namespace RaldaZo
                                 for (int i = 0; i < ((List<MessageInfo>)messageInfoCollection).Count; i++)
                                 {
                                     MessageInfo eachItem = (MessageInfo)messageInfoCollection[i];
-                                    MapiMessage message = personalInbox3.ExtractMessage(eachItem);
                                 try
                                 {
+                                    MapiMessage message = personalInbox3.ExtractMessage(eachItem);
+                                    int index = i, done = counter;
                                     BeginInvoke(new MethodInvoker(delegate
                                     {
-                                        oILZGnjBlH.Value = i;
+                                        oILZGnjBlH.Value = index;
                                         if (message.Subject != null)
                                         {
-                                            vxhZA7dZYp.Text = Gard20JhnC(566) + i + Gard20JhnC(600) + counter + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
+                                            vxhZA7dZYp.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
                                         }
                                     }));
 
@@ -263,7 +268,6 @@ namespace RaldaZo
                             }
                             catch (Exception ecx) { BeginInvoke(new MethodInvoker(delegate
                                 {
-                                    dKIZBvrR4Q.Text = Gard20JhnC(1202) + ecx.Message;
                             fMsZ8i8JQ9.Enabled = true;
                             NkRZ33pbgJ.Enabled = true;
                             wKiZ1bCXN2.Enabled = true;
@@ -275,9 +279,10 @@ namespace RaldaZo
                             xYLZjLGaYm.Active = false;
                                         iMTZxv92Ye.Visible = false;
                                         xYLZjLGaYm.Active = false;
+                                    dKIZBvrR4Q.Text = Gard20JhnC(1202) + ecx.Message;
                                     }
-                                    )); }
-                        // Runs after the loop whether or not the outer catch fired, and opens
+                                    )); return; }
+                        // Runs after the loop unless the outer catch fired, and opens
                         // folderPath1.
                         BeginInvoke(new MethodInvoker(delegate {
 

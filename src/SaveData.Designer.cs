@@ -424,7 +424,7 @@ namespace RaldaZo
             // lblIncludeDate
             // 
             this.lblIncludeDate.AutoSize = true;
-            this.lblIncludeDate.Location = new System.Drawing.Point(238, 29);
+            this.lblIncludeDate.Location = new System.Drawing.Point(1, 29);
             this.lblIncludeDate.Name = "lblIncludeDate";
             this.lblIncludeDate.Size = new System.Drawing.Size(52, 13);
             this.lblIncludeDate.TabIndex = 3;
@@ -433,7 +433,7 @@ namespace RaldaZo
             // lblTo
             // 
             this.lblTo.AutoSize = true;
-            this.lblTo.Location = new System.Drawing.Point(1, 29);
+            this.lblTo.Location = new System.Drawing.Point(238, 29);
             this.lblTo.Name = "lblTo";
             this.lblTo.Size = new System.Drawing.Size(55, 13);
             this.lblTo.TabIndex = 2;

@@ -122,7 +122,9 @@ namespace RaldaZo.Tests
         [Fact]
         public void HtmlxWritesOneMasterFileAFolder()
         {
-            string destination = Convert("HTMLX");
+            // A dot in the destination's own name stays.
+            string destination = null;
+            Convert("HTMLX", prepare: dialog => TestSupport.Set(dialog, "destPathSql", destination = TestSupport.Get<string>(dialog, "destPathSql") + "my.mail/"));
             Assert.Equal(new[] { "Inbox_HTML_Master.txt" }, Files(destination + "Inbox"));
             string master = File.ReadAllText(destination + "Inbox/Inbox_HTML_Master.txt");
             Assert.Equal(2, master.Split(new[] { "EMAIL MESSAGE" }, StringSplitOptions.None).Length - 1);
@@ -138,6 +140,8 @@ namespace RaldaZo.Tests
             MimeKit.MimeMessage message = MimeKit.MimeMessage.Load(destination + "Inbox/Hello Bob1.txt");
             Assert.Equal("Hello Bob", message.Subject);
             Assert.Equal("note.txt", message.Attachments.OfType<MimeKit.MimePart>().Single().FileName);
+            Assert.Equal("Plain body text", message.TextBody);
+            Assert.Equal("<p>Lunch at noon</p>", MimeKit.MimeMessage.Load(destination + "Inbox/Lunch2.txt").HtmlBody);
         }
 
         [Fact]
@@ -151,16 +155,46 @@ namespace RaldaZo.Tests
         [Fact]
         public void TheDateFilterSkipsMessagesOutsideItsRange()
         {
+            int[] lefts = null;
             string destination = Convert("MSG", prepare: dialog =>
             {
+                Label from = TestSupport.Get<Label>(dialog, "label3"), to = TestSupport.Get<Label>(dialog, "label4");
+                Assert.Equal(new[] { "From", "To" }, new[] { from.Text, to.Text });
+                lefts = new[] { from.Left, TestSupport.Get<DateTimePicker>(dialog, "dtpFrom").Left, to.Left, TestSupport.Get<DateTimePicker>(dialog, "dtpTo").Left };
                 TestSupport.Get<CheckBox>(dialog, "chkDateFilter").Checked = true;
                 TestSupport.Get<DateTimePicker>(dialog, "dtpFrom").Value = new DateTime(2024, 5, 1, 9, 30, 0);
                 TestSupport.Get<DateTimePicker>(dialog, "dtpTo").Value = new DateTime(2024, 12, 31);
             });
+            // The start picker stands between the "From" and "To" labels, the end picker after "To".
+            Assert.Equal(lefts.OrderBy(x => x), lefts);
             // The range leaves its bounds out: the message sent at its start is skipped.
             Assert.Equal(new[] { "Lunch1.msg" }, Files(destination + "Inbox"));
             Assert.Empty(Files(destination + "Inbox/Projects"));
             Assert.Equal(new[] { "Review0.msg" }, Files(destination + "Calendar"));
+        }
+
+        [Fact]
+        public void AMailboxThatCannotBeReadIsReportedAndSaveCanBeUsedAgain()
+        {
+            bool saveEnabled = false;
+            using (MessageBoxAnswerer answerer = new MessageBoxAnswerer())
+            using (Form1 form = MainWindowTests.OpenMailbox(TestSupport.WriteMailbox()))
+            {
+                Dialog.Drive<SaveData>(() => TestSupport.Call(form, "ToolStripConvert_Click", null, EventArgs.Empty),
+                    dialog =>
+                    {
+                        dialog.SourceOSTPath = TestSupport.WriteMailbox("not a mailbox");
+                        TestSupport.Set(dialog, "OutputFormat", "MSG");
+                        TestSupport.Set(dialog, "destPathSql", TestSupport.NewFolder() + "/");
+                        dialog.LoadData(null, null);
+                        saveEnabled = TestSupport.Get<Button>(dialog, "btnExport").Enabled;
+                        TestSupport.Call(dialog, "CancelButton_Click", null, EventArgs.Empty);
+                        return true;
+                    });
+                Assert.True(saveEnabled);
+                Assert.Equal(2, answerer.Texts.Count);
+                Assert.DoesNotContain("Task Completed.", answerer.Texts);
+            }
         }
 
         [Fact]
