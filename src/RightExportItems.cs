@@ -750,15 +750,18 @@ namespace RaldaZo
                 }
                 catch (Exception ex)
                 {
-                    // A failure outside the per-item handlers ends the run: the controls come
-                    // back, the error is shown and the store is released.
+                    // A failure outside the per-item handlers before the completion block ends the
+                    // run: the controls come back and the error is shown. The store is released.
                     btnExport.Invoke((MethodInvoker)delegate ()
                     {
-                        btnExport.Enabled = true;
-                        pnlLoading.Visible = false;
-                        loadingCircle.Active = false;
-                        lblStatus.Text = ex.Message;
-                        MessageBox.Show(ex.Message, pd.pd_title);
+                        if (!btnExport.Enabled)
+                        {
+                            btnExport.Enabled = true;
+                            pnlLoading.Visible = false;
+                            loadingCircle.Active = false;
+                            lblStatus.Text = ex.Message;
+                            MessageBox.Show(ex.Message, pd.pd_title);
+                        }
                     });
                     ReleaseStore();
                 }

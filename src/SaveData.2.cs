@@ -1063,17 +1063,20 @@ namespace RaldaZo
                 }
                 catch (Exception ex)
                 {
-                    // The failure is shown and the controls come back.
+                    // A failure before the completion block is shown and the controls come back.
                     btnConvert.Invoke((MethodInvoker)delegate {
-                        btnConvert.Enabled = true;
-                        btnSearch.Enabled = true;
-                        ExitBtn.Enabled = true;
-                        btnStop.Enabled = true;
-                        btnBrowse.Enabled = true;
-                        LinkLabel5.Visible = false;
-                        loadingCircle1.Active = false;
-                        lblStatus.Text = ex.Message;
-                        MessageBox.Show(ex.Message, pd.pd_title);
+                        if (!btnConvert.Enabled)
+                        {
+                            btnConvert.Enabled = true;
+                            btnSearch.Enabled = true;
+                            ExitBtn.Enabled = true;
+                            btnStop.Enabled = true;
+                            btnBrowse.Enabled = true;
+                            LinkLabel5.Visible = false;
+                            loadingCircle1.Active = false;
+                            lblStatus.Text = ex.Message;
+                            MessageBox.Show(ex.Message, pd.pd_title);
+                        }
                     });
                     ReleaseStore();
                 }
