@@ -31,28 +31,28 @@ namespace RaldaZo
             this.ToolStripExportItems = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripConvert = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
-            this.RjIoYd9Og7 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lblStatus = new System.Windows.Forms.ToolStripStatusLabel();
             this.pnlLeft = new System.Windows.Forms.Panel();
-            this.XHLoklWf5t = new System.Windows.Forms.TreeView();
+            this.treeView1 = new System.Windows.Forms.TreeView();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.BhTO48pA8C = new OutlookStyleControls.OutlookBar();
-            this.Y9QoARHE4d = new System.Windows.Forms.Label();
-            this.YvNo3ty14p = new Welbelix.FastObjectListView();
+            this.btnOutlookBar = new OutlookStyleControls.OutlookBar();
+            this.lblHeader = new System.Windows.Forms.Label();
+            this.objectListView1 = new Welbelix.FastObjectListView();
             this.olvColumnNo = new Welbelix.OLVColumn();
             this.olvColumnDate = new Welbelix.OLVColumn();
             this.olvColumnFrom = new Welbelix.OLVColumn();
             this.olvColumnSubject = new Welbelix.OLVColumn();
             this.olvColumnAtt = new Welbelix.OLVColumn();
-            this.mGaosCe42h = new System.Windows.Forms.Panel();
-            this.qaWoFfsd9Z = new MRG.Controls.UI.LoadingCircle();
-            this.SpFolk2Wk0 = new System.Windows.Forms.Label();
-            this.GBFoDVYQON = new System.Windows.Forms.Panel();
-            this.JakoR19cfA = new System.Windows.Forms.ProgressBar();
+            this.pnlLoading = new System.Windows.Forms.Panel();
+            this.loadingCircle1 = new MRG.Controls.UI.LoadingCircle();
+            this.lblLoading = new System.Windows.Forms.Label();
+            this.pnlProgress = new System.Windows.Forms.Panel();
+            this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.menuStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.pnlLeft.SuspendLayout();
-            this.mGaosCe42h.SuspendLayout();
-            this.GBFoDVYQON.SuspendLayout();
+            this.pnlLoading.SuspendLayout();
+            this.pnlProgress.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -94,79 +94,79 @@ namespace RaldaZo
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.RjIoYd9Og7});
+            this.lblStatus});
             this.statusStrip1.Location = new System.Drawing.Point(0, 578);
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new System.Drawing.Size(900, 22);
             this.statusStrip1.TabIndex = 1;
             // 
-            // RjIoYd9Og7
+            // lblStatus
             // 
-            this.RjIoYd9Og7.Name = "RjIoYd9Og7";
-            this.RjIoYd9Og7.Text = "Ready";
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Text = "Ready";
             // 
             // pnlLeft
             // 
-            this.pnlLeft.Controls.Add(this.XHLoklWf5t);
-            this.pnlLeft.Controls.Add(this.BhTO48pA8C);
+            this.pnlLeft.Controls.Add(this.treeView1);
+            this.pnlLeft.Controls.Add(this.btnOutlookBar);
             this.pnlLeft.Dock = System.Windows.Forms.DockStyle.Left;
             this.pnlLeft.Location = new System.Drawing.Point(0, 24);
             this.pnlLeft.Name = "pnlLeft";
             this.pnlLeft.Size = new System.Drawing.Size(260, 554);
             this.pnlLeft.TabIndex = 2;
             // 
-            // XHLoklWf5t
+            // treeView1
             // 
-            this.XHLoklWf5t.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.XHLoklWf5t.HideSelection = false;
-            this.XHLoklWf5t.ImageIndex = 0;
-            this.XHLoklWf5t.ImageList = this.imageList1;
-            this.XHLoklWf5t.Name = "XHLoklWf5t";
-            this.XHLoklWf5t.SelectedImageIndex = 0;
-            this.XHLoklWf5t.TabIndex = 0;
-            this.XHLoklWf5t.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
+            this.treeView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.treeView1.HideSelection = false;
+            this.treeView1.ImageIndex = 0;
+            this.treeView1.ImageList = this.imageList1;
+            this.treeView1.Name = "treeView1";
+            this.treeView1.SelectedImageIndex = 0;
+            this.treeView1.TabIndex = 0;
+            this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
             // 
             // imageList1
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             // 
-            // BhTO48pA8C
+            // btnOutlookBar
             // 
-            this.BhTO48pA8C.Buttons.Add(new OutlookStyleControls.OutlookBarButton("Inbox"));
-            this.BhTO48pA8C.Buttons.Add(new OutlookStyleControls.OutlookBarButton("«·—”«∆·"));
-            this.BhTO48pA8C.Buttons.Add(new OutlookStyleControls.OutlookBarButton("«·„Â„…"));
-            this.BhTO48pA8C.Buttons.Add(new OutlookStyleControls.OutlookBarButton("Å— þÌ»«  "));
-            this.BhTO48pA8C.Buttons.Add(new OutlookStyleControls.OutlookBarButton("«·ÕðÌ«  ÷„‰ «·Ê«—œ"));
-            this.BhTO48pA8C.Buttons.Add(new OutlookStyleControls.OutlookBarButton("«·Ê‘Ø"));
-            this.BhTO48pA8C.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.BhTO48pA8C.Name = "BhTO48pA8C";
-            this.BhTO48pA8C.Size = new System.Drawing.Size(260, 192);
-            this.BhTO48pA8C.TabIndex = 1;
-            this.BhTO48pA8C.ButtonClick += new OutlookStyleControls.OutlookBar.ButtonClickEventHandler(this.btnOutlookBar_ButtonClick);
+            this.btnOutlookBar.Buttons.Add(new OutlookStyleControls.OutlookBarButton("Inbox"));
+            this.btnOutlookBar.Buttons.Add(new OutlookStyleControls.OutlookBarButton("«·—”«∆·"));
+            this.btnOutlookBar.Buttons.Add(new OutlookStyleControls.OutlookBarButton("«·„Â„…"));
+            this.btnOutlookBar.Buttons.Add(new OutlookStyleControls.OutlookBarButton("Å— þÌ»«  "));
+            this.btnOutlookBar.Buttons.Add(new OutlookStyleControls.OutlookBarButton("«·ÕðÌ«  ÷„‰ «·Ê«—œ"));
+            this.btnOutlookBar.Buttons.Add(new OutlookStyleControls.OutlookBarButton("«·Ê‘Ø"));
+            this.btnOutlookBar.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.btnOutlookBar.Name = "btnOutlookBar";
+            this.btnOutlookBar.Size = new System.Drawing.Size(260, 192);
+            this.btnOutlookBar.TabIndex = 1;
+            this.btnOutlookBar.ButtonClick += new OutlookStyleControls.OutlookBar.ButtonClickEventHandler(this.btnOutlookBar_ButtonClick);
             // 
-            // Y9QoARHE4d
+            // lblHeader
             // 
-            this.Y9QoARHE4d.Dock = System.Windows.Forms.DockStyle.Top;
-            this.Y9QoARHE4d.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
-            this.Y9QoARHE4d.Name = "Y9QoARHE4d";
-            this.Y9QoARHE4d.Size = new System.Drawing.Size(640, 28);
-            this.Y9QoARHE4d.TabIndex = 3;
-            this.Y9QoARHE4d.Text = "Inbox";
-            this.Y9QoARHE4d.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblHeader.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblHeader.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
+            this.lblHeader.Name = "lblHeader";
+            this.lblHeader.Size = new System.Drawing.Size(640, 28);
+            this.lblHeader.TabIndex = 3;
+            this.lblHeader.Text = "Inbox";
+            this.lblHeader.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // YvNo3ty14p
+            // objectListView1
             // 
-            this.YvNo3ty14p.CheckBoxes = true;
-            this.YvNo3ty14p.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.objectListView1.CheckBoxes = true;
+            this.objectListView1.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.olvColumnNo,
             this.olvColumnDate,
             this.olvColumnFrom,
             this.olvColumnSubject,
             this.olvColumnAtt});
-            this.YvNo3ty14p.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.YvNo3ty14p.Name = "YvNo3ty14p";
-            this.YvNo3ty14p.TabIndex = 4;
+            this.objectListView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.objectListView1.Name = "objectListView1";
+            this.objectListView1.TabIndex = 4;
             // 
             // olvColumnNo
             // 
@@ -198,67 +198,67 @@ namespace RaldaZo
             this.olvColumnAtt.Text = "Att";
             this.olvColumnAtt.Width = 50;
             // 
-            // mGaosCe42h
+            // pnlLoading
             // 
-            this.mGaosCe42h.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.mGaosCe42h.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.mGaosCe42h.Controls.Add(this.qaWoFfsd9Z);
-            this.mGaosCe42h.Controls.Add(this.SpFolk2Wk0);
-            this.mGaosCe42h.Location = new System.Drawing.Point(440, 280);
-            this.mGaosCe42h.Name = "mGaosCe42h";
-            this.mGaosCe42h.Size = new System.Drawing.Size(300, 31);
-            this.mGaosCe42h.TabIndex = 5;
-            this.mGaosCe42h.Visible = false;
+            this.pnlLoading.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.pnlLoading.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlLoading.Controls.Add(this.loadingCircle1);
+            this.pnlLoading.Controls.Add(this.lblLoading);
+            this.pnlLoading.Location = new System.Drawing.Point(440, 280);
+            this.pnlLoading.Name = "pnlLoading";
+            this.pnlLoading.Size = new System.Drawing.Size(300, 31);
+            this.pnlLoading.TabIndex = 5;
+            this.pnlLoading.Visible = false;
             // 
-            // qaWoFfsd9Z
+            // loadingCircle1
             // 
-            this.qaWoFfsd9Z.Active = false;
-            this.qaWoFfsd9Z.BackColor = System.Drawing.Color.Transparent;
-            this.qaWoFfsd9Z.Color = System.Drawing.Color.DarkGray;
-            this.qaWoFfsd9Z.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.qaWoFfsd9Z.InnerCircleRadius = 5;
-            this.qaWoFfsd9Z.Location = new System.Drawing.Point(0, 3);
-            this.qaWoFfsd9Z.Name = "qaWoFfsd9Z";
-            this.qaWoFfsd9Z.NumberSpoke = 12;
-            this.qaWoFfsd9Z.OuterCircleRadius = 11;
-            this.qaWoFfsd9Z.RotationSpeed = 80;
-            this.qaWoFfsd9Z.Size = new System.Drawing.Size(37, 24);
-            this.qaWoFfsd9Z.SpokeThickness = 2;
-            this.qaWoFfsd9Z.StylePreset = MRG.Controls.UI.LoadingCircle.StylePresets.MacOSX;
-            this.qaWoFfsd9Z.TabIndex = 0;
+            this.loadingCircle1.Active = false;
+            this.loadingCircle1.BackColor = System.Drawing.Color.Transparent;
+            this.loadingCircle1.Color = System.Drawing.Color.DarkGray;
+            this.loadingCircle1.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.loadingCircle1.InnerCircleRadius = 5;
+            this.loadingCircle1.Location = new System.Drawing.Point(0, 3);
+            this.loadingCircle1.Name = "loadingCircle1";
+            this.loadingCircle1.NumberSpoke = 12;
+            this.loadingCircle1.OuterCircleRadius = 11;
+            this.loadingCircle1.RotationSpeed = 80;
+            this.loadingCircle1.Size = new System.Drawing.Size(37, 24);
+            this.loadingCircle1.SpokeThickness = 2;
+            this.loadingCircle1.StylePreset = MRG.Controls.UI.LoadingCircle.StylePresets.MacOSX;
+            this.loadingCircle1.TabIndex = 0;
             // 
-            // SpFolk2Wk0
+            // lblLoading
             // 
-            this.SpFolk2Wk0.AutoSize = true;
-            this.SpFolk2Wk0.Location = new System.Drawing.Point(40, 8);
-            this.SpFolk2Wk0.Name = "SpFolk2Wk0";
-            this.SpFolk2Wk0.TabIndex = 1;
+            this.lblLoading.AutoSize = true;
+            this.lblLoading.Location = new System.Drawing.Point(40, 8);
+            this.lblLoading.Name = "lblLoading";
+            this.lblLoading.TabIndex = 1;
             // 
-            // GBFoDVYQON
+            // pnlProgress
             // 
-            this.GBFoDVYQON.Controls.Add(this.JakoR19cfA);
-            this.GBFoDVYQON.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.GBFoDVYQON.Name = "GBFoDVYQON";
-            this.GBFoDVYQON.Padding = new System.Windows.Forms.Padding(4);
-            this.GBFoDVYQON.Size = new System.Drawing.Size(640, 26);
-            this.GBFoDVYQON.TabIndex = 6;
-            this.GBFoDVYQON.Visible = false;
+            this.pnlProgress.Controls.Add(this.progressBar1);
+            this.pnlProgress.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlProgress.Name = "pnlProgress";
+            this.pnlProgress.Padding = new System.Windows.Forms.Padding(4);
+            this.pnlProgress.Size = new System.Drawing.Size(640, 26);
+            this.pnlProgress.TabIndex = 6;
+            this.pnlProgress.Visible = false;
             // 
-            // JakoR19cfA
+            // progressBar1
             // 
-            this.JakoR19cfA.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.JakoR19cfA.Name = "JakoR19cfA";
-            this.JakoR19cfA.TabIndex = 0;
+            this.progressBar1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.progressBar1.Name = "progressBar1";
+            this.progressBar1.TabIndex = 0;
             // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 600);
-            this.Controls.Add(this.mGaosCe42h);
-            this.Controls.Add(this.YvNo3ty14p);
-            this.Controls.Add(this.GBFoDVYQON);
-            this.Controls.Add(this.Y9QoARHE4d);
+            this.Controls.Add(this.pnlLoading);
+            this.Controls.Add(this.objectListView1);
+            this.Controls.Add(this.pnlProgress);
+            this.Controls.Add(this.lblHeader);
             this.Controls.Add(this.pnlLeft);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -272,9 +272,9 @@ namespace RaldaZo
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.pnlLeft.ResumeLayout(false);
-            this.mGaosCe42h.ResumeLayout(false);
-            this.mGaosCe42h.PerformLayout();
-            this.GBFoDVYQON.ResumeLayout(false);
+            this.pnlLoading.ResumeLayout(false);
+            this.pnlLoading.PerformLayout();
+            this.pnlProgress.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -287,22 +287,22 @@ namespace RaldaZo
         private System.Windows.Forms.ToolStripMenuItem ToolStripExportItems;
         private System.Windows.Forms.ToolStripMenuItem ToolStripConvert;
         private System.Windows.Forms.StatusStrip statusStrip1;
-        private System.Windows.Forms.ToolStripStatusLabel RjIoYd9Og7;
+        private System.Windows.Forms.ToolStripStatusLabel lblStatus;
         private System.Windows.Forms.Panel pnlLeft;
-        private System.Windows.Forms.TreeView XHLoklWf5t;
+        private System.Windows.Forms.TreeView treeView1;
         private System.Windows.Forms.ImageList imageList1;
-        private OutlookStyleControls.OutlookBar BhTO48pA8C;
-        private System.Windows.Forms.Label Y9QoARHE4d;
-        private Welbelix.FastObjectListView YvNo3ty14p;
+        private OutlookStyleControls.OutlookBar btnOutlookBar;
+        private System.Windows.Forms.Label lblHeader;
+        private Welbelix.FastObjectListView objectListView1;
         private Welbelix.OLVColumn olvColumnNo;
         private Welbelix.OLVColumn olvColumnDate;
         private Welbelix.OLVColumn olvColumnFrom;
         private Welbelix.OLVColumn olvColumnSubject;
         private Welbelix.OLVColumn olvColumnAtt;
-        private System.Windows.Forms.Panel mGaosCe42h;
-        private MRG.Controls.UI.LoadingCircle qaWoFfsd9Z;
-        private System.Windows.Forms.Label SpFolk2Wk0;
-        private System.Windows.Forms.Panel GBFoDVYQON;
-        private System.Windows.Forms.ProgressBar JakoR19cfA;
+        private System.Windows.Forms.Panel pnlLoading;
+        private MRG.Controls.UI.LoadingCircle loadingCircle1;
+        private System.Windows.Forms.Label lblLoading;
+        private System.Windows.Forms.Panel pnlProgress;
+        private System.Windows.Forms.ProgressBar progressBar1;
     }
 }

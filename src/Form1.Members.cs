@@ -12,16 +12,16 @@ namespace RaldaZo
     {
         Product pd;
         // The open mailbox file and its store name (the file name without ".pst").
-        string U9HouwO52I = "";
-        string yn9f2rCZV8 = "";
+        string mailboxPath = "";
+        string storeName = "";
         // One entry per folder of the open mailbox, parent before children.
-        List<clsFolderList> Hltfo5rIvU = new List<clsFolderList>();
+        List<clsFolderList> folderList = new List<clsFolderList>();
         // The folder whose messages are listed, and the messages and rows read from it.
-        clsFolderList AxBf5Q3U4G;
-        List<MapiMessage> qAPffXMgit = new List<MapiMessage>();
-        List<clsMessageHeader> BUWf166yFK = new List<clsMessageHeader>();
-        PersonalStorage mtkoyBDexT;
-        bool elGfKcUBIa = false;
+        clsFolderList selectedFolder;
+        List<MapiMessage> messageList = new List<MapiMessage>();
+        List<clsMessageHeader> messageHeaderList = new List<clsMessageHeader>();
+        PersonalStorage personalStorage;
+        bool stopLoading = false;
         BackgroundWorker backgroundWorker1;
 
         public Form1()
@@ -33,22 +33,22 @@ namespace RaldaZo
         }
 
         /// <summary>
-        /// Reads the folder tree of the file named by U9HouwO52I on the worker: the root node holds
+        /// Reads the folder tree of the file named by mailboxPath on the worker: the root node holds
         /// the file's path, and every folder below it is added by GetAllFolderRecursive.
         /// </summary>
-        void M3EO5not4x(object sender, DoWorkEventArgs e)
+        void LoadFolderTree(object sender, DoWorkEventArgs e)
         {
             try
             {
-                using (PersonalStorage pst = PersonalStorage.FromFile(U9HouwO52I))
+                using (PersonalStorage pst = PersonalStorage.FromFile(mailboxPath))
                 {
                     TreeNode root = null;
-                    XHLoklWf5t.Invoke((MethodInvoker)delegate
+                    treeView1.Invoke((MethodInvoker)delegate
                     {
-                        root = XHLoklWf5t.Nodes.Add(U9HouwO52I, U9HouwO52I, 0, 0);
+                        root = treeView1.Nodes.Add(mailboxPath, mailboxPath, 0, 0);
                     });
                     GetAllFolderRecursive(pst, pst.RootFolder, root);
-                    XHLoklWf5t.Invoke((MethodInvoker)delegate
+                    treeView1.Invoke((MethodInvoker)delegate
                     {
                         root.Expand();
                     });
@@ -71,10 +71,10 @@ namespace RaldaZo
         /// </summary>
         void selectedFolderWithNodes(TreeNode node, bool isChecked)
         {
-            clsFolderList folder = Hltfo5rIvU.Find(f => f.FullPath == node.FullPath);
+            clsFolderList folder = folderList.Find(f => f.FullPath == node.FullPath);
             if (folder == null || (backgroundWorker1 != null && backgroundWorker1.IsBusy))
                 return;
-            AxBf5Q3U4G = folder;
+            selectedFolder = folder;
             ClearObjectListView();
             backgroundWorker1 = new BackgroundWorker();
             backgroundWorker1.DoWork += new DoWorkEventHandler(backgroundWorker1_DoWork);
@@ -83,45 +83,45 @@ namespace RaldaZo
 
         void EnabledOff()
         {
-            XHLoklWf5t.Enabled = false;
+            treeView1.Enabled = false;
         }
 
         void EnabledOn()
         {
-            XHLoklWf5t.Enabled = true;
+            treeView1.Enabled = true;
         }
 
         void ClearMenuBar()
         {
-            Y9QoARHE4d.Text = "";
+            lblHeader.Text = "";
         }
 
         void ClearTree()
         {
-            XHLoklWf5t.Nodes.Clear();
-            Hltfo5rIvU.Clear();
-            AxBf5Q3U4G = null;
+            treeView1.Nodes.Clear();
+            folderList.Clear();
+            selectedFolder = null;
         }
 
         void ClearObjectListView()
         {
-            YvNo3ty14p.ClearObjects();
-            qAPffXMgit.Clear();
-            BUWf166yFK.Clear();
+            objectListView1.ClearObjects();
+            messageList.Clear();
+            messageHeaderList.Clear();
         }
 
         private void ToolStripExportItems_Click(object sender, EventArgs e)
         {
-            if (AxBf5Q3U4G == null)
+            if (selectedFolder == null)
                 return;
             RightExportItems exportItems = new RightExportItems();
-            exportItems.SourceOSTPath = U9HouwO52I;
-            exportItems.DestinationStoreName = yn9f2rCZV8;
-            exportItems.FolderList = Hltfo5rIvU;
-            exportItems.tempMessageList = qAPffXMgit;
-            exportItems.objectListView1 = YvNo3ty14p;
-            exportItems.SelectedFolder = AxBf5Q3U4G.folderInfo.RetrieveFullPath();
-            exportItems.folderClass = AxBf5Q3U4G.folderInfo.ContainerClass;
+            exportItems.SourceOSTPath = mailboxPath;
+            exportItems.DestinationStoreName = storeName;
+            exportItems.FolderList = folderList;
+            exportItems.tempMessageList = messageList;
+            exportItems.objectListView1 = objectListView1;
+            exportItems.SelectedFolder = selectedFolder.folderInfo.RetrieveFullPath();
+            exportItems.folderClass = selectedFolder.folderInfo.ContainerClass;
             exportItems.pd = pd;
             exportItems.tempPath = Path.GetTempPath();
             exportItems.ShowDialog(this);
@@ -129,15 +129,15 @@ namespace RaldaZo
 
         private void ToolStripConvert_Click(object sender, EventArgs e)
         {
-            if (Hltfo5rIvU.Count == 0)
+            if (folderList.Count == 0)
                 return;
             SaveData saveData = new SaveData();
-            saveData.SourceOSTPath = U9HouwO52I;
-            saveData.DestinationStoreName = yn9f2rCZV8;
-            saveData.FolderList = Hltfo5rIvU;
+            saveData.SourceOSTPath = mailboxPath;
+            saveData.DestinationStoreName = storeName;
+            saveData.FolderList = folderList;
             saveData.pd = pd;
             saveData.tempPath = Path.GetTempPath();
-            saveData.treeView = XHLoklWf5t;
+            saveData.treeView = treeView1;
             saveData.ShowDialog(this);
         }
     }

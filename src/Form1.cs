@@ -41,9 +41,9 @@ namespace RaldaZo
                         // Tree nodes must be created on the UI thread. When called from a worker
                         // the node is built through Invoke, which blocks until the delegate has
                         // run, so _node is set before it is used below.
-                        if (XHLoklWf5t.InvokeRequired)
+                        if (treeView1.InvokeRequired)
                         {
-                            XHLoklWf5t.Invoke((MethodInvoker)delegate {
+                            treeView1.Invoke((MethodInvoker)delegate {
                                 iimg = GetIndexFromPath(subFolder.DisplayName, subFolder.ContainerClass);
                                 _node = node.Nodes.Add(subFolder.DisplayName, subFolder.DisplayName, iimg, iimg);                            
                                 _node.Expand();
@@ -78,7 +78,7 @@ namespace RaldaZo
                         // the root text and the " (n) " count suffixes of every ancestor.
                         _fList.FullPath = _node.FullPath;
                         _fList.messageCount = count;
-                        Hltfo5rIvU.Add(_fList);
+                        folderList.Add(_fList);
                         // The recursion has no depth limit; the depth follows the folder nesting
                         // in the file.
                         GetAllFolderRecursive(pst, subFolder, _node);
@@ -208,19 +208,19 @@ namespace RaldaZo
             if (o.ShowDialog() == DialogResult.OK)
             {
                 // The chosen path is kept so that each folder load can reopen the file later.
-                U9HouwO52I = o.FileName;
+                mailboxPath = o.FileName;
                 string s;
                 // SafeFileName carries no directory. It is lower-cased before ".pst" is removed,
                 // so "Mail.PST" becomes "mail".
                 s = o.SafeFileName;
                 s = s.ToLower();
                 s = s.Replace(".pst", "");
-                yn9f2rCZV8 = s;
+                storeName = s;
                 // The menu, tree and list are cleared before the worker starts, so the old
                 // mailbox's entries are not shown alongside the new one.
-                this.XHLoklWf5t.Invoke(new MethodInvoker(ClearMenuBar));
-                this.XHLoklWf5t.Invoke(new MethodInvoker(ClearTree));
-                this.YvNo3ty14p.Invoke(new MethodInvoker(ClearObjectListView));
+                this.treeView1.Invoke(new MethodInvoker(ClearMenuBar));
+                this.treeView1.Invoke(new MethodInvoker(ClearTree));
+                this.objectListView1.Invoke(new MethodInvoker(ClearObjectListView));
 
                 try
                 {
@@ -230,14 +230,14 @@ namespace RaldaZo
                         // The worker is created locally and only DoWork is wired; it has no
                         // completion or progress handler, and failures inside it are not reported
                         // by this method.
-                        backgroundWorker1.DoWork += new DoWorkEventHandler(M3EO5not4x);
+                        backgroundWorker1.DoWork += new DoWorkEventHandler(LoadFolderTree);
                         backgroundWorker1.RunWorkerAsync();
                     }
                     catch
                     {
                     }
-                    RjIoYd9Og7.Text = "‰—ÃÏ «·‰ŸÎ «·„ÿ·Ê»…";
-                    RjIoYd9Og7.Visible = true;
+                    lblStatus.Text = "‰—ÃÏ «·‰ŸÎ «·„ÿ·Ê»…";
+                    lblStatus.Visible = true;
                 }
                 catch (Exception ex)
                 {
@@ -249,7 +249,7 @@ namespace RaldaZo
 
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            XHLoklWf5t.Invoke(new MethodInvoker(EnabledOff));
+            treeView1.Invoke(new MethodInvoker(EnabledOff));
 
             // The checked state of the node decides the second argument, so the same handler
             // serves checked and unchecked nodes.
@@ -263,7 +263,7 @@ namespace RaldaZo
             }
 
             // The tree is re-enabled only after the selection has been processed.
-            XHLoklWf5t.Invoke(new MethodInvoker(EnabledOn));
+            treeView1.Invoke(new MethodInvoker(EnabledOn));
         }
         /// <summary>
         /// The root node is kept and its children are rebuilt from the flat folder list, filtered
@@ -271,13 +271,13 @@ namespace RaldaZo
         /// </summary>
         void FillTree(String Path)
         {
-            if (XHLoklWf5t.Nodes.Count == 0)
+            if (treeView1.Nodes.Count == 0)
                 return;
-            XHLoklWf5t.Nodes[0].Nodes.Clear();
+            treeView1.Nodes[0].Nodes.Clear();
             Char delimiter = '\\';
             string path = "";
             TreeNode tempNode = null;
-            foreach (clsFolderList f in Hltfo5rIvU)
+            foreach (clsFolderList f in folderList)
             {
                 if (Path == "Inbox")
                 {
@@ -289,7 +289,7 @@ namespace RaldaZo
                         // The root text is removed from the stored path, leaving the folder names
                         // between backslashes. It is a plain string replace, so the same text
                         // inside a folder name is also removed.
-                        fullpath = fullpath.Replace(XHLoklWf5t.Nodes[0].Text, "");
+                        fullpath = fullpath.Replace(treeView1.Nodes[0].Text, "");
                         foreach (String subPath in fullpath.Split(delimiter))
                         {
                             if (subPath != "")
@@ -301,11 +301,11 @@ namespace RaldaZo
                                 int iimg = GetIndexFromPath(subPath, f.folderInfo.ContainerClass);
                                 // The search covers the whole tree, so a folder shared by several
                                 // entries is created once and later entries attach below it.
-                                TreeNode[] nodes = XHLoklWf5t.Nodes.Find(path, true);
+                                TreeNode[] nodes = treeView1.Nodes.Find(path, true);
                                 if (nodes.Length == 0)
                                 {
                                     if (tempNode == null)
-                                        tempNode = XHLoklWf5t.Nodes[0].Nodes.Add(path, subPath, iimg, iimg);
+                                        tempNode = treeView1.Nodes[0].Nodes.Add(path, subPath, iimg, iimg);
                                     else
                                         tempNode = tempNode.Nodes.Add(path, subPath, iimg, iimg);
                                 }
@@ -326,18 +326,18 @@ namespace RaldaZo
                     if (fullpath != null)
                         if (f.folderInfo.ContainerClass.ToLower().Contains("«·—”«∆·"))
                         {
-                            fullpath = fullpath.Replace(XHLoklWf5t.Nodes[0].Text, "");
+                            fullpath = fullpath.Replace(treeView1.Nodes[0].Text, "");
                             foreach (String subPath in fullpath.Split(delimiter))
                             {
                                 if (subPath != "")
                                 {
                                     path = path + subPath + delimiter;
                                     int iimg = GetIndexFromPath(subPath, f.folderInfo.ContainerClass);
-                                    TreeNode[] nodes = XHLoklWf5t.Nodes.Find(path, true);
+                                    TreeNode[] nodes = treeView1.Nodes.Find(path, true);
                                     if (nodes.Length == 0)
                                     {
                                         if (tempNode == null)
-                                            tempNode = XHLoklWf5t.Nodes[0].Nodes.Add(path, subPath, iimg, iimg);
+                                            tempNode = treeView1.Nodes[0].Nodes.Add(path, subPath, iimg, iimg);
                                         else
                                             tempNode = tempNode.Nodes.Add(path, subPath, iimg, iimg);
                                     }
@@ -356,18 +356,18 @@ namespace RaldaZo
                     if (fullpath != null)
                         if (f.folderInfo.ContainerClass.ToLower().Contains("«·„Â«„"))
                         {
-                            fullpath = fullpath.Replace(XHLoklWf5t.Nodes[0].Text, "");
+                            fullpath = fullpath.Replace(treeView1.Nodes[0].Text, "");
                             foreach (String subPath in fullpath.Split(delimiter))
                             {
                                 if (subPath != "")
                                 {
                                     path = path + subPath + delimiter;
                                     int iimg = GetIndexFromPath(subPath, f.folderInfo.ContainerClass);
-                                    TreeNode[] nodes = XHLoklWf5t.Nodes.Find(path, true);
+                                    TreeNode[] nodes = treeView1.Nodes.Find(path, true);
                                     if (nodes.Length == 0)
                                     {
                                         if (tempNode == null)
-                                            tempNode = XHLoklWf5t.Nodes[0].Nodes.Add(path, subPath, iimg, iimg);
+                                            tempNode = treeView1.Nodes[0].Nodes.Add(path, subPath, iimg, iimg);
                                         else
                                             tempNode = tempNode.Nodes.Add(path, subPath, iimg, iimg);
                                     }
@@ -386,7 +386,7 @@ namespace RaldaZo
                     if (fullpath != null)
                         if (f.folderInfo.ContainerClass.ToLower().Contains("Å— þÌ»«  "))
                         {
-                            fullpath = fullpath.Replace(XHLoklWf5t.Nodes[0].Text, "");
+                            fullpath = fullpath.Replace(treeView1.Nodes[0].Text, "");
                             // This branch splits on the literal backslash, the same character as
                             // delimiter.
                             foreach (String subPath in fullpath.Split('\\'))
@@ -395,11 +395,11 @@ namespace RaldaZo
                                 {
                                     path = path + subPath + delimiter;
                                     int iimg = GetIndexFromPath(subPath, f.folderInfo.ContainerClass);
-                                    TreeNode[] nodes = XHLoklWf5t.Nodes.Find(path, true);
+                                    TreeNode[] nodes = treeView1.Nodes.Find(path, true);
                                     if (nodes.Length == 0)
                                     {
                                         if (tempNode == null)
-                                            tempNode = XHLoklWf5t.Nodes[0].Nodes.Add(path, subPath, iimg, iimg);
+                                            tempNode = treeView1.Nodes[0].Nodes.Add(path, subPath, iimg, iimg);
                                         else
                                             tempNode = tempNode.Nodes.Add(path, subPath, iimg, iimg);
                                     }
@@ -418,18 +418,18 @@ namespace RaldaZo
                     if (fullpath != null)
                         if (f.folderInfo.ContainerClass.ToLower().Contains("«·ÕðÌ«  ÷„‰ «·Ê«—œ"))
                         {
-                            fullpath = fullpath.Replace(XHLoklWf5t.Nodes[0].Text, "");
+                            fullpath = fullpath.Replace(treeView1.Nodes[0].Text, "");
                             foreach (String subPath in fullpath.Split('\\'))
                             {
                                 if (subPath != "")
                                 {
                                     path = path + subPath + delimiter;
                                     int iimg = GetIndexFromPath(subPath, f.folderInfo.ContainerClass);
-                                    TreeNode[] nodes = XHLoklWf5t.Nodes.Find(path, true);
+                                    TreeNode[] nodes = treeView1.Nodes.Find(path, true);
                                     if (nodes.Length == 0)
                                     {
                                         if (tempNode == null)
-                                            tempNode = XHLoklWf5t.Nodes[0].Nodes.Add(path, subPath, iimg, iimg);
+                                            tempNode = treeView1.Nodes[0].Nodes.Add(path, subPath, iimg, iimg);
                                         else
                                             tempNode = tempNode.Nodes.Add(path, subPath, iimg, iimg);
                                     }
@@ -448,18 +448,18 @@ namespace RaldaZo
                     if (fullpath != null)
                         if (f.folderInfo.ContainerClass.ToLower().Contains("«·Ê‘Ø"))
                         {
-                            fullpath = fullpath.Replace(XHLoklWf5t.Nodes[0].Text, "");
+                            fullpath = fullpath.Replace(treeView1.Nodes[0].Text, "");
                             foreach (String subPath in fullpath.Split('\\'))
                             {
                                 if (subPath != "")
                                 {
                                     path = path + subPath + delimiter;
                                     int iimg = GetIndexFromPath(subPath, f.folderInfo.ContainerClass);
-                                    TreeNode[] nodes = XHLoklWf5t.Nodes.Find(path, true);
+                                    TreeNode[] nodes = treeView1.Nodes.Find(path, true);
                                     if (nodes.Length == 0)
                                     {
                                         if (tempNode == null)
-                                            tempNode = XHLoklWf5t.Nodes[0].Nodes.Add(path, subPath, iimg, iimg);
+                                            tempNode = treeView1.Nodes[0].Nodes.Add(path, subPath, iimg, iimg);
                                         else
                                             tempNode = tempNode.Nodes.Add(path, subPath, iimg, iimg);
                                     }
@@ -479,37 +479,37 @@ namespace RaldaZo
             // The filter is picked by the position of the button in the bar, so reordering the
             // buttons changes which filter each one applies; any other position falls back to the
             // default.
-            int i = this.BhTO48pA8C.Buttons.IndexOf(e.SelectedButton);
+            int i = this.btnOutlookBar.Buttons.IndexOf(e.SelectedButton);
             switch (i)
             {
                 case 0:
                     FillTree("Inbox");
                     // The header label takes the same text that was passed as the filter.
-                    Y9QoARHE4d.Text = "Inbox";
+                    lblHeader.Text = "Inbox";
                     break;
                 case 1:
                     FillTree("«·—”«∆·");
-                    Y9QoARHE4d.Text = "«·—”«∆·";
+                    lblHeader.Text = "«·—”«∆·";
                     break;
                 case 2:
                     FillTree("«·„Â„…");
-                    Y9QoARHE4d.Text = "«·„Â„…";
+                    lblHeader.Text = "«·„Â„…";
                     break;
                 case 3:
                     FillTree("Å— þÌ»«  ");
-                    Y9QoARHE4d.Text = "Å— þÌ»«  ";
+                    lblHeader.Text = "Å— þÌ»«  ";
                     break;
                 case 4:
                     FillTree("«·ÕðÌ«  ÷„‰ «·Ê«—œ");
-                    Y9QoARHE4d.Text = "«·ÕðÌ«  ÷„‰ «·Ê«—œ";
+                    lblHeader.Text = "«·ÕðÌ«  ÷„‰ «·Ê«—œ";
                     break;
                 case 5:
                     FillTree("«·Ê‘Ø");
-                    Y9QoARHE4d.Text = "«·Ê‘Ø";
+                    lblHeader.Text = "«·Ê‘Ø";
                     break;
                 default:
                     FillTree("Inbox");
-                    Y9QoARHE4d.Text = "Inbox";
+                    lblHeader.Text = "Inbox";
                     break;
             }
         }
@@ -521,45 +521,45 @@ namespace RaldaZo
         /// </summary>
         void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (this.XHLoklWf5t.InvokeRequired)
+            if (this.treeView1.InvokeRequired)
             {
-                this.XHLoklWf5t.Invoke(new MethodInvoker(delegate
+                this.treeView1.Invoke(new MethodInvoker(delegate
                 {
-                    XHLoklWf5t.Enabled = false;
-                    mGaosCe42h.Visible = true;
-                    qaWoFfsd9Z.Active = true;
-                    SpFolk2Wk0.Text = " Ã„Ì⁄ «·—”«∆· „‰ «·Ê«—œ";
+                    treeView1.Enabled = false;
+                    pnlLoading.Visible = true;
+                    loadingCircle1.Active = true;
+                    lblLoading.Text = " Ã„Ì⁄ «·—”«∆· „‰ «·Ê«—œ";
                 }));
             }
             else
             {
-                XHLoklWf5t.Enabled = false;
-                mGaosCe42h.Visible = true;
-                qaWoFfsd9Z.Active = true;
-                SpFolk2Wk0.Text = " Ã„Ì⁄ «·—”«∆· „‰ «·Ê«—œ";
+                treeView1.Enabled = false;
+                pnlLoading.Visible = true;
+                loadingCircle1.Active = true;
+                lblLoading.Text = " Ã„Ì⁄ «·—”«∆· „‰ «·Ê«—œ";
             }
             // Loading runs synchronously on this thread, so the UI stays locked until it returns
             // or fails.
-            Addmsg(AxBf5Q3U4G);
-            if (this.XHLoklWf5t.InvokeRequired)
+            Addmsg(selectedFolder);
+            if (this.treeView1.InvokeRequired)
             {
-                this.XHLoklWf5t.Invoke(new MethodInvoker(delegate
+                this.treeView1.Invoke(new MethodInvoker(delegate
                 {
-                    XHLoklWf5t.Enabled = true;
-                    mGaosCe42h.Visible = false;
-                    qaWoFfsd9Z.Active = false;
+                    treeView1.Enabled = true;
+                    pnlLoading.Visible = false;
+                    loadingCircle1.Active = false;
                     // The progress panel is hidden only after the whole load has finished.
-                    GBFoDVYQON.Visible = false;
-                    SpFolk2Wk0.Text = " Ã„Ì⁄ «·—”«∆· „‰ «·Ê«—œ";
+                    pnlProgress.Visible = false;
+                    lblLoading.Text = " Ã„Ì⁄ «·—”«∆· „‰ «·Ê«—œ";
                 }));
             }
             else
             {
-                XHLoklWf5t.Enabled = true;
-                mGaosCe42h.Visible = false;
-                qaWoFfsd9Z.Active = false;
-                GBFoDVYQON.Visible = false;
-                SpFolk2Wk0.Text = " Ã„Ì⁄ «·—”«∆· „‰ «·Ê«—œ";
+                treeView1.Enabled = true;
+                pnlLoading.Visible = false;
+                loadingCircle1.Active = false;
+                pnlProgress.Visible = false;
+                lblLoading.Text = " Ã„Ì⁄ «·—”«∆· „‰ «·Ê«—œ";
             }
         }
         void Addmsg(clsFolderList e)
@@ -569,33 +569,33 @@ namespace RaldaZo
                 // The mailbox is reopened from the stored file path for every load and disposed
                 // when the block ends, so each folder load works on its own instance and the field
                 // holds a disposed object afterwards.
-                using (mtkoyBDexT = PersonalStorage.FromFile(U9HouwO52I))
+                using (personalStorage = PersonalStorage.FromFile(mailboxPath))
                 {
                 // The folder is looked up again by its EntryId because the FolderInfo kept in the
                 // list came from a different open instance of the file; a null result skips the
                 // listing but still stores the lists on the folder entry.
-                Aspose.Email.Storage.Pst.FolderInfo my_folder = mtkoyBDexT.GetFolderById(e.folderInfo.EntryId);
+                Aspose.Email.Storage.Pst.FolderInfo my_folder = personalStorage.GetFolderById(e.folderInfo.EntryId);
                 if (my_folder != null)
                 {
                     Aspose.Email.Storage.Pst.MessageInfoCollection mess = my_folder.GetContents();
 
-                    if (this.XHLoklWf5t.InvokeRequired)
+                    if (this.treeView1.InvokeRequired)
                     {
-                        this.XHLoklWf5t.Invoke(new MethodInvoker(delegate
+                        this.treeView1.Invoke(new MethodInvoker(delegate
                         {
-                            GBFoDVYQON.Visible = true;
+                            pnlProgress.Visible = true;
                             // The progress bar maximum is one more than the message count, so the
                             // largest value assigned below (count - 1) always stays within range,
                             // and an empty folder still gets a maximum of 1 rather than 0.
-                            JakoR19cfA.Maximum = ((List<MessageInfo>)mess).Count + 1;
-                            RjIoYd9Og7.Text = "ÃÌ—« - Õ«·… «·„Ã·œ : " + my_folder.RetrieveFullPath().ToString() + ")";
+                            progressBar1.Maximum = mess.Count + 1;
+                            lblStatus.Text = "ÃÌ—« - Õ«·… «·„Ã·œ : " + my_folder.RetrieveFullPath() + ")";
                         }));
                     }
                     else
                     {
-                        GBFoDVYQON.Visible = true;
-                        JakoR19cfA.Maximum = ((List<MessageInfo>)mess).Count + 1;
-                        RjIoYd9Og7.Text = "ÃÌ—« - Õ«·… «·„Ã·œ : " + my_folder.RetrieveFullPath().ToString() + ")";
+                        pnlProgress.Visible = true;
+                        progressBar1.Maximum = mess.Count + 1;
+                        lblStatus.Text = "ÃÌ—« - Õ«·… «·„Ã·œ : " + my_folder.RetrieveFullPath() + ")";
                     }
 
 
@@ -603,16 +603,16 @@ namespace RaldaZo
 
                     // An empty folder skips the loop, but both lists are still stored on the
                     // folder entry.
-                    if (((List<MessageInfo>)mess).Count > 0)
+                    if (mess.Count > 0)
                     {
                         int i = 0;
-                        int counter = ((List<MessageInfo>)mess).Count;
-                        foreach (Aspose.Email.Storage.Pst.MessageInfo message in (List<MessageInfo>)mess)
+                        int counter = mess.Count;
+                        foreach (Aspose.Email.Storage.Pst.MessageInfo message in mess)
                         {
                             // This flag is checked before each message, so setting it from another
                             // thread stops the load after the current message; messages already
                             // added stay in the view and in both lists.
-                            if (elGfKcUBIa == true)
+                            if (stopLoading == true)
                             {
                                 break;
                             }
@@ -622,8 +622,8 @@ namespace RaldaZo
                                 // the folder size. A message that fails to extract or read is
                                 // skipped by the empty catch, and neither i nor the progress bar
                                 // advances for it.
-                                MapiMessage mm = mtkoyBDexT.ExtractMessage(message);
-                                qAPffXMgit.Add(mm);
+                                MapiMessage mm = personalStorage.ExtractMessage(message);
+                                messageList.Add(mm);
                                 clsMessageHeader tempheader = new clsMessageHeader();
                                 if (mm.Attachments.Count > 0)
                                 {
@@ -649,39 +649,39 @@ namespace RaldaZo
 
                                 tempheader.Subject = mm.Subject;
 
-                                if (this.YvNo3ty14p.InvokeRequired)
+                                if (this.objectListView1.InvokeRequired)
                                 {
-                                    this.YvNo3ty14p.Invoke(new MethodInvoker(delegate
+                                    this.objectListView1.Invoke(new MethodInvoker(delegate
                                     {
                                         // The bar shows i before it is incremented, so it reads 0
                                         // for the first message and count - 1 for the last, below
                                         // the maximum set earlier.
-                                        JakoR19cfA.Value = i;
-                                        YvNo3ty14p.AddObject(tempheader);
+                                        progressBar1.Value = i;
+                                        objectListView1.AddObject(tempheader);
                                     }));
                                 }
                                 else
                                 {
-                                    JakoR19cfA.Value = i;
-                                    YvNo3ty14p.AddObject(tempheader);
+                                    progressBar1.Value = i;
+                                    objectListView1.AddObject(tempheader);
                                 }
 
-                                BUWf166yFK.Add(tempheader);
+                                messageHeaderList.Add(tempheader);
                                 i++;
 
-                                if (this.XHLoklWf5t.InvokeRequired)
+                                if (this.treeView1.InvokeRequired)
                                 {
-                                    this.XHLoklWf5t.Invoke(new MethodInvoker(delegate
+                                    this.treeView1.Invoke(new MethodInvoker(delegate
                                     {
                                         // The status text is updated only for messages with a
                                         // subject; messages without one still appear in the list
                                         // but leave the previous text on screen.
                                         if (mm.Subject != null)
                                         {
-                                            SpFolk2Wk0.Text = "Ã«—Ì ﬁ—«¡… «·“» — —ﬁ„ : " + i + "";
-                                            RjIoYd9Og7.Text = "Ã«—Ì ﬁ—«¡… «·“» — —ﬁ„ : " + i + "  „‰  Õ ” «ﬂ Ê«·⁄œœ «·ﬂ·Ì : ( " + counter + " )  ⁄«‰Ìò «·ﬂ» «» : (" + mm.Subject.ToString() + ")";
-                                            SpFolk2Wk0.Refresh();
-                                            qaWoFfsd9Z.Refresh();
+                                            lblLoading.Text = "Ã«—Ì ﬁ—«¡… «·“» — —ﬁ„ : " + i + "";
+                                            lblStatus.Text = "Ã«—Ì ﬁ—«¡… «·“» — —ﬁ„ : " + i + "  „‰  Õ ” «ﬂ Ê«·⁄œœ «·ﬂ·Ì : ( " + counter + " )  ⁄«‰Ìò «·ﬂ» «» : (" + mm.Subject + ")";
+                                            lblLoading.Refresh();
+                                            loadingCircle1.Refresh();
                                         }
                                     }));
                                 }
@@ -689,10 +689,10 @@ namespace RaldaZo
                                 {
                                     if (mm.Subject != null)
                                     {
-                                        SpFolk2Wk0.Text = "Ã«—Ì ﬁ—«¡… «·“» — —ﬁ„ : " + i + "";
-                                        RjIoYd9Og7.Text = "Ã«—Ì ﬁ—«¡… «·“» — —ﬁ„ : " + i + "  „‰  Õ ” «ﬂ Ê«·⁄œœ «·ﬂ·Ì : ( " + counter + " )  ⁄«‰Ìò «·ﬂ» «» : (" + mm.Subject.ToString() + ")";
-                                        SpFolk2Wk0.Refresh();
-                                        qaWoFfsd9Z.Refresh();
+                                        lblLoading.Text = "Ã«—Ì ﬁ—«¡… «·“» — —ﬁ„ : " + i + "";
+                                        lblStatus.Text = "Ã«—Ì ﬁ—«¡… «·“» — —ﬁ„ : " + i + "  „‰  Õ ” «ﬂ Ê«·⁄œœ «·ﬂ·Ì : ( " + counter + " )  ⁄«‰Ìò «·ﬂ» «» : (" + mm.Subject + ")";
+                                        lblLoading.Refresh();
+                                        loadingCircle1.Refresh();
                                     }
                                 }
                             }
@@ -705,8 +705,8 @@ namespace RaldaZo
                 }
                 // The folder entry receives references to the shared lists, not copies, so every
                 // folder loaded this way points at the same lists as they keep growing.
-                e.MessageList = qAPffXMgit;
-                e.MessageHeaderList = BUWf166yFK;
+                e.MessageList = messageList;
+                e.MessageHeaderList = messageHeaderList;
                 }
             }
             catch (Exception ex)

@@ -208,10 +208,10 @@ namespace RaldaZo.Tests
         [Fact]
         public void SelectedAndCheckedItemsPickTheirRows()
         {
-            string selected = Export("rbEMLX", inMainWindow: form => TestSupport.Get<FastObjectListView>(form, "YvNo3ty14p").Items[1].Selected = true,
+            string selected = Export("rbEMLX", inMainWindow: form => TestSupport.Get<FastObjectListView>(form, "objectListView1").Items[1].Selected = true,
                 choose: dialog => TestSupport.Get<RadioButton>(dialog, "rbSelectedItems").Checked = true);
             Assert.Equal(new[] { "Lunch1.emlx" }, Files(selected));
-            string checkedRows = Export("rbEMLX", inMainWindow: form => TestSupport.Get<FastObjectListView>(form, "YvNo3ty14p").Items[0].Checked = true,
+            string checkedRows = Export("rbEMLX", inMainWindow: form => TestSupport.Get<FastObjectListView>(form, "objectListView1").Items[0].Checked = true,
                 choose: dialog => TestSupport.Get<RadioButton>(dialog, "rbCheckedItems").Checked = true);
             Assert.Equal(new[] { "HelloBob1.emlx" }, Files(checkedRows));
         }

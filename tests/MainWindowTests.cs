@@ -17,9 +17,9 @@ namespace RaldaZo.Tests
             Form1 form = new Form1();
             form.Show();
             Application.DoEvents();
-            TestSupport.Set(form, "U9HouwO52I", path);
-            TestSupport.Set(form, "yn9f2rCZV8", Path.GetFileNameWithoutExtension(path).ToLower());
-            TestSupport.Call(form, "M3EO5not4x", null, null);
+            TestSupport.Set(form, "mailboxPath", path);
+            TestSupport.Set(form, "storeName", Path.GetFileNameWithoutExtension(path).ToLower());
+            TestSupport.Call(form, "LoadFolderTree", null, null);
             return form;
         }
 
@@ -31,8 +31,8 @@ namespace RaldaZo.Tests
         internal static void SelectFolder(Form1 form, string fullPathEnd, int rows)
         {
             Tree(form).SelectedNode = Node(form, fullPathEnd);
-            FastObjectListView list = TestSupport.Get<FastObjectListView>(form, "YvNo3ty14p");
-            TestSupport.Pump(() => list.Items.Count == rows && Tree(form).Enabled && !TestSupport.Get<Panel>(form, "GBFoDVYQON").Visible);
+            FastObjectListView list = TestSupport.Get<FastObjectListView>(form, "objectListView1");
+            TestSupport.Pump(() => list.Items.Count == rows && Tree(form).Enabled && !TestSupport.Get<Panel>(form, "pnlProgress").Visible);
         }
 
         static IEnumerable<TreeNode> All(TreeNode node)
@@ -42,7 +42,7 @@ namespace RaldaZo.Tests
 
         static TreeView Tree(Form1 form)
         {
-            return TestSupport.Get<TreeView>(form, "XHLoklWf5t");
+            return TestSupport.Get<TreeView>(form, "treeView1");
         }
 
         [Fact]
@@ -54,8 +54,8 @@ namespace RaldaZo.Tests
                 Application.DoEvents();
                 Assert.Contains(form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(i => i.DropDownItems.OfType<ToolStripItem>()), i => i.Name == "ToolStripdbx");
                 Assert.True(Tree(form).Visible);
-                Assert.Equal(5, TestSupport.Get<FastObjectListView>(form, "YvNo3ty14p").Columns.Count);
-                Assert.Equal(6, TestSupport.Get<OutlookBar>(form, "BhTO48pA8C").Buttons.Count);
+                Assert.Equal(5, TestSupport.Get<FastObjectListView>(form, "objectListView1").Columns.Count);
+                Assert.Equal(6, TestSupport.Get<OutlookBar>(form, "btnOutlookBar").Buttons.Count);
                 Assert.Equal(11, TestSupport.Get<ImageList>(form, "imageList1").Images.Count);
             }
         }
@@ -70,7 +70,7 @@ namespace RaldaZo.Tests
                 Assert.Equal(path, root.Text);
                 Assert.Equal(new[] { "Inbox (2) ", "Contacts (1) ", "Calendar (1) " }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("Projects (1) ", root.Nodes[0].Nodes[0].Text);
-                List<clsFolderList> folders = TestSupport.Get<List<clsFolderList>>(form, "Hltfo5rIvU");
+                List<clsFolderList> folders = TestSupport.Get<List<clsFolderList>>(form, "folderList");
                 Assert.Equal(new[] { "Inbox", "Projects", "Contacts", "Calendar" }, folders.Select(f => f.folderInfo.DisplayName));
                 Assert.Equal(path + "\\Inbox (2) \\Projects (1) ", folders[1].FullPath);
             }
@@ -96,7 +96,7 @@ namespace RaldaZo.Tests
             using (Form1 form = OpenMailbox(TestSupport.WriteMailbox()))
             {
                 SelectFolder(form, "\\Inbox (2) ", 2);
-                FastObjectListView list = TestSupport.Get<FastObjectListView>(form, "YvNo3ty14p");
+                FastObjectListView list = TestSupport.Get<FastObjectListView>(form, "objectListView1");
                 ListViewItem first = list.Items[0];
                 Assert.Equal("0", first.Text);
                 Assert.Equal("Ann Lee<ann@example.com>", first.SubItems[2].Text);
@@ -106,7 +106,7 @@ namespace RaldaZo.Tests
 
                 SelectFolder(form, "\\Projects (1) ", 1);
                 Assert.Equal("Plan", list.Items[0].SubItems[3].Text);
-                List<MapiMessage> messages = TestSupport.Get<List<MapiMessage>>(form, "qAPffXMgit");
+                List<MapiMessage> messages = TestSupport.Get<List<MapiMessage>>(form, "messageList");
                 Assert.Equal(new[] { "Plan" }, messages.Select(m => m.Subject));
             }
         }
@@ -117,8 +117,8 @@ namespace RaldaZo.Tests
             using (Form1 form = OpenMailbox(TestSupport.WriteMailbox()))
             {
                 SelectFolder(form, "\\Inbox (2) ", 2);
-                OutlookBar bar = TestSupport.Get<OutlookBar>(form, "BhTO48pA8C");
-                Label header = TestSupport.Get<Label>(form, "Y9QoARHE4d");
+                OutlookBar bar = TestSupport.Get<OutlookBar>(form, "btnOutlookBar");
+                Label header = TestSupport.Get<Label>(form, "lblHeader");
                 foreach (OutlookBarButton button in bar.Buttons.Skip(1))
                 {
                     button.PerformClick();
@@ -128,8 +128,8 @@ namespace RaldaZo.Tests
                 bar.Buttons[0].PerformClick();
                 Assert.Equal("Inbox", header.Text);
                 // Rebuilding the tree moves the selection, which lists one folder once.
-                FastObjectListView list = TestSupport.Get<FastObjectListView>(form, "YvNo3ty14p");
-                TestSupport.Pump(() => Tree(form).Enabled && !TestSupport.Get<Panel>(form, "GBFoDVYQON").Visible, 5000);
+                FastObjectListView list = TestSupport.Get<FastObjectListView>(form, "objectListView1");
+                TestSupport.Pump(() => Tree(form).Enabled && !TestSupport.Get<Panel>(form, "pnlProgress").Visible, 5000);
                 for (int i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                 Assert.Equal(list.Items.Count, list.Items.Cast<ListViewItem>().Select(item => item.Text).Distinct().Count());
                 // The rebuilt nodes are keyed by their path, and a folder found again by its path
@@ -146,7 +146,7 @@ namespace RaldaZo.Tests
             string xml = "<mailbox><folder name='Jobs' class='«·—”«∆·'><folder name='Old' class='IPF.Note'/></folder><folder name='Mail' class='IPF.Note'/></mailbox>";
             using (Form1 form = OpenMailbox(TestSupport.WriteMailbox(xml)))
             {
-                TestSupport.Get<OutlookBar>(form, "BhTO48pA8C").Buttons[1].PerformClick();
+                TestSupport.Get<OutlookBar>(form, "btnOutlookBar").Buttons[1].PerformClick();
                 TreeNode jobs = Tree(form).Nodes[0].Nodes.Cast<TreeNode>().Single();
                 Assert.Equal("Jobs", jobs.Text);
                 Assert.Empty(jobs.Nodes);
