@@ -147,7 +147,7 @@ namespace RaldaZo
 			if (flag)
 			{
 
-					this.V32sbXAgk = folderBrowserDialog.SelectedPath;
+					this.Destination_Folder_Path = folderBrowserDialog.SelectedPath;
 					// DateTime.ToString follows the current culture, so the characters removed or
 					// replaced below, and the folder name, depend on the user's regional format.
 					string text = DateTime.Now.ToString();
@@ -156,11 +156,11 @@ namespace RaldaZo
 					text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648), "");
 					text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(600), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2882));
 					text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(156), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2882));
-					this.V32sbXAgk = this.V32sbXAgk + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2888) + text + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648);
+					this.Destination_Folder_Path = this.Destination_Folder_Path + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2888) + text + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648);
 					// CreateDirectory does nothing if the folder already exists. Two picks within
 					// the same second resolve to the same folder.
-					Directory.CreateDirectory(this.V32sbXAgk);
-					this.GEFZf0dXqj.Text = this.V32sbXAgk;
+					Directory.CreateDirectory(this.Destination_Folder_Path);
+					this.textbox_selected_folder.Text = this.Destination_Folder_Path;
 			}
 			folderBrowserDialog.Dispose();
 		}
@@ -168,17 +168,17 @@ namespace RaldaZo
 		public string getPSTPath(string SelectedFolder)
 		{
 
-				bool @checked = this.yrHZkjovdY.Checked;
+				bool @checked = this.chkSplitFile.Checked;
 				if (@checked)
 				{
-						this.kJF4tmBkp = this.DestinationStoreName;
-						this.kJF4tmBkp = this.kJF4tmBkp.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2910), "");
-						this.kJF4tmBkp = this.kJF4tmBkp.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2922), "");
+						this.fileName = this.DestinationStoreName;
+						this.fileName = this.fileName.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2910), "");
+						this.fileName = this.fileName.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2922), "");
 						// When the box is checked, every call appends the running counter and then
 						// increments it. Successive calls in one session get distinct names, for
 						// example counter 3 gives the third suffix and leaves 4 for the next call.
-						this.kJF4tmBkp = this.kJF4tmBkp + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2934) + this.niYPg1AsO.ToString() + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2940);
-						this.niYPg1AsO++;
+						this.fileName = this.fileName + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2934) + this.pstFileNumber.ToString() + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2940);
+						this.pstFileNumber++;
 		
 				}
 				else
@@ -186,10 +186,10 @@ namespace RaldaZo
 
 						// Unchecked, every call reuses DestinationStoreName, and collisions are
 						// left to the existence check below.
-						this.kJF4tmBkp = this.DestinationStoreName;
+						this.fileName = this.DestinationStoreName;
 			
 				}
-				string text = this.V32sbXAgk + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648) + this.kJF4tmBkp + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2946);
+				string text = this.Destination_Folder_Path + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648) + this.fileName + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2946);
 				// Only one retry is made. The time-stamped name is not checked again, so two calls
 				// within the same second can produce the same path.
 				bool flag = File.Exists(text);
@@ -204,12 +204,12 @@ namespace RaldaZo
 							text2 = text2.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648), "");
 							text2 = text2.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(600), "");
 							text2 = text2.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(684), "");
-							text = this.V32sbXAgk + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648) + this.kJF4tmBkp + text2 + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2946);
+							text = this.Destination_Folder_Path + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648) + this.fileName + text2 + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2946);
 
 				}
-				// The chosen path is also kept in JGSbu3gpx, so other members can read the last
-				// generated file path.
-				this.JGSbu3gpx = text;
+				// The chosen path is also kept in Destination_PST_File_Location, so other members can
+				// read the last generated file path.
+				this.Destination_PST_File_Location = text;
 				return text;
 		}
 
@@ -222,16 +222,16 @@ namespace RaldaZo
 
 					// The flag is set before the thread is touched, so it is already set even if
 					// the thread check below throws.
-					this.KI8yAA7tk = 1;
+					this.cancelRequested = 1;
 					// Any failure here, for example a null or finished thread, is swallowed so the
 					// form still closes.
 					try
 					{
-							bool flag2 = this.du7FZbgwO.ThreadState.ToString() == ThreadState.Running.ToString() && this.du7FZbgwO != null;
+							bool flag2 = this.m_searchandreplace.ThreadState.ToString() == ThreadState.Running.ToString() && this.m_searchandreplace != null;
 							if (flag2)
 							{
-									this.du7FZbgwO.Abort();
-									this.ERIlbCmTo = null;
+									this.m_searchandreplace.Abort();
+									this.ths = null;
 							}
 					}
 					catch
@@ -252,12 +252,12 @@ namespace RaldaZo
 			try
 			{
 
-					bool flag = this.du7FZbgwO.ThreadState.ToString() == ThreadState.Running.ToString() && this.du7FZbgwO != null;
+					bool flag = this.m_searchandreplace.ThreadState.ToString() == ThreadState.Running.ToString() && this.m_searchandreplace != null;
 					if (flag)
 					{
 
-							this.du7FZbgwO.Abort();
-							this.ERIlbCmTo = null;
+							this.m_searchandreplace.Abort();
+							this.ths = null;
 
 					}
 			}

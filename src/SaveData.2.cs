@@ -35,32 +35,32 @@ namespace RaldaZo
                     int pstSize = 1;
                     // The buttons are locked before the work starts, so a second run or a browse
                     // cannot start while the source storage is open.
-                    if (btnConvert.InvokeRequired)
+                    if (btn_Convert.InvokeRequired)
                     {
-                        btnConvert.Invoke((MethodInvoker)delegate
+                        btn_Convert.Invoke((MethodInvoker)delegate
                         {
-                            btnConvert.Enabled = false;
-                            ExitBtn.Enabled = false;
-                            btnStop.Enabled = false;
-                            btnSearch.Enabled = false;
-                            btnBrowse.Enabled = false;
+                            btn_Convert.Enabled = false;
+                            btn_Cancel.Enabled = false;
+                            lanGroup.Enabled = false;
+                            FileOrFolderTreeView.Enabled = false;
+                            btn_Another_Folder.Enabled = false;
                             // Empty or non-numeric text gives 0, which turns splitting off.
-                            int.TryParse(textFileSize.Text, out pstSize);
-                            LinkLabel5.Visible = true;
+                            int.TryParse(language.Text, out pstSize);
+                            pnlLoading.Visible = true;
                             loadingCircle1.Active = true;
                         });
                     }
                     else
                     {
-                        btnConvert.Enabled = false;
-                        ExitBtn.Enabled = false;
-                        btnStop.Enabled = false;
-                        btnSearch.Enabled = false;
-                        btnBrowse.Enabled = false;
+                        btn_Convert.Enabled = false;
+                        btn_Cancel.Enabled = false;
+                        lanGroup.Enabled = false;
+                        FileOrFolderTreeView.Enabled = false;
+                        btn_Another_Folder.Enabled = false;
                         // This is the same parse as in the invoked branch. Both branches must stay
                         // in step, because pstSize is captured by the delegate.
-                        int.TryParse(textFileSize.Text, out pstSize);
-                        LinkLabel5.Visible = true;
+                        int.TryParse(language.Text, out pstSize);
+                        pnlLoading.Visible = true;
                         loadingCircle1.Active = true;
                     }
                     // The storage is kept in a local as well as in SourceStorage, so the finally
@@ -76,12 +76,12 @@ namespace RaldaZo
                         // completion.
                         if (OutputFormat == "PST")
                         {
-                            // Clearing CurrentPstFile before the first CreatePST gives each run a
+                            // Clearing Destination_PST_File_Location before the first CreatePST gives each run a
                             // fresh first target file.
-                            CurrentPstFile = "";
+                            Destination_PST_File_Location = "";
                             // The first target file is created before the folder loop, so the size
                             // check below always has a file to measure.
-                            CreatePST(getPSTPath(DestinationPath), DestinationStoreName);
+                            CreatePST(getPSTPath(Destination_Folder_Path), DestinationStoreName);
                             // FolderList holds every folder in the tree. Only the ones that are
                             // checked in the UI are exported, in list order.
                             foreach (var folderList in FolderList)
@@ -118,7 +118,7 @@ namespace RaldaZo
                                                 // Reaching or passing the limit rolls over to a new
                                                 // target file, created with the same store name.
                                                 if (pstFileLength >= MaxPstSize)
-                                                    CreatePST(getPSTPath(DestinationPath), DestinationStoreName);
+                                                    CreatePST(getPSTPath(Destination_Folder_Path), DestinationStoreName);
                                             }
                                         }
 
@@ -135,33 +135,33 @@ namespace RaldaZo
                                             // The status line is updated before GetContents,
                                             // because reading a large folder's index can take a
                                             // noticeable time.
-                                            if (LinkLabel4.InvokeRequired)
+                                            if (Instruction_Url.InvokeRequired)
                                             {
-                                                LinkLabel4.Invoke((MethodInvoker)delegate {
-                                                    LinkLabel4.Text = "Reading database...";
+                                                Instruction_Url.Invoke((MethodInvoker)delegate {
+                                                    Instruction_Url.Text = "Reading database...";
                                                 });
                                             }
                                             else
                                             {
-                                                LinkLabel4.Text = "Reading database...";
+                                                Instruction_Url.Text = "Reading database...";
                                             }
                                             // GetContents loads the whole item list of this folder
                                             // at once, with no paging.
                                             MessageInfoCollection messageInfoCollection = folderInfo.GetContents();
-                                            if (LinkLabel4.InvokeRequired)
+                                            if (Instruction_Url.InvokeRequired)
                                             {
-                                                LinkLabel4.Invoke((MethodInvoker)delegate {
+                                                Instruction_Url.Invoke((MethodInvoker)delegate {
                                                     // The maximum is one above the item count, so that
                                                     // Value = i with i up to Count stays inside the
                                                     // valid range.
-                                                    ProgressBar1.Maximum = messageInfoCollection.Count + 1;
-                                                    LinkLabel4.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                                    conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                                    Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
                                                 });
                                             }
                                             else
                                             {
-                                                ProgressBar1.Maximum = messageInfoCollection.Count + 1;
-                                                LinkLabel4.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                                conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
                                             }
                                             // Empty folders are still created in the target. Only
                                             // the item loop is skipped.
@@ -193,9 +193,9 @@ namespace RaldaZo
                                                         // The date filter is inclusive or exclusive
                                                         // according to DateRange. The picker values are read
                                                         // from the worker thread without Invoke.
-                                                        if (chkDateFilter.Checked)
+                                                        if (chkdate.Checked)
                                                         {
-                                                            if (IsDateBeween(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
+                                                            if (IsDateBeween(message.DeliveryTime, dtstart.Value, dtend.Value))
                                                             {
                                                                 skipMessage = false;
                                                             }
@@ -267,29 +267,29 @@ namespace RaldaZo
                                         // exists, so re-running into the same destination adds
                                         // files beside the old ones.
                                         System.IO.Directory.CreateDirectory(folderPath);
-                                        if (LinkLabel4.InvokeRequired)
+                                        if (Instruction_Url.InvokeRequired)
                                         {
-                                            LinkLabel4.Invoke((MethodInvoker)delegate {
-                                                LinkLabel4.Text = "Reading database...";
+                                            Instruction_Url.Invoke((MethodInvoker)delegate {
+                                                Instruction_Url.Text = "Reading database...";
                                             });
                                         }
                                         else
                                         {
-                                            LinkLabel4.Text = "Reading database...";
+                                            Instruction_Url.Text = "Reading database...";
                                         }
                                         MessageInfoCollection messageInfoCollection = folderInfo.GetContents();
 
-                                        if (LinkLabel4.InvokeRequired)
+                                        if (Instruction_Url.InvokeRequired)
                                         {
-                                            LinkLabel4.Invoke((MethodInvoker)delegate {
-                                                ProgressBar1.Maximum = messageInfoCollection.Count + 1;
-                                                LinkLabel4.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                            Instruction_Url.Invoke((MethodInvoker)delegate {
+                                                conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
                                             });
                                         }
                                         else
                                         {
-                                            ProgressBar1.Maximum = messageInfoCollection.Count + 1;
-                                            LinkLabel4.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                            conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                            Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
                                         }
                                         if (messageInfoCollection.Count > 0)
                                         {
@@ -310,9 +310,9 @@ namespace RaldaZo
                                                 {
                                                     MapiMessage message = SourceStorage.ExtractMessage(messageinfo);
                                                     var skipMessage = false;
-                                                    if (chkDateFilter.Checked)
+                                                    if (chkdate.Checked)
                                                     {
-                                                        if (IsDateBeween(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
+                                                        if (IsDateBeween(message.DeliveryTime, dtstart.Value, dtend.Value))
                                                         {
                                                             skipMessage = false;
                                                         }
@@ -393,10 +393,10 @@ namespace RaldaZo
                                                     if (lblStatus.InvokeRequired)
                                                     {
                                                         lblStatus.Invoke((MethodInvoker)delegate {
-                                                            // ProgressBar1.Value is set inside the delegate, so
+                                                            // conversion_process_bar.Value is set inside the delegate, so
                                                             // it is set on the UI thread. It never exceeds
                                                             // Maximum, because i ≤ Count.
-                                                            ProgressBar1.Value = i;
+                                                            conversion_process_bar.Value = i;
                                                             if (message.Subject != null)
                                                             {
                                                                 lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
@@ -405,7 +405,7 @@ namespace RaldaZo
                                                     }
                                                     else
                                                     {
-                                                        ProgressBar1.Value = i;
+                                                        conversion_process_bar.Value = i;
                                                         if (message.Subject != null)
                                                         {
                                                             lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
@@ -437,29 +437,29 @@ namespace RaldaZo
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
                                         var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
                                         System.IO.Directory.CreateDirectory(folderPath);
-                                        if (LinkLabel4.InvokeRequired)
+                                        if (Instruction_Url.InvokeRequired)
                                         {
-                                            LinkLabel4.Invoke((MethodInvoker)delegate {
-                                                LinkLabel4.Text = "Reading database...";
+                                            Instruction_Url.Invoke((MethodInvoker)delegate {
+                                                Instruction_Url.Text = "Reading database...";
                                             });
                                         }
                                         else
                                         {
-                                            LinkLabel4.Text = "Reading database...";
+                                            Instruction_Url.Text = "Reading database...";
                                         }
                                         MessageInfoCollection messageInfoCollection = folderInfo.GetContents();
 
-                                        if (LinkLabel4.InvokeRequired)
+                                        if (Instruction_Url.InvokeRequired)
                                         {
-                                            LinkLabel4.Invoke((MethodInvoker)delegate {
-                                                ProgressBar1.Maximum = messageInfoCollection.Count + 1;
-                                                LinkLabel4.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                            Instruction_Url.Invoke((MethodInvoker)delegate {
+                                                conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
                                             });
                                         }
                                         else
                                         {
-                                            ProgressBar1.Maximum = messageInfoCollection.Count + 1;
-                                            LinkLabel4.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                            conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                            Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
                                         }
                                         if (messageInfoCollection.Count > 0)
                                         {
@@ -478,9 +478,9 @@ namespace RaldaZo
                                                     // the first item's file gets suffix 1, not 0.
                                                     i++;
                                                     var skipMessage = false;
-                                                    if (chkDateFilter.Checked)
+                                                    if (chkdate.Checked)
                                                     {
-                                                        if (IsDateBeween(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
+                                                        if (IsDateBeween(message.DeliveryTime, dtstart.Value, dtend.Value))
                                                         {
                                                             skipMessage = false;
                                                         }
@@ -510,7 +510,7 @@ namespace RaldaZo
                                                     if (lblStatus.InvokeRequired)
                                                     {
                                                         lblStatus.Invoke((MethodInvoker)delegate {
-                                                            ProgressBar1.Value = i;
+                                                            conversion_process_bar.Value = i;
                                                             // This branch tests for null and empty subjects, so
                                                             // an empty subject also keeps the previous status
                                                             // text.
@@ -522,7 +522,7 @@ namespace RaldaZo
                                                     }
                                                     else
                                                     {
-                                                        ProgressBar1.Value = i;
+                                                        conversion_process_bar.Value = i;
                                                         if (!string.IsNullOrEmpty(message.Subject))
                                                         {
                                                             lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
@@ -577,29 +577,29 @@ namespace RaldaZo
                                             // still reached if reading the folder fails.
                                             try
                                             {
-                                                if (LinkLabel4.InvokeRequired)
+                                                if (Instruction_Url.InvokeRequired)
                                                 {
-                                                    LinkLabel4.Invoke((MethodInvoker)delegate {
-                                                        LinkLabel4.Text = "Reading database...";
+                                                    Instruction_Url.Invoke((MethodInvoker)delegate {
+                                                        Instruction_Url.Text = "Reading database...";
                                                     });
                                                 }
                                                 else
                                                 {
-                                                    LinkLabel4.Text = "Reading database...";
+                                                    Instruction_Url.Text = "Reading database...";
                                                 }
                                                 MessageInfoCollection messageInfoCollection = folderInfo.GetContents();
 
-                                                if (LinkLabel4.InvokeRequired)
+                                                if (Instruction_Url.InvokeRequired)
                                                 {
-                                                    LinkLabel4.Invoke((MethodInvoker)delegate {
-                                                        ProgressBar1.Maximum = messageInfoCollection.Count + 1;
-                                                        LinkLabel4.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                                    Instruction_Url.Invoke((MethodInvoker)delegate {
+                                                        conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                                        Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
                                                     });
                                                 }
                                                 else
                                                 {
-                                                    ProgressBar1.Maximum = messageInfoCollection.Count + 1;
-                                                    LinkLabel4.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                                    conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                                    Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
                                                 }
                                                 if (messageInfoCollection.Count > 0)
                                                 {
@@ -616,9 +616,9 @@ namespace RaldaZo
                                                             MapiMessage message = SourceStorage.ExtractMessage(messageinfo);
                                                             i++;
                                                             var skipMessage = false;
-                                                            if (chkDateFilter.Checked)
+                                                            if (chkdate.Checked)
                                                             {
-                                                                if (IsDateBeween(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
+                                                                if (IsDateBeween(message.DeliveryTime, dtstart.Value, dtend.Value))
                                                                 {
                                                                     skipMessage = false;
                                                                 }
@@ -675,7 +675,7 @@ namespace RaldaZo
                                                             if (lblStatus.InvokeRequired)
                                                             {
                                                                 lblStatus.Invoke((MethodInvoker)delegate {
-                                                                    ProgressBar1.Value = i;
+                                                                    conversion_process_bar.Value = i;
                                                                     if (message.Subject != null)
                                                                     {
                                                                         lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
@@ -684,7 +684,7 @@ namespace RaldaZo
                                                             }
                                                             else
                                                             {
-                                                                ProgressBar1.Value = i;
+                                                                conversion_process_bar.Value = i;
                                                                 if (message.Subject != null)
                                                                 {
                                                                     lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
@@ -725,29 +725,29 @@ namespace RaldaZo
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
                                         var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
                                         System.IO.Directory.CreateDirectory(folderPath);
-                                        if (LinkLabel4.InvokeRequired)
+                                        if (Instruction_Url.InvokeRequired)
                                         {
-                                            LinkLabel4.Invoke((MethodInvoker)delegate {
-                                                LinkLabel4.Text = "Reading database...";
+                                            Instruction_Url.Invoke((MethodInvoker)delegate {
+                                                Instruction_Url.Text = "Reading database...";
                                             });
                                         }
                                         else
                                         {
-                                            LinkLabel4.Text = "Reading database...";
+                                            Instruction_Url.Text = "Reading database...";
                                         }
                                         MessageInfoCollection messageInfoCollection = folderInfo.GetContents();
 
-                                        if (LinkLabel4.InvokeRequired)
+                                        if (Instruction_Url.InvokeRequired)
                                         {
-                                            LinkLabel4.Invoke((MethodInvoker)delegate {
-                                                ProgressBar1.Maximum = messageInfoCollection.Count + 1;
-                                                LinkLabel4.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                            Instruction_Url.Invoke((MethodInvoker)delegate {
+                                                conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
                                             });
                                         }
                                         else
                                         {
-                                            ProgressBar1.Maximum = messageInfoCollection.Count + 1;
-                                            LinkLabel4.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                            conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                            Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
                                         }
                                         if (messageInfoCollection.Count > 0)
                                         {
@@ -764,9 +764,9 @@ namespace RaldaZo
                                                     MapiMessage message = SourceStorage.ExtractMessage(messageinfo);
                                                     i++;
                                                     var skipMessage = false;
-                                                    if (chkDateFilter.Checked)
+                                                    if (chkdate.Checked)
                                                     {
-                                                        if (IsDateBeween(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
+                                                        if (IsDateBeween(message.DeliveryTime, dtstart.Value, dtend.Value))
                                                         {
                                                             skipMessage = false;
                                                         }
@@ -875,7 +875,7 @@ namespace RaldaZo
                                                     if (lblStatus.InvokeRequired)
                                                     {
                                                         lblStatus.Invoke((MethodInvoker)delegate {
-                                                            ProgressBar1.Value = i;
+                                                            conversion_process_bar.Value = i;
                                                             if (message.Subject != null)
                                                             {
                                                                 lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
@@ -884,7 +884,7 @@ namespace RaldaZo
                                                     }
                                                     else
                                                     {
-                                                        ProgressBar1.Value = i;
+                                                        conversion_process_bar.Value = i;
                                                         if (message.Subject != null)
                                                         {
                                                             lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
@@ -916,29 +916,29 @@ namespace RaldaZo
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
                                         var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
                                         System.IO.Directory.CreateDirectory(folderPath);
-                                        if (LinkLabel4.InvokeRequired)
+                                        if (Instruction_Url.InvokeRequired)
                                         {
-                                            LinkLabel4.Invoke((MethodInvoker)delegate {
-                                                LinkLabel4.Text = "Reading database...";
+                                            Instruction_Url.Invoke((MethodInvoker)delegate {
+                                                Instruction_Url.Text = "Reading database...";
                                             });
                                         }
                                         else
                                         {
-                                            LinkLabel4.Text = "Reading database...";
+                                            Instruction_Url.Text = "Reading database...";
                                         }
                                         MessageInfoCollection messageInfoCollection = folderInfo.GetContents();
 
-                                        if (LinkLabel4.InvokeRequired)
+                                        if (Instruction_Url.InvokeRequired)
                                         {
-                                            LinkLabel4.Invoke((MethodInvoker)delegate {
-                                                ProgressBar1.Maximum = messageInfoCollection.Count + 1;
-                                                LinkLabel4.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                            Instruction_Url.Invoke((MethodInvoker)delegate {
+                                                conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
                                             });
                                         }
                                         else
                                         {
-                                            ProgressBar1.Maximum = messageInfoCollection.Count + 1;
-                                            LinkLabel4.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                            conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                            Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
                                         }
                                         if (messageInfoCollection.Count > 0)
                                         {
@@ -955,9 +955,9 @@ namespace RaldaZo
                                                     MapiMessage message = SourceStorage.ExtractMessage(messageinfo);
                                                     i++;
                                                     var skipMessage = false;
-                                                    if (chkDateFilter.Checked)
+                                                    if (chkdate.Checked)
                                                     {
-                                                        if (IsDateBeween(message.DeliveryTime, DateTimePicker1.Value, DateTimePicker2.Value))
+                                                        if (IsDateBeween(message.DeliveryTime, dtstart.Value, dtend.Value))
                                                         {
                                                             skipMessage = false;
                                                         }
@@ -982,7 +982,7 @@ namespace RaldaZo
                                                     if (lblStatus.InvokeRequired)
                                                     {
                                                         lblStatus.Invoke((MethodInvoker)delegate {
-                                                            ProgressBar1.Value = i;
+                                                            conversion_process_bar.Value = i;
                                                             if (message.Subject != null)
                                                             {
                                                                 lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
@@ -991,7 +991,7 @@ namespace RaldaZo
                                                     }
                                                     else
                                                     {
-                                                        ProgressBar1.Value = i;
+                                                        conversion_process_bar.Value = i;
                                                         if (message.Subject != null)
                                                         {
                                                             lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
@@ -1020,17 +1020,17 @@ namespace RaldaZo
                     }
                     // The completion block runs only if the export reached this point. An
                     // exception from the export skips it through the outer catch.
-                    if (btnConvert.InvokeRequired)
+                    if (btn_Convert.InvokeRequired)
                     {
-                        btnConvert.Invoke((MethodInvoker)delegate {
-                            btnConvert.Enabled = true;
-                            btnSearch.Enabled = true;
-                            ExitBtn.Enabled = true;
-                            btnStop.Enabled = true;
-                            btnBrowse.Enabled = true;
-                            ProgressBar1.Value = 0;
-                            LinkLabel4.Text = "";
-                            LinkLabel5.Visible = false;
+                        btn_Convert.Invoke((MethodInvoker)delegate {
+                            btn_Convert.Enabled = true;
+                            FileOrFolderTreeView.Enabled = true;
+                            btn_Cancel.Enabled = true;
+                            lanGroup.Enabled = true;
+                            btn_Another_Folder.Enabled = true;
+                            conversion_process_bar.Value = 0;
+                            Instruction_Url.Text = "";
+                            pnlLoading.Visible = false;
                             loadingCircle1.Active = false;
                             lblStatus.Text = "Task Completed.";
                             // The completion message box blocks inside the UI-thread delegate, so
@@ -1044,14 +1044,14 @@ namespace RaldaZo
                     }
                     else
                     {
-                        btnConvert.Enabled = true;
-                        btnSearch.Enabled = true;
-                        ExitBtn.Enabled = true;
-                        btnStop.Enabled = true;
-                        btnBrowse.Enabled = true;
-                        ProgressBar1.Value = 0;
-                        LinkLabel4.Text = "";
-                        LinkLabel5.Visible = false;
+                        btn_Convert.Enabled = true;
+                        FileOrFolderTreeView.Enabled = true;
+                        btn_Cancel.Enabled = true;
+                        lanGroup.Enabled = true;
+                        btn_Another_Folder.Enabled = true;
+                        conversion_process_bar.Value = 0;
+                        Instruction_Url.Text = "";
+                        pnlLoading.Visible = false;
                         loadingCircle1.Active = false;
                         lblStatus.Text = "Task Completed.";
                         MessageBox.Show("Task Completed.", pd.pd_title);
@@ -1064,15 +1064,15 @@ namespace RaldaZo
                 catch (Exception ex)
                 {
                     // A failure before the completion block is shown and the controls come back.
-                    btnConvert.Invoke((MethodInvoker)delegate {
-                        if (!btnConvert.Enabled)
+                    btn_Convert.Invoke((MethodInvoker)delegate {
+                        if (!btn_Convert.Enabled)
                         {
-                            btnConvert.Enabled = true;
-                            btnSearch.Enabled = true;
-                            ExitBtn.Enabled = true;
-                            btnStop.Enabled = true;
-                            btnBrowse.Enabled = true;
-                            LinkLabel5.Visible = false;
+                            btn_Convert.Enabled = true;
+                            FileOrFolderTreeView.Enabled = true;
+                            btn_Cancel.Enabled = true;
+                            lanGroup.Enabled = true;
+                            btn_Another_Folder.Enabled = true;
+                            pnlLoading.Visible = false;
                             loadingCircle1.Active = false;
                             lblStatus.Text = ex.Message;
                             MessageBox.Show(ex.Message, pd.pd_title);

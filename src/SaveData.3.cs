@@ -72,10 +72,10 @@ namespace RaldaZo
                 // An empty path, or one with leading or doubled separators, yields empty segments
                 // that are matched against, or added as, folders with empty names.
                 string[] array = FolderPath.Split(Path.DirectorySeparatorChar);
-                FolderInfo folderInfo = this.IZKEwa5nZ.RootFolder;
+                FolderInfo folderInfo = this.pst.RootFolder;
                 foreach (string value in array)
                 {
-                    if (this.IZKEwa5nZ == null)
+                    if (this.pst == null)
                     {
                         continue;
                     }
@@ -104,13 +104,13 @@ namespace RaldaZo
                 }
                 // The current folder is stored only if the walk completes. If anything above
                 // throws, the error goes to the caller, so no older folder is reported.
-                this.MQjW9IqFn = folderInfo;
+                this.DestinationFolder = folderInfo;
             }
             catch
             {
                 throw;
             }
-            return this.MQjW9IqFn.RetrieveFullPath();
+            return this.DestinationFolder.RetrieveFullPath();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -118,39 +118,39 @@ namespace RaldaZo
         {
             // Both branches assign the same value, so the PSTStoreName argument passed in is never
             // used.
-            if (this.yrHZkjovdY.Checked)
+            if (this.chkSplitFile.Checked)
             {
-                PSTStoreName = this.kJF4tmBkp;
+                PSTStoreName = this.fileName;
             }
             else
             {
-                PSTStoreName = this.kJF4tmBkp;
+                PSTStoreName = this.fileName;
             }
             if (!File.Exists(Path))
             {
                 // A new file is created in the Unicode format; an existing file at the same path
                 // is opened instead, so earlier folders and messages in it are kept.
-                this.IZKEwa5nZ = PersonalStorage.Create(Path, FileFormatVersion.Unicode);
+                this.pst = PersonalStorage.Create(Path, FileFormatVersion.Unicode);
             }
             else
             {
-                this.IZKEwa5nZ = PersonalStorage.FromFile(Path, true);
+                this.pst = PersonalStorage.FromFile(Path, true);
             }
             // The store name and the standard folders are applied only when the name is non-empty.
             if (PSTStoreName != "")
             {
-                this.IZKEwa5nZ.Store.ChangeDisplayName(PSTStoreName);
+                this.pst.Store.ChangeDisplayName(PSTStoreName);
                 // Each standard folder is created in turn inside one guard, so if one call throws,
                 // the ones after it are not attempted and no error reaches the caller.
                 try
                 {
-                    this.IZKEwa5nZ.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1204), StandardIpmFolder.Inbox);
-                    this.IZKEwa5nZ.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1224), StandardIpmFolder.Contacts);
-                    this.IZKEwa5nZ.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1244), StandardIpmFolder.DraftsFolder);
-                    this.IZKEwa5nZ.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1262), StandardIpmFolder.Appointments);
-                    this.IZKEwa5nZ.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1276), StandardIpmFolder.Journals);
-                    this.IZKEwa5nZ.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1292), StandardIpmFolder.Notes);
-                    this.IZKEwa5nZ.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1316), StandardIpmFolder.Tasks);
+                    this.pst.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1204), StandardIpmFolder.Inbox);
+                    this.pst.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1224), StandardIpmFolder.Contacts);
+                    this.pst.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1244), StandardIpmFolder.DraftsFolder);
+                    this.pst.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1262), StandardIpmFolder.Appointments);
+                    this.pst.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1276), StandardIpmFolder.Journals);
+                    this.pst.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1292), StandardIpmFolder.Notes);
+                    this.pst.CreatePredefinedFolder(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1316), StandardIpmFolder.Tasks);
                 }
                 catch
                 {
@@ -163,7 +163,7 @@ namespace RaldaZo
         {
             try
             {
-                this.IZKEwa5nZ.Dispose();
+                this.pst.Dispose();
             }
             catch
             {
@@ -196,12 +196,12 @@ namespace RaldaZo
             {
                 FolderType = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1586);
             }
-            FolderInfo folderInfo = this.IZKEwa5nZ.RootFolder;
+            FolderInfo folderInfo = this.pst.RootFolder;
             foreach (string value in array)
             {
                 // The storage is checked again on every segment; if it is null, every segment is
                 // skipped, but the RootFolder read above would already have thrown.
-                if (this.IZKEwa5nZ == null)
+                if (this.pst == null)
                 {
                     continue;
                 }

@@ -23,14 +23,14 @@ namespace RaldaZo
             int textFileSize1;
             // Locks the input controls and shows the busy indicator until one of the restore
             // blocks below runs.
-            BeginInvoke(new MethodInvoker(delegate { fMsZ8i8JQ9.Enabled = false;
-                NkRZ33pbgJ.Enabled = false;
-                wKiZ1bCXN2.Enabled = false;
-                jmFZYLK5cu.Enabled = false;
-                dnYZcgwj6N.Enabled = false;
-                textFileSize1 = Convert.ToInt32(FL6Zr7H4Gk.Text);
-                iMTZxv92Ye.Visible = true;
-                xYLZjLGaYm.Active = true;
+            BeginInvoke(new MethodInvoker(delegate { btn_Convert.Enabled = false;
+                FileOrFolderTreeView.Enabled = false;
+                btn_Cancel.Enabled = false;
+                lanGroup.Enabled = false;
+                btn_Another_Folder.Enabled = false;
+                textFileSize1 = Convert.ToInt32(language.Text);
+                pnlLoading.Visible = true;
+                loadingCircle1.Active = true;
                 })
             );
               // The chosen export mode selects one of three branches; any other value falls
@@ -45,23 +45,23 @@ namespace RaldaZo
                          // When this control is hidden, a fixed subfolder is exported; otherwise
                          // the folder named by the selected tree node is used. This lookup is
                          // inside the try, so a failure here reaches the catch below.
-                         if (jmFZYLK5cu.Visible == false)
+                         if (lanGroup.Visible == false)
                          {
-                             folderInfo = personalInbox.GetSubFolder(Gard20JhnC(246));
+                             folderInfo = SourceStorage.GetSubFolder(Gard20JhnC(246));
 
                          }
                          else
-                             folderInfo = personalInbox.GetSubFolder(NkRZ33pbgJ.SelectedNode.Text);
+                             folderInfo = SourceStorage.GetSubFolder(FileOrFolderTreeView.SelectedNode.Text);
                             // The count comes from a cast to List<MessageInfo>, so the collection
                             // must be a List<MessageInfo> or this throws InvalidCastException,
                             // which the outer catch handles.
-                            MessageInfoCollection messageInfoCollection = personalInbox.GetContents(folderInfo);
+                            MessageInfoCollection messageInfoCollection = SourceStorage.GetContents(folderInfo);
                             BeginInvoke(new MethodInvoker(delegate {
                                 // Maximum is count + 1 and Value only reaches count - 1. For 10
                                 // messages, Maximum is 11 and the last Value is 9, so the bar
                                 // never shows full before it is reset to 0.
-                                oILZGnjBlH.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
-                                dKIZBvrR4Q.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath().ToString() + Gard20JhnC(558);
+                                conversion_process_bar.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
+                                Instruction_Url.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath().ToString() + Gard20JhnC(558);
                                 }));
                             int counter = 0;
                             // The count is read on each pass; the collection is not changed inside
@@ -73,24 +73,24 @@ namespace RaldaZo
                                 // and the loop goes on with the next one.
                                 try
                                 {
-                                    MapiMessage message = personalInbox.ExtractMessage(eachItem);
+                                    MapiMessage message = SourceStorage.ExtractMessage(eachItem);
                                     // The delegate runs later, so it takes this pass's values.
                                     int index = i, done = counter;
                                     BeginInvoke(new MethodInvoker(delegate
                                     {
-                                        oILZGnjBlH.Value = index;
+                                        conversion_process_bar.Value = index;
                                         // A message with no subject keeps the previous progress
                                         // text.
                                         if (message.Subject != null)
                                         {
-                                            vxhZA7dZYp.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
+                                            lblStatus.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
                                         }
                                     }));
 
 
                                     // Writes each message to a path built from the output folder
                                     // and its index, so no message overwrites another.
-                                    message.Save(V32sbXAgk + Gard20JhnC(635) + i + Gard20JhnC(225));
+                                    message.Save(Destination_Folder_Path + Gard20JhnC(635) + i + Gard20JhnC(225));
                                     // counter counts only messages that did not throw, so it can
                                     // fall behind i when some fail.
                                     counter++;
@@ -101,56 +101,55 @@ namespace RaldaZo
                         catch (Exception ecx) { BeginInvoke(new MethodInvoker(delegate
                             {
                                 
-                                        fMsZ8i8JQ9.Enabled = true;
-                                        NkRZ33pbgJ.Enabled = true;
-                                        wKiZ1bCXN2.Enabled = true;
-                                        jmFZYLK5cu.Enabled = true;
-                                        dnYZcgwj6N.Enabled = true;
-                                        oILZGnjBlH.Value = 0;
-                                        dKIZBvrR4Q.Text = Gard20JhnC(460);
-                                        iMTZxv92Ye.Visible = false;
-                                        xYLZjLGaYm.Active = false;
-                                dKIZBvrR4Q.Text = Gard20JhnC(1050) + ecx.Message;
+                                        btn_Convert.Enabled = true;
+                                        FileOrFolderTreeView.Enabled = true;
+                                        btn_Cancel.Enabled = true;
+                                        lanGroup.Enabled = true;
+                                        btn_Another_Folder.Enabled = true;
+                                        conversion_process_bar.Value = 0;
+                                        Instruction_Url.Text = Gard20JhnC(460);
+                                        pnlLoading.Visible = false;
+                                        loadingCircle1.Active = false;
+                                Instruction_Url.Text = Gard20JhnC(1050) + ecx.Message;
                                 }
                                 )); return; }
                         // Runs after the loop unless the outer catch fired. It unlocks the
                         // controls, resets the progress and opens the output folder in the shell.
                         BeginInvoke(new MethodInvoker(delegate {
 
-                            fMsZ8i8JQ9.Enabled = true;
-                            NkRZ33pbgJ.Enabled = true;
-                            wKiZ1bCXN2.Enabled = true;
-                            jmFZYLK5cu.Enabled = true;
-                            dnYZcgwj6N.Enabled = true;
-                            oILZGnjBlH.Value = 0;
-                            dKIZBvrR4Q.Text = Gard20JhnC(460);
-                            iMTZxv92Ye.Visible = false;
-                            xYLZjLGaYm.Active = false;
-                            vxhZA7dZYp.Text = Gard20JhnC(1040);
+                            btn_Convert.Enabled = true;
+                            FileOrFolderTreeView.Enabled = true;
+                            btn_Cancel.Enabled = true;
+                            lanGroup.Enabled = true;
+                            btn_Another_Folder.Enabled = true;
+                            conversion_process_bar.Value = 0;
+                            Instruction_Url.Text = Gard20JhnC(460);
+                            pnlLoading.Visible = false;
+                            loadingCircle1.Active = false;
+                            lblStatus.Text = Gard20JhnC(1040);
                             MessageBox.Show(Gard20JhnC(1040), pd.pd_title);
-                            System.Diagnostics.Process.Start(V32sbXAgk);
+                            System.Diagnostics.Process.Start(Destination_Folder_Path);
                             }));
                     }
               else if (selection == Gard20JhnC(256))
                     {
 
-                            // Same flow as the first branch, but reads from personalInbox2 and
-                            // adds each message to a mail folder under folderPath2 instead of
-                            // saving it as a file.
+                            // Same flow as the first branch, but adds each message to a mail
+                            // folder under folderPath2 instead of saving it as a file.
                             try
                             {
                             FolderInfo folderInfo = null;
-                            if (jmFZYLK5cu.Visible == false)
+                            if (lanGroup.Visible == false)
                             {
-                                folderInfo = personalInbox2.GetSubFolder(Gard20JhnC(268));
+                                folderInfo = SourceStorage.GetSubFolder(Gard20JhnC(268));
 
                             }
                             else
-                                folderInfo = personalInbox2.GetSubFolder(NkRZ33pbgJ.SelectedNode.Text);
-                                MessageInfoCollection messageInfoCollection = personalInbox2.GetContents(folderInfo);
+                                folderInfo = SourceStorage.GetSubFolder(FileOrFolderTreeView.SelectedNode.Text);
+                                MessageInfoCollection messageInfoCollection = SourceStorage.GetContents(folderInfo);
                             BeginInvoke(new MethodInvoker(delegate {
-                                oILZGnjBlH.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
-                                dKIZBvrR4Q.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath().ToString() + Gard20JhnC(558);
+                                conversion_process_bar.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
+                                Instruction_Url.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath().ToString() + Gard20JhnC(558);
                             }));
                             int counter = 0;
                                 for (int i = 0; i < ((List<MessageInfo>)messageInfoCollection).Count; i++)
@@ -158,14 +157,14 @@ namespace RaldaZo
                                     MessageInfo eachItem = (MessageInfo)messageInfoCollection[i];
                                     try
                                     {
-                                    MapiMessage message = personalInbox2.ExtractMessage(eachItem);
+                                    MapiMessage message = SourceStorage.ExtractMessage(eachItem);
                                     int index = i, done = counter;
                                     BeginInvoke(new MethodInvoker(delegate
                                     {
-                                        oILZGnjBlH.Value = index;
+                                        conversion_process_bar.Value = index;
                                         if (message.Subject != null)
                                         {
-                                            vxhZA7dZYp.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
+                                            lblStatus.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
                                         }
                                     }));
 
@@ -184,34 +183,34 @@ namespace RaldaZo
                             }
                             catch (Exception ecx) { BeginInvoke(new MethodInvoker(delegate
                                 {
-                            fMsZ8i8JQ9.Enabled = true;
-                            NkRZ33pbgJ.Enabled = true;
-                            wKiZ1bCXN2.Enabled = true;
-                            jmFZYLK5cu.Enabled = true;
-                            dnYZcgwj6N.Enabled = true;
-                            oILZGnjBlH.Value = 0;
-                            dKIZBvrR4Q.Text = Gard20JhnC(460);
-                            iMTZxv92Ye.Visible = false;
-                            xYLZjLGaYm.Active = false;
-                                        iMTZxv92Ye.Visible = false;
-                                        xYLZjLGaYm.Active = false;
-                                    dKIZBvrR4Q.Text = Gard20JhnC(1211) + ecx.Message;
+                            btn_Convert.Enabled = true;
+                            FileOrFolderTreeView.Enabled = true;
+                            btn_Cancel.Enabled = true;
+                            lanGroup.Enabled = true;
+                            btn_Another_Folder.Enabled = true;
+                            conversion_process_bar.Value = 0;
+                            Instruction_Url.Text = Gard20JhnC(460);
+                            pnlLoading.Visible = false;
+                            loadingCircle1.Active = false;
+                                        pnlLoading.Visible = false;
+                                        loadingCircle1.Active = false;
+                                    Instruction_Url.Text = Gard20JhnC(1211) + ecx.Message;
                                     }
                                     )); return; }
                         // Runs after the loop unless the outer catch fired, and opens
                         // folderPath2.
                         BeginInvoke(new MethodInvoker(delegate {
 
-                            fMsZ8i8JQ9.Enabled = true;
-                            NkRZ33pbgJ.Enabled = true;
-                            wKiZ1bCXN2.Enabled = true;
-                            jmFZYLK5cu.Enabled = true;
-                            dnYZcgwj6N.Enabled = true;
-                            oILZGnjBlH.Value = 0;
-                            dKIZBvrR4Q.Text = Gard20JhnC(460);
-                            iMTZxv92Ye.Visible = false;
-                            xYLZjLGaYm.Active = false;
-                            vxhZA7dZYp.Text = Gard20JhnC(1215);
+                            btn_Convert.Enabled = true;
+                            FileOrFolderTreeView.Enabled = true;
+                            btn_Cancel.Enabled = true;
+                            lanGroup.Enabled = true;
+                            btn_Another_Folder.Enabled = true;
+                            conversion_process_bar.Value = 0;
+                            Instruction_Url.Text = Gard20JhnC(460);
+                            pnlLoading.Visible = false;
+                            loadingCircle1.Active = false;
+                            lblStatus.Text = Gard20JhnC(1215);
                             MessageBox.Show(Gard20JhnC(1215), pd.pd_title);
                             System.Diagnostics.Process.Start(folderPath2);
                         }));
@@ -220,22 +219,21 @@ namespace RaldaZo
               else if (selection == Gard20JhnC(280))
                     {
 
-                            // Same flow as the second branch, but reads from personalInbox3 and
-                            // writes under folderPath1.
+                            // Same flow as the second branch, but writes under folderPath1.
                             try
                             {
                             FolderInfo folderInfo = null;
-                            if (jmFZYLK5cu.Visible == false)
+                            if (lanGroup.Visible == false)
                             {
-                                folderInfo = personalInbox3.GetSubFolder(Gard20JhnC(292));
+                                folderInfo = SourceStorage.GetSubFolder(Gard20JhnC(292));
 
                             }
                             else
-                                folderInfo = personalInbox3.GetSubFolder(NkRZ33pbgJ.SelectedNode.Text);
-                                MessageInfoCollection messageInfoCollection = personalInbox3.GetContents(folderInfo);
+                                folderInfo = SourceStorage.GetSubFolder(FileOrFolderTreeView.SelectedNode.Text);
+                                MessageInfoCollection messageInfoCollection = SourceStorage.GetContents(folderInfo);
                             BeginInvoke(new MethodInvoker(delegate {
-                                oILZGnjBlH.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
-                                dKIZBvrR4Q.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath().ToString() + Gard20JhnC(558);
+                                conversion_process_bar.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
+                                Instruction_Url.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath().ToString() + Gard20JhnC(558);
                             }));
                             int counter = 0;
                                 for (int i = 0; i < ((List<MessageInfo>)messageInfoCollection).Count; i++)
@@ -243,14 +241,14 @@ namespace RaldaZo
                                     MessageInfo eachItem = (MessageInfo)messageInfoCollection[i];
                                 try
                                 {
-                                    MapiMessage message = personalInbox3.ExtractMessage(eachItem);
+                                    MapiMessage message = SourceStorage.ExtractMessage(eachItem);
                                     int index = i, done = counter;
                                     BeginInvoke(new MethodInvoker(delegate
                                     {
-                                        oILZGnjBlH.Value = index;
+                                        conversion_process_bar.Value = index;
                                         if (message.Subject != null)
                                         {
-                                            vxhZA7dZYp.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
+                                            lblStatus.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
                                         }
                                     }));
 
@@ -268,34 +266,34 @@ namespace RaldaZo
                             }
                             catch (Exception ecx) { BeginInvoke(new MethodInvoker(delegate
                                 {
-                            fMsZ8i8JQ9.Enabled = true;
-                            NkRZ33pbgJ.Enabled = true;
-                            wKiZ1bCXN2.Enabled = true;
-                            jmFZYLK5cu.Enabled = true;
-                            dnYZcgwj6N.Enabled = true;
-                            oILZGnjBlH.Value = 0;
-                            dKIZBvrR4Q.Text = Gard20JhnC(460);
-                            iMTZxv92Ye.Visible = false;
-                            xYLZjLGaYm.Active = false;
-                                        iMTZxv92Ye.Visible = false;
-                                        xYLZjLGaYm.Active = false;
-                                    dKIZBvrR4Q.Text = Gard20JhnC(1202) + ecx.Message;
+                            btn_Convert.Enabled = true;
+                            FileOrFolderTreeView.Enabled = true;
+                            btn_Cancel.Enabled = true;
+                            lanGroup.Enabled = true;
+                            btn_Another_Folder.Enabled = true;
+                            conversion_process_bar.Value = 0;
+                            Instruction_Url.Text = Gard20JhnC(460);
+                            pnlLoading.Visible = false;
+                            loadingCircle1.Active = false;
+                                        pnlLoading.Visible = false;
+                                        loadingCircle1.Active = false;
+                                    Instruction_Url.Text = Gard20JhnC(1202) + ecx.Message;
                                     }
                                     )); return; }
                         // Runs after the loop unless the outer catch fired, and opens
                         // folderPath1.
                         BeginInvoke(new MethodInvoker(delegate {
 
-                            fMsZ8i8JQ9.Enabled = true;
-                            NkRZ33pbgJ.Enabled = true;
-                            wKiZ1bCXN2.Enabled = true;
-                            jmFZYLK5cu.Enabled = true;
-                            dnYZcgwj6N.Enabled = true;
-                            oILZGnjBlH.Value = 0;
-                            dKIZBvrR4Q.Text = Gard20JhnC(460);
-                            iMTZxv92Ye.Visible = false;
-                            xYLZjLGaYm.Active = false;
-                            vxhZA7dZYp.Text = Gard20JhnC(1205);
+                            btn_Convert.Enabled = true;
+                            FileOrFolderTreeView.Enabled = true;
+                            btn_Cancel.Enabled = true;
+                            lanGroup.Enabled = true;
+                            btn_Another_Folder.Enabled = true;
+                            conversion_process_bar.Value = 0;
+                            Instruction_Url.Text = Gard20JhnC(460);
+                            pnlLoading.Visible = false;
+                            loadingCircle1.Active = false;
+                            lblStatus.Text = Gard20JhnC(1205);
                             MessageBox.Show(Gard20JhnC(1205), pd.pd_title);
                             System.Diagnostics.Process.Start(folderPath1);
                         }));                     

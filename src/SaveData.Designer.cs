@@ -30,36 +30,36 @@ namespace RaldaZo
             this.btn_Convert = new System.Windows.Forms.Button();
             this.btn_Cancel = new System.Windows.Forms.Button();
             this.conversion_process_bar = new System.Windows.Forms.ProgressBar();
-            this.url_Link = new System.Windows.Forms.Label();
-            this.FolderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
+            this.lblStatus = new System.Windows.Forms.Label();
+            this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             this.Instruction_Url = new System.Windows.Forms.LinkLabel();
             this.FileOrFolderTreeView = new System.Windows.Forms.TreeView();
             this.MyImageList = new System.Windows.Forms.ImageList(this.components);
             this.statusBar = new System.Windows.Forms.StatusStrip();
             this.v_line = new System.Windows.Forms.Panel();
             this.url2 = new System.Windows.Forms.LinkLabel();
-            this.DuplicateCheckBox = new System.Windows.Forms.CheckBox();
+            this.chkSplitFile = new System.Windows.Forms.CheckBox();
             this.lblanguage = new System.Windows.Forms.Label();
             this.lanGroup = new System.Windows.Forms.GroupBox();
             this.language = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.lblDateFilter = new System.Windows.Forms.GroupBox();
+            this.GB_Date_Filter = new System.Windows.Forms.GroupBox();
             this.chkdate = new System.Windows.Forms.CheckBox();
             this.lblIncludeDate = new System.Windows.Forms.Label();
             this.lblTo = new System.Windows.Forms.Label();
             this.dtend = new System.Windows.Forms.DateTimePicker();
             this.dtstart = new System.Windows.Forms.DateTimePicker();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.pnlLoading = new System.Windows.Forms.Panel();
             this.loadingCircle1 = new MRG.Controls.UI.LoadingCircle();
             this.lblImporting = new System.Windows.Forms.Label();
             this.MELVAZA = new System.Windows.Forms.RadioButton();
             this.GB_Saving_Types.SuspendLayout();
             this.GB_Save_Path.SuspendLayout();
             this.lanGroup.SuspendLayout();
-            this.lblDateFilter.SuspendLayout();
+            this.GB_Date_Filter.SuspendLayout();
             this.groupBox1.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.pnlLoading.SuspendLayout();
             this.SuspendLayout();
             // 
             // textbox_selected_folder
@@ -257,14 +257,14 @@ namespace RaldaZo
             this.conversion_process_bar.Size = new System.Drawing.Size(484, 22);
             this.conversion_process_bar.TabIndex = 17;
             // 
-            // url_Link
+            // lblStatus
             // 
-            this.url_Link.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.url_Link.Location = new System.Drawing.Point(7, 58);
-            this.url_Link.Name = "url_Link";
-            this.url_Link.Size = new System.Drawing.Size(470, 29);
-            this.url_Link.TabIndex = 18;
-            this.url_Link.Click += new System.EventHandler(this.OnControlClick);
+            this.lblStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblStatus.Location = new System.Drawing.Point(7, 58);
+            this.lblStatus.Name = "url_Link";
+            this.lblStatus.Size = new System.Drawing.Size(470, 29);
+            this.lblStatus.TabIndex = 18;
+            this.lblStatus.Click += new System.EventHandler(this.OnControlClick);
             // 
             // Instruction_Url
             // 
@@ -334,15 +334,15 @@ namespace RaldaZo
             this.url2.TabStop = true;
             this.url2.Text = "Vendor Site";
             // 
-            // DuplicateCheckBox
+            // chkSplitFile
             // 
-            this.DuplicateCheckBox.AutoSize = true;
-            this.DuplicateCheckBox.Location = new System.Drawing.Point(6, 0);
-            this.DuplicateCheckBox.Name = "DuplicateCheckBox";
-            this.DuplicateCheckBox.Size = new System.Drawing.Size(70, 17);
-            this.DuplicateCheckBox.TabIndex = 24;
-            this.DuplicateCheckBox.Text = "Duplicate";
-            this.DuplicateCheckBox.UseVisualStyleBackColor = true;
+            this.chkSplitFile.AutoSize = true;
+            this.chkSplitFile.Location = new System.Drawing.Point(6, 0);
+            this.chkSplitFile.Name = "DuplicateCheckBox";
+            this.chkSplitFile.Size = new System.Drawing.Size(70, 17);
+            this.chkSplitFile.TabIndex = 24;
+            this.chkSplitFile.Text = "Duplicate";
+            this.chkSplitFile.UseVisualStyleBackColor = true;
             // 
             // lblanguage
             // 
@@ -357,7 +357,7 @@ namespace RaldaZo
             // 
             this.lanGroup.Controls.Add(this.language);
             this.lanGroup.Controls.Add(this.label1);
-            this.lanGroup.Controls.Add(this.DuplicateCheckBox);
+            this.lanGroup.Controls.Add(this.chkSplitFile);
             this.lanGroup.Controls.Add(this.lblanguage);
             this.lanGroup.Location = new System.Drawing.Point(211, 278);
             this.lanGroup.Name = "lanGroup";
@@ -397,19 +397,19 @@ namespace RaldaZo
             this.label1.TabIndex = 27;
             this.label1.Text = "language :";
             // 
-            // lblDateFilter
+            // GB_Date_Filter
             // 
-            this.lblDateFilter.Controls.Add(this.chkdate);
-            this.lblDateFilter.Controls.Add(this.lblIncludeDate);
-            this.lblDateFilter.Controls.Add(this.lblTo);
-            this.lblDateFilter.Controls.Add(this.dtend);
-            this.lblDateFilter.Controls.Add(this.dtstart);
-            this.lblDateFilter.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.lblDateFilter.Location = new System.Drawing.Point(212, 334);
-            this.lblDateFilter.Name = "lblDateFilter";
-            this.lblDateFilter.Size = new System.Drawing.Size(483, 60);
-            this.lblDateFilter.TabIndex = 28;
-            this.lblDateFilter.TabStop = false;
+            this.GB_Date_Filter.Controls.Add(this.chkdate);
+            this.GB_Date_Filter.Controls.Add(this.lblIncludeDate);
+            this.GB_Date_Filter.Controls.Add(this.lblTo);
+            this.GB_Date_Filter.Controls.Add(this.dtend);
+            this.GB_Date_Filter.Controls.Add(this.dtstart);
+            this.GB_Date_Filter.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.GB_Date_Filter.Location = new System.Drawing.Point(212, 334);
+            this.GB_Date_Filter.Name = "lblDateFilter";
+            this.GB_Date_Filter.Size = new System.Drawing.Size(483, 60);
+            this.GB_Date_Filter.TabIndex = 28;
+            this.GB_Date_Filter.TabStop = false;
             // 
             // chkdate
             // 
@@ -457,7 +457,7 @@ namespace RaldaZo
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.Instruction_Url);
-            this.groupBox1.Controls.Add(this.url_Link);
+            this.groupBox1.Controls.Add(this.lblStatus);
             this.groupBox1.Location = new System.Drawing.Point(212, 400);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(484, 96);
@@ -465,17 +465,17 @@ namespace RaldaZo
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Status";
             // 
-            // panel1
+            // pnlLoading
             // 
-            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.loadingCircle1);
-            this.panel1.Controls.Add(this.lblImporting);
-            this.panel1.Location = new System.Drawing.Point(482, 545);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(214, 31);
-            this.panel1.TabIndex = 20;
-            this.panel1.Visible = false;
+            this.pnlLoading.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlLoading.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlLoading.Controls.Add(this.loadingCircle1);
+            this.pnlLoading.Controls.Add(this.lblImporting);
+            this.pnlLoading.Location = new System.Drawing.Point(482, 545);
+            this.pnlLoading.Name = "panel1";
+            this.pnlLoading.Size = new System.Drawing.Size(214, 31);
+            this.pnlLoading.TabIndex = 20;
+            this.pnlLoading.Visible = false;
             // 
             // loadingCircle1
             // 
@@ -522,9 +522,9 @@ namespace RaldaZo
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(243)))), ((int)(((byte)(243)))));
             this.ClientSize = new System.Drawing.Size(701, 627);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.pnlLoading);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.lblDateFilter);
+            this.Controls.Add(this.GB_Date_Filter);
             this.Controls.Add(this.lanGroup);
             this.Controls.Add(this.url2);
             this.Controls.Add(this.v_line);
@@ -552,11 +552,11 @@ namespace RaldaZo
             this.GB_Save_Path.PerformLayout();
             this.lanGroup.ResumeLayout(false);
             this.lanGroup.PerformLayout();
-            this.lblDateFilter.ResumeLayout(false);
-            this.lblDateFilter.PerformLayout();
+            this.GB_Date_Filter.ResumeLayout(false);
+            this.GB_Date_Filter.PerformLayout();
             this.groupBox1.ResumeLayout(false);
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.pnlLoading.ResumeLayout(false);
+            this.pnlLoading.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

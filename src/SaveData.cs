@@ -18,74 +18,79 @@ namespace RaldaZo
     public partial class SaveData : Form
     {
         private string strFileName = obf_String.Instance.LocaleCode(0);
-        private string destPathSql = "";
+        private string Destination_Folder_Path = "";
 
         private Mime mMessage;
         private Thread m_searchandreplace;
         private ThreadStart ths;
-        private PersonalStorage sourcePst;
+        private PersonalStorage SourceStorage;
         private PersonalStorage pst;
 
-        private FolderInfo destFi;
+        private FolderInfo DestinationFolder;
         private string subjectname;
         private int cntReadMails = 0;
 
         private string subfolder = String.Empty;
         private string destFolderNode = String.Empty;
 
-        private int jj = 1;
+        private int pstFileNumber = 1;
         private int totalCntMail;
 
         string fileName;
 
-        StreamWriter writer;
+        StreamWriter Output_Handle;
         private bool m_Draging = false;
         private Point m_LastPoint;
         private Point m_StartPoint = new System.Drawing.Point(0, 0);
         private List<TreeNode> arrTreeNodes;
+        private string Destination_PST_File_Location = "";
+        private string OutputFormat = "";
+        private long MaxPstSize;
+        private string TextFileExtention = ".txt";
+        private int cancelRequested;
 
         private IContainer components = null;
-        private TextBox txtDestination;
+        private TextBox textbox_selected_folder;
         private GroupBox groupBox1;
-        private GroupBox groupBox2;
-        private LinkLabel linkLabel1;
-        private Button btnBrowse;
-        private Button btnExport;
-        private Button btnCancel;
-        private ProgressBar progressBar1;
+        private GroupBox GB_Saving_Types;
+        private LinkLabel link_Saved_Data_Folder;
+        private Button btn_Another_Folder;
+        private Button btn_Convert;
+        private Button btn_Cancel;
+        private ProgressBar conversion_process_bar;
         private Label lblStatus;
         private FolderBrowserDialog folderBrowserDialog1;
-        private LinkLabel linkLabel2;
-        private TreeView treeView1;
-        private StatusStrip statusStrip1;
-        private Panel pnlDragHead;
-        private ImageList imageList1;
-        private RadioButton radioButton1;
-        private RadioButton radioButton2;
-        private RadioButton radioButton3;
-        private RadioButton radioButton4;
-        private RadioButton radioButton5;
-        private RadioButton radioButton6;
-        private LinkLabel linkLabel3;
-        private RadioButton radioButton7;
-        private RadioButton radioButton8;
-        private CheckBox chkSaveAsSubFolder;
+        private LinkLabel Instruction_Url;
+        private TreeView FileOrFolderTreeView;
+        private StatusStrip statusBar;
+        private Panel v_line;
+        private ImageList MyImageList;
+        private RadioButton radio_Single_PDF;
+        private RadioButton radio_Combineted_Single_PDF;
+        private RadioButton radio_CSV;
+        private RadioButton radio_Text;
+        private RadioButton radio_Splitting;
+        private RadioButton radio_Emails;
+        private LinkLabel url2;
+        private RadioButton rdo_SolvarioOneDrives;
+        private RadioButton rdo_intunewin;
+        private CheckBox chkSplitFile;
         private Label label1;
-        private GroupBox groupBox3;
-        private Label label2;
-        private ComboBox comboBox1;
-        private GroupBox groupBox4;
-        private DateTimePicker dtpFrom;
-        private Label label3;
-        private Label label4;
-        private DateTimePicker dtpTo;
-        private CheckBox chkDateFilter;
-        private GroupBox groupBox5;
-        private RadioButton radioButton9;
+        private GroupBox GB_Save_Path;
+        private Label lblanguage;
+        private ComboBox language;
+        private GroupBox lanGroup;
+        private DateTimePicker dtstart;
+        private Label lblIncludeDate;
+        private Label lblTo;
+        private DateTimePicker dtend;
+        private CheckBox chkdate;
+        private GroupBox GB_Date_Filter;
+        private RadioButton radio_Españollocal;
         private Panel pnlLoading;
         private LoadingCircle loadingCircle1;
-        private Label label5;
-        private RadioButton radioButton10;
+        private Label lblImporting;
+        private RadioButton MELVAZA;
 
         public TreeView treeView { get; set; }
         public string SoftwareAs { get; set; }
@@ -97,7 +102,7 @@ namespace RaldaZo
         public SaveData()
         {
             InitializeComponent();
-            destPathSql = obf_String.Instance.LocaleCode(0);
+            Destination_Folder_Path = obf_String.Instance.LocaleCode(0);
             subjectname = "";
 
             m_StartPoint = new Point(0, 0);
@@ -106,6 +111,17 @@ namespace RaldaZo
 
             InitializeControls();
 
+        }
+
+        /// <summary>
+        /// Joins the handlers that the designer does not wire: the split size box and the drag head.
+        /// </summary>
+        private void InitializeControls()
+        {
+            language.TextChanged += new System.EventHandler(cmbSplitSize_TextChanged);
+            v_line.MouseDown += new MouseEventHandler(pnlDragHead_MouseDown);
+            v_line.MouseUp += new MouseEventHandler(pnlDragHead_MouseUp);
+            v_line.MouseMove += new MouseEventHandler(pnlDragHead_MouseMove);
         }
         /// <summary>
         /// Stores the press point so MouseMove can subtract it while the header is dragged.
@@ -190,13 +206,13 @@ namespace RaldaZo
 
                 // The read counter is reset before each run so a second export starts from zero.
                 cntReadMails = 0;
-                if (destPathSql == "" || destPathSql == null)
+                if (Destination_Folder_Path == "" || Destination_Folder_Path == null)
                 {
                     MessageBox.Show(obf_String.Instance.LocaleCode(162), pd.pd_title);
                 }
                 else
                 {
-                    if (btnExport.Text == obf_String.Instance.LocaleCode(236))
+                    if (btn_Convert.Text == obf_String.Instance.LocaleCode(236))
                     {
                         // This message does not stop the export; the worker is still started
                         // below.
@@ -283,9 +299,9 @@ namespace RaldaZo
         {
             // Invoke from the UI thread runs the delegate synchronously, so drawing is held before
             // the children are updated. Hiding the check boxes instead clears every check under Mono.
-            treeView1.Invoke((MethodInvoker)delegate
+            FileOrFolderTreeView.Invoke((MethodInvoker)delegate
             {
-                treeView1.BeginUpdate();
+                FileOrFolderTreeView.BeginUpdate();
             });
             // Children take the new state of the node the user changed.
             if (e.Node.Checked)
@@ -296,9 +312,9 @@ namespace RaldaZo
             {
                 CheckAllChildNodes(e.Node, false);
             }
-            treeView1.Invoke((MethodInvoker)delegate
+            FileOrFolderTreeView.Invoke((MethodInvoker)delegate
             {
-                treeView1.EndUpdate();
+                FileOrFolderTreeView.EndUpdate();
             });
 
         }

@@ -25,7 +25,7 @@ namespace RaldaZo.Tests
                     dialog =>
                     {
                         TestSupport.Set(dialog, "OutputFormat", format);
-                        TestSupport.Set(dialog, "destPathSql", destination);
+                        TestSupport.Set(dialog, "Destination_Folder_Path", destination);
                         prepare?.Invoke(dialog);
                         dialog.LoadData(null, null);
                         return true;
@@ -55,7 +55,7 @@ namespace RaldaZo.Tests
                 Dialog.Drive<SaveData>(() => TestSupport.Call(form, "ToolStripConvert_Click", null, EventArgs.Empty),
                     dialog =>
                     {
-                        TreeView tree = TestSupport.Get<TreeView>(dialog, "treeView1");
+                        TreeView tree = TestSupport.Get<TreeView>(dialog, "FileOrFolderTreeView");
                         TreeNode inbox = tree.Nodes[0].Nodes[0];
                         Assert.Equal(new[] { "Inbox (2) ", "Contacts (1) ", "Calendar (1) " }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
                         Assert.True(inbox.Checked && inbox.Nodes[0].Checked);
@@ -83,7 +83,7 @@ namespace RaldaZo.Tests
         [Fact]
         public void SplittingNamesTheStoreWithItsCounterAndKeepsGoingWithoutASize()
         {
-            string destination = Convert("PST", prepare: dialog => TestSupport.Get<CheckBox>(dialog, "chkSaveAsSubFolder").Checked = true);
+            string destination = Convert("PST", prepare: dialog => TestSupport.Get<CheckBox>(dialog, "chkSplitFile").Checked = true);
             using (PersonalStorage pst = PersonalStorage.FromFile(destination + "648mail293412940" + "2946"))
                 Assert.Equal(2, pst.GetSubFolder("Inbox").ContentCount);
         }
@@ -124,7 +124,7 @@ namespace RaldaZo.Tests
         {
             // A dot in the destination's own name stays.
             string destination = null;
-            Convert("HTMLX", prepare: dialog => TestSupport.Set(dialog, "destPathSql", destination = TestSupport.Get<string>(dialog, "destPathSql") + "my.mail/"));
+            Convert("HTMLX", prepare: dialog => TestSupport.Set(dialog, "Destination_Folder_Path", destination = TestSupport.Get<string>(dialog, "Destination_Folder_Path") + "my.mail/"));
             Assert.Equal(new[] { "Inbox_HTML_Master.txt" }, Files(destination + "Inbox"));
             string master = File.ReadAllText(destination + "Inbox/Inbox_HTML_Master.txt");
             Assert.Equal(2, master.Split(new[] { "EMAIL MESSAGE" }, StringSplitOptions.None).Length - 1);
@@ -158,12 +158,12 @@ namespace RaldaZo.Tests
             int[] lefts = null;
             string destination = Convert("MSG", prepare: dialog =>
             {
-                Label from = TestSupport.Get<Label>(dialog, "label3"), to = TestSupport.Get<Label>(dialog, "label4");
+                Label from = TestSupport.Get<Label>(dialog, "lblIncludeDate"), to = TestSupport.Get<Label>(dialog, "lblTo");
                 Assert.Equal(new[] { "From", "To" }, new[] { from.Text, to.Text });
-                lefts = new[] { from.Left, TestSupport.Get<DateTimePicker>(dialog, "dtpFrom").Left, to.Left, TestSupport.Get<DateTimePicker>(dialog, "dtpTo").Left };
-                TestSupport.Get<CheckBox>(dialog, "chkDateFilter").Checked = true;
-                TestSupport.Get<DateTimePicker>(dialog, "dtpFrom").Value = new DateTime(2024, 5, 1, 9, 30, 0);
-                TestSupport.Get<DateTimePicker>(dialog, "dtpTo").Value = new DateTime(2024, 12, 31);
+                lefts = new[] { from.Left, TestSupport.Get<DateTimePicker>(dialog, "dtstart").Left, to.Left, TestSupport.Get<DateTimePicker>(dialog, "dtend").Left };
+                TestSupport.Get<CheckBox>(dialog, "chkdate").Checked = true;
+                TestSupport.Get<DateTimePicker>(dialog, "dtstart").Value = new DateTime(2024, 5, 1, 9, 30, 0);
+                TestSupport.Get<DateTimePicker>(dialog, "dtend").Value = new DateTime(2024, 12, 31);
             });
             // The start picker stands between the "From" and "To" labels, the end picker after "To".
             Assert.Equal(lefts.OrderBy(x => x), lefts);
@@ -185,9 +185,9 @@ namespace RaldaZo.Tests
                     {
                         dialog.SourceOSTPath = TestSupport.WriteMailbox("not a mailbox");
                         TestSupport.Set(dialog, "OutputFormat", "MSG");
-                        TestSupport.Set(dialog, "destPathSql", TestSupport.NewFolder() + "/");
+                        TestSupport.Set(dialog, "Destination_Folder_Path", TestSupport.NewFolder() + "/");
                         dialog.LoadData(null, null);
-                        saveEnabled = TestSupport.Get<Button>(dialog, "btnExport").Enabled;
+                        saveEnabled = TestSupport.Get<Button>(dialog, "btn_Convert").Enabled;
                         TestSupport.Call(dialog, "CancelButton_Click", null, EventArgs.Empty);
                         return true;
                     });
