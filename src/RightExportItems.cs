@@ -216,7 +216,7 @@ namespace RaldaZo
                                                 progressBar.Value = i;
                                                 if (message.Subject != null)
                                                 {
-                                                    lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject.ToString() + "...";
+                                                    lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject + "...";
                                                 }
                                             });
                                         }
@@ -224,7 +224,7 @@ namespace RaldaZo
                                         {
                                             if (message.Subject != null)
                                             {
-                                                lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject.ToString() + "...";
+                                                lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject + "...";
                                             }
                                         }
 
@@ -290,7 +290,7 @@ namespace RaldaZo
                                                 progressBar.Value = i;
                                                 if (message.Subject != null)
                                                 {
-                                                    lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject.ToString() + "...";
+                                                    lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject + "...";
                                                 }
                                             });
                                         }
@@ -298,7 +298,7 @@ namespace RaldaZo
                                         {
                                             if (message.Subject != null)
                                             {
-                                                lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject.ToString() + "...";
+                                                lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject + "...";
                                             }
                                         }
                                     }
@@ -437,7 +437,7 @@ namespace RaldaZo
                                                 progressBar.Value = i;
                                                 if (message.Subject != null)
                                                 {
-                                                    lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject.ToString() + "...";
+                                                    lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject + "...";
                                                 }
                                             });
                                         }
@@ -445,7 +445,7 @@ namespace RaldaZo
                                         {
                                             if (message.Subject != null)
                                             {
-                                                lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject.ToString() + "...";
+                                                lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject + "...";
                                             }
                                         }
                                     }
@@ -541,7 +541,7 @@ namespace RaldaZo
                                                     progressBar.Value = i;
                                                     if (message.Subject != null)
                                                     {
-                                                        lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject.ToString() + "...";
+                                                        lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject + "...";
                                                     }
                                                 });
                                             }
@@ -549,7 +549,7 @@ namespace RaldaZo
                                             {
                                                 if (message.Subject != null)
                                                 {
-                                                    lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject.ToString() + "...";
+                                                    lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject + "...";
                                                 }
                                             }
                                         }
@@ -618,7 +618,7 @@ namespace RaldaZo
                                                 progressBar.Value = i;
                                                 if (message.Subject != null)
                                                 {
-                                                    lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject.ToString() + "...";
+                                                    lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject + "...";
                                                 }
                                             });
                                         }
@@ -626,7 +626,7 @@ namespace RaldaZo
                                         {
                                             if (message.Subject != null)
                                             {
-                                                lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject.ToString() + "...";
+                                                lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject + "...";
                                             }
                                         }
                                     }
@@ -693,7 +693,7 @@ namespace RaldaZo
                                                 progressBar.Value = i;
                                                 if (message.Subject != null)
                                                 {
-                                                    lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject.ToString() + "...";
+                                                    lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject + "...";
                                                 }
                                             });
                                         }
@@ -701,7 +701,7 @@ namespace RaldaZo
                                         {
                                             if (message.Subject != null)
                                             {
-                                                lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject.ToString() + "...";
+                                                lblStatus.Text = "Completed " + i + " of " + counter + " Item(s). Processing: " + message.Subject + "...";
                                             }
                                         }
                                     }

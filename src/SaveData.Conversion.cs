@@ -125,11 +125,11 @@ namespace RaldaZo
                                         // The full source path and container class are passed on,
                                         // so the target gets a matching folder hierarchy and
                                         // folder type.
-                                        AddFolder(folderInfo.RetrieveFullPath().ToString(), folderInfo.ContainerClass);
+                                        AddFolder(folderInfo.RetrieveFullPath(), folderInfo.ContainerClass);
                                         // initFolder is expected to point DestinationFolder at the
                                         // folder just added. The AddMessage call below relies on
                                         // it.
-                                        initFolder(folderInfo.RetrieveFullPath().ToString());
+                                        initFolder(folderInfo.RetrieveFullPath());
                                         try
                                         {
                                             // The status line is updated before GetContents,
@@ -155,13 +155,13 @@ namespace RaldaZo
                                                     // Value = i with i up to Count stays inside the
                                                     // valid range.
                                                     conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
-                                                    Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                                    Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath() + " ) Having Email";
                                                 });
                                             }
                                             else
                                             {
                                                 conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
-                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath() + " ) Having Email";
                                             }
                                             // Empty folders are still created in the target. Only
                                             // the item loop is skipped.
@@ -223,13 +223,13 @@ namespace RaldaZo
                                                                 // status text in place.
                                                                 if (message.Subject != null)
                                                                 {
-                                                                    lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
+                                                                    lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject + " ) Having Email";
                                                                 }
                                                             });
                                                         }
                                                         else if (message.Subject != null)
                                                         {
-                                                            lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
+                                                            lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject + " ) Having Email";
                                                         }
                                                     }
                                                     catch
@@ -262,7 +262,7 @@ namespace RaldaZo
                                         // Each checked folder becomes a directory under the
                                         // destination. The full source path is flattened by
                                         // ReplaceSpecialChar into a single name.
-                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
+                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath());
                                         // CreateDirectory does nothing if the directory already
                                         // exists, so re-running into the same destination adds
                                         // files beside the old ones.
@@ -283,13 +283,13 @@ namespace RaldaZo
                                         {
                                             Instruction_Url.Invoke((MethodInvoker)delegate {
                                                 conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
-                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath() + " ) Having Email";
                                             });
                                         }
                                         else
                                         {
                                             conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
-                                            Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                            Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath() + " ) Having Email";
                                         }
                                         if (messageInfoCollection.Count > 0)
                                         {
@@ -399,7 +399,7 @@ namespace RaldaZo
                                                             conversion_process_bar.Value = i;
                                                             if (message.Subject != null)
                                                             {
-                                                                lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
+                                                                lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject + " ) Having Email";
                                                             }
                                                         });
                                                     }
@@ -408,7 +408,7 @@ namespace RaldaZo
                                                         conversion_process_bar.Value = i;
                                                         if (message.Subject != null)
                                                         {
-                                                            lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
+                                                            lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject + " ) Having Email";
                                                         }
                                                     }
                                                 }
@@ -435,7 +435,7 @@ namespace RaldaZo
                                     try
                                     {
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
-                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
+                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath());
                                         System.IO.Directory.CreateDirectory(folderPath);
                                         if (Instruction_Url.InvokeRequired)
                                         {
@@ -453,13 +453,13 @@ namespace RaldaZo
                                         {
                                             Instruction_Url.Invoke((MethodInvoker)delegate {
                                                 conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
-                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath() + " ) Having Email";
                                             });
                                         }
                                         else
                                         {
                                             conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
-                                            Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                            Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath() + " ) Having Email";
                                         }
                                         if (messageInfoCollection.Count > 0)
                                         {
@@ -516,7 +516,7 @@ namespace RaldaZo
                                                             // text.
                                                             if (!string.IsNullOrEmpty(message.Subject))
                                                             {
-                                                                lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
+                                                                lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject + " ) Having Email";
                                                             }
                                                         });
                                                     }
@@ -525,7 +525,7 @@ namespace RaldaZo
                                                         conversion_process_bar.Value = i;
                                                         if (!string.IsNullOrEmpty(message.Subject))
                                                         {
-                                                            lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
+                                                            lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject + " ) Having Email";
                                                         }
                                                     }
                                                 }
@@ -553,7 +553,7 @@ namespace RaldaZo
                                     try
                                     {
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
-                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
+                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath());
                                         // Dots in the folder's own directory name are turned
                                         // into spaces; Destination_Folder_Path keeps its dots.
                                         folderPath = Destination_Folder_Path + folderPath.Substring(Destination_Folder_Path.Length).Replace(".", " ");
@@ -593,13 +593,13 @@ namespace RaldaZo
                                                 {
                                                     Instruction_Url.Invoke((MethodInvoker)delegate {
                                                         conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
-                                                        Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                                        Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath() + " ) Having Email";
                                                     });
                                                 }
                                                 else
                                                 {
                                                     conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
-                                                    Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                                    Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath() + " ) Having Email";
                                                 }
                                                 if (messageInfoCollection.Count > 0)
                                                 {
@@ -678,7 +678,7 @@ namespace RaldaZo
                                                                     conversion_process_bar.Value = i;
                                                                     if (message.Subject != null)
                                                                     {
-                                                                        lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
+                                                                        lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject + " ) Having Email";
                                                                     }
                                                                 });
                                                             }
@@ -687,7 +687,7 @@ namespace RaldaZo
                                                                 conversion_process_bar.Value = i;
                                                                 if (message.Subject != null)
                                                                 {
-                                                                    lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
+                                                                    lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject + " ) Having Email";
                                                                 }
                                                             }
                                                         }
@@ -723,7 +723,7 @@ namespace RaldaZo
                                     try
                                     {
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
-                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
+                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath());
                                         System.IO.Directory.CreateDirectory(folderPath);
                                         if (Instruction_Url.InvokeRequired)
                                         {
@@ -741,13 +741,13 @@ namespace RaldaZo
                                         {
                                             Instruction_Url.Invoke((MethodInvoker)delegate {
                                                 conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
-                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath() + " ) Having Email";
                                             });
                                         }
                                         else
                                         {
                                             conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
-                                            Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                            Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath() + " ) Having Email";
                                         }
                                         if (messageInfoCollection.Count > 0)
                                         {
@@ -869,7 +869,7 @@ namespace RaldaZo
                                                         // The headers are converted to text through
                                                         // object.ToString. The result depends on how the
                                                         // header collection overrides it.
-                                                        SaveMimeMessage(outputFilePath, ((object)message.Headers).ToString(), body, bodyFormat, attachmentFiles, from, to, cc, bcc, message.DeliveryTime.ToString(), message.Subject);
+                                                        SaveMimeMessage(outputFilePath, message.Headers.ToString(), body, bodyFormat, attachmentFiles, from, to, cc, bcc, message.DeliveryTime.ToString(), message.Subject);
 
                                                     }
                                                     if (lblStatus.InvokeRequired)
@@ -878,7 +878,7 @@ namespace RaldaZo
                                                             conversion_process_bar.Value = i;
                                                             if (message.Subject != null)
                                                             {
-                                                                lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
+                                                                lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject + " ) Having Email";
                                                             }
                                                         });
                                                     }
@@ -887,7 +887,7 @@ namespace RaldaZo
                                                         conversion_process_bar.Value = i;
                                                         if (message.Subject != null)
                                                         {
-                                                            lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
+                                                            lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject + " ) Having Email";
                                                         }
                                                     }
                                                 }
@@ -914,7 +914,7 @@ namespace RaldaZo
                                     try
                                     {
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
-                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath().ToString());
+                                        var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath());
                                         System.IO.Directory.CreateDirectory(folderPath);
                                         if (Instruction_Url.InvokeRequired)
                                         {
@@ -932,13 +932,13 @@ namespace RaldaZo
                                         {
                                             Instruction_Url.Invoke((MethodInvoker)delegate {
                                                 conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
-                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                                Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath() + " ) Having Email";
                                             });
                                         }
                                         else
                                         {
                                             conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
-                                            Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath().ToString() + " ) Having Email";
+                                            Instruction_Url.Text = "Found (" + folderInfo.RetrieveFullPath() + " ) Having Email";
                                         }
                                         if (messageInfoCollection.Count > 0)
                                         {
@@ -985,7 +985,7 @@ namespace RaldaZo
                                                             conversion_process_bar.Value = i;
                                                             if (message.Subject != null)
                                                             {
-                                                                lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
+                                                                lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject + " ) Having Email";
                                                             }
                                                         });
                                                     }
@@ -994,7 +994,7 @@ namespace RaldaZo
                                                         conversion_process_bar.Value = i;
                                                         if (message.Subject != null)
                                                         {
-                                                            lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject.ToString() + " ) Having Email";
+                                                            lblStatus.Text = "Reading E-mail for Iteration = " + i + " Of " + counter + Environment.NewLine + "Email Sent : " + message.Subject + " ) Having Email";
                                                         }
                                                     }
                                                 }

@@ -35,7 +35,7 @@ namespace RaldaZo
             );
               // The chosen export mode selects one of three branches; any other value falls
               // through and nothing is exported or restored.
-              string selection = Gard20JhnC(211).ToString();
+              string selection = Gard20JhnC(211);
               if (selection == Gard20JhnC(224))
                     {
                         
@@ -52,23 +52,20 @@ namespace RaldaZo
                          }
                          else
                              folderInfo = SourceStorage.GetSubFolder(FileOrFolderTreeView.SelectedNode.Text);
-                            // The count comes from a cast to List<MessageInfo>, so the collection
-                            // must be a List<MessageInfo> or this throws InvalidCastException,
-                            // which the outer catch handles.
                             MessageInfoCollection messageInfoCollection = SourceStorage.GetContents(folderInfo);
                             BeginInvoke(new MethodInvoker(delegate {
                                 // Maximum is count + 1 and Value only reaches count - 1. For 10
                                 // messages, Maximum is 11 and the last Value is 9, so the bar
                                 // never shows full before it is reset to 0.
-                                conversion_process_bar.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
-                                Instruction_Url.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath().ToString() + Gard20JhnC(558);
+                                conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                Instruction_Url.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath() + Gard20JhnC(558);
                                 }));
                             int counter = 0;
                             // The count is read on each pass; the collection is not changed inside
                             // the loop.
-                            for (int i = 0; i < ((List<MessageInfo>)messageInfoCollection).Count; i++)
+                            for (int i = 0; i < messageInfoCollection.Count; i++)
                             {
-                                MessageInfo eachItem = (MessageInfo)messageInfoCollection[i];
+                                MessageInfo eachItem = messageInfoCollection[i];
                                 // Each message has its own try, so one failing message shows a box
                                 // and the loop goes on with the next one.
                                 try
@@ -83,7 +80,7 @@ namespace RaldaZo
                                         // text.
                                         if (message.Subject != null)
                                         {
-                                            lblStatus.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
+                                            lblStatus.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject + Gard20JhnC(558);
                                         }
                                     }));
 
@@ -148,13 +145,13 @@ namespace RaldaZo
                                 folderInfo = SourceStorage.GetSubFolder(FileOrFolderTreeView.SelectedNode.Text);
                                 MessageInfoCollection messageInfoCollection = SourceStorage.GetContents(folderInfo);
                             BeginInvoke(new MethodInvoker(delegate {
-                                conversion_process_bar.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
-                                Instruction_Url.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath().ToString() + Gard20JhnC(558);
+                                conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                Instruction_Url.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath() + Gard20JhnC(558);
                             }));
                             int counter = 0;
-                                for (int i = 0; i < ((List<MessageInfo>)messageInfoCollection).Count; i++)
+                                for (int i = 0; i < messageInfoCollection.Count; i++)
                                 {
-                                    MessageInfo eachItem = (MessageInfo)messageInfoCollection[i];
+                                    MessageInfo eachItem = messageInfoCollection[i];
                                     try
                                     {
                                     MapiMessage message = SourceStorage.ExtractMessage(eachItem);
@@ -164,7 +161,7 @@ namespace RaldaZo
                                         conversion_process_bar.Value = index;
                                         if (message.Subject != null)
                                         {
-                                            lblStatus.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
+                                            lblStatus.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject + Gard20JhnC(558);
                                         }
                                     }));
 
@@ -232,13 +229,13 @@ namespace RaldaZo
                                 folderInfo = SourceStorage.GetSubFolder(FileOrFolderTreeView.SelectedNode.Text);
                                 MessageInfoCollection messageInfoCollection = SourceStorage.GetContents(folderInfo);
                             BeginInvoke(new MethodInvoker(delegate {
-                                conversion_process_bar.Maximum = ((List<MessageInfo>)messageInfoCollection).Count + 1;
-                                Instruction_Url.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath().ToString() + Gard20JhnC(558);
+                                conversion_process_bar.Maximum = messageInfoCollection.Count + 1;
+                                Instruction_Url.Text = Gard20JhnC(512) + folderInfo.RetrieveFullPath() + Gard20JhnC(558);
                             }));
                             int counter = 0;
-                                for (int i = 0; i < ((List<MessageInfo>)messageInfoCollection).Count; i++)
+                                for (int i = 0; i < messageInfoCollection.Count; i++)
                                 {
-                                    MessageInfo eachItem = (MessageInfo)messageInfoCollection[i];
+                                    MessageInfo eachItem = messageInfoCollection[i];
                                 try
                                 {
                                     MapiMessage message = SourceStorage.ExtractMessage(eachItem);
@@ -248,7 +245,7 @@ namespace RaldaZo
                                         conversion_process_bar.Value = index;
                                         if (message.Subject != null)
                                         {
-                                            lblStatus.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject.ToString() + Gard20JhnC(558);
+                                            lblStatus.Text = Gard20JhnC(566) + index + Gard20JhnC(600) + done + Gard20JhnC(606) + message.Subject + Gard20JhnC(558);
                                         }
                                     }));
 

@@ -93,17 +93,14 @@ namespace RaldaZo
 
 		private static string GetFirstItemText(object value)
 		{
-			bool flag = value == null;
-			if (flag)
+			if (value == null)
 			{
 
-					string result = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2870);
-					return result;
+					return ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2870);
 
 			}
 			// A non-null value must be an object array with at least one element. Otherwise the
 			// cast throws InvalidCastException, or the index throws IndexOutOfRangeException.
-			value.GetType();
 			return ((object[])value)[0].ToString();
 		}
 
@@ -117,20 +114,17 @@ namespace RaldaZo
 			TreeNode result = null;
 			foreach (TreeNode treeNode in nodes)
 			{
-					bool flag = treeNode.FullPath == path;
-					if (flag)
+					if (treeNode.FullPath == path)
 					{
 							return treeNode;
 					}
-					bool flag2 = treeNode.Nodes.Count > 0;
-					if (flag2)
+					if (treeNode.Nodes.Count > 0)
 					{
 							// The result of a child search is kept only if it is non-null, so a
 							// miss in one subtree does not end the loop.
 							result = this.GetNodeFromPath(treeNode.Nodes, path);
 					}
-					bool flag3 = result != null;
-					if (flag3)
+					if (result != null)
 					{
 							return result;
 					}
@@ -142,21 +136,19 @@ namespace RaldaZo
 		private void BrowseButton_Click(object sender, EventArgs e)
 		{
 			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-			DialogResult dialogResult = folderBrowserDialog.ShowDialog();
-			bool flag = dialogResult == DialogResult.OK;
-			if (flag)
+			if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
 			{
 
 					this.Destination_Folder_Path = folderBrowserDialog.SelectedPath;
 					// DateTime.ToString follows the current culture, so the characters removed or
 					// replaced below, and the folder name, depend on the user's regional format.
-					string text = DateTime.Now.ToString();
-					text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(654), "");
-					text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150), "");
-					text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648), "");
-					text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(600), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2882));
-					text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(156), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2882));
-					this.Destination_Folder_Path = this.Destination_Folder_Path + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2888) + text + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648);
+					string timeStamp = DateTime.Now.ToString();
+					timeStamp = timeStamp.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(654), "");
+					timeStamp = timeStamp.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150), "");
+					timeStamp = timeStamp.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648), "");
+					timeStamp = timeStamp.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(600), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2882));
+					timeStamp = timeStamp.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(156), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2882));
+					this.Destination_Folder_Path = this.Destination_Folder_Path + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2888) + timeStamp + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648);
 					// CreateDirectory does nothing if the folder already exists. Two picks within
 					// the same second resolve to the same folder.
 					Directory.CreateDirectory(this.Destination_Folder_Path);
@@ -168,8 +160,7 @@ namespace RaldaZo
 		public string getPSTPath(string SelectedFolder)
 		{
 
-				bool @checked = this.chkSplitFile.Checked;
-				if (@checked)
+				if (this.chkSplitFile.Checked)
 				{
 						this.fileName = this.DestinationStoreName;
 						this.fileName = this.fileName.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2910), "");
@@ -189,35 +180,29 @@ namespace RaldaZo
 						this.fileName = this.DestinationStoreName;
 			
 				}
-				string text = this.Destination_Folder_Path + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648) + this.fileName + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2946);
+				string pstPath = this.Destination_Folder_Path + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648) + this.fileName + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2946);
 				// Only one retry is made. The time-stamped name is not checked again, so two calls
 				// within the same second can produce the same path.
-				bool flag = File.Exists(text);
-				if (flag)
+				if (File.Exists(pstPath))
 				{
 
-						string text2;
-
-							DateTime now = DateTime.Now;
-							text2 = now.ToString();
-							text2 = text2.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(654), "");
-							text2 = text2.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648), "");
-							text2 = text2.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(600), "");
-							text2 = text2.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(684), "");
-							text = this.Destination_Folder_Path + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648) + this.fileName + text2 + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2946);
+							string timeStamp = DateTime.Now.ToString();
+							timeStamp = timeStamp.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(654), "");
+							timeStamp = timeStamp.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648), "");
+							timeStamp = timeStamp.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(600), "");
+							timeStamp = timeStamp.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(684), "");
+							pstPath = this.Destination_Folder_Path + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(648) + this.fileName + timeStamp + ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2946);
 
 				}
 				// The chosen path is also kept in Destination_PST_File_Location, so other members can
 				// read the last generated file path.
-				this.Destination_PST_File_Location = text;
-				return text;
+				this.Destination_PST_File_Location = pstPath;
+				return pstPath;
 		}
 
 		private void CancelButton_Click(object sender, EventArgs e)
 		{
-			DialogResult dialogResult = MessageBox.Show(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2958), this.pd.pd_title, MessageBoxButtons.YesNo);
-			bool flag = dialogResult == DialogResult.Yes;
-			if (flag)
+			if (MessageBox.Show(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(2958), this.pd.pd_title, MessageBoxButtons.YesNo) == DialogResult.Yes)
 			{
 
 					// The flag is set before the thread is touched, so it is already set even if
@@ -227,8 +212,7 @@ namespace RaldaZo
 					// form still closes.
 					try
 					{
-							bool flag2 = this.m_searchandreplace.ThreadState.ToString() == ThreadState.Running.ToString() && this.m_searchandreplace != null;
-							if (flag2)
+							if (this.m_searchandreplace.ThreadState == ThreadState.Running && this.m_searchandreplace != null)
 							{
 									this.m_searchandreplace.Abort();
 									this.ths = null;
@@ -252,8 +236,7 @@ namespace RaldaZo
 			try
 			{
 
-					bool flag = this.m_searchandreplace.ThreadState.ToString() == ThreadState.Running.ToString() && this.m_searchandreplace != null;
-					if (flag)
+					if (this.m_searchandreplace.ThreadState == ThreadState.Running && this.m_searchandreplace != null)
 					{
 
 							this.m_searchandreplace.Abort();

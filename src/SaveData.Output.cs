@@ -12,32 +12,32 @@ namespace RaldaZo
     public partial class SaveData : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private int GetLength(string e)
+        private int GetLength(string text)
         {
-            int i = 0;
+            int length = 0;
             try
             {
-                i = e.Length;
+                length = text.Length;
             }
             catch
             {
             }
-            return i;
+            return length;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string CleanText(string e)
+        private string CleanText(string text)
         {
-            e = e.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(654), "");
-            e = e.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(660), "");
-            e = e.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(666), "");
-            e = e.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(654), "");
-            e = e.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(672), "");
-            e = e.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(600), "");
-            e = e.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(678), "");
-            e = e.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(684), "");
-            e = e.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(690), "");
-            return e.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(866), string.Empty);
+            text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(654), "");
+            text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(660), "");
+            text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(666), "");
+            text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(654), "");
+            text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(672), "");
+            text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(600), "");
+            text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(678), "");
+            text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(684), "");
+            text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(690), "");
+            return text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(866), string.Empty);
         }
 
         /// <summary>
@@ -47,69 +47,58 @@ namespace RaldaZo
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool ByteArrayToFile(string _FileName, byte[] _ByteArray)
         {
-            FileStream i;
-            bool i2;
             try
             {
-                i = new FileStream(_FileName, FileMode.Create, FileAccess.Write);
-                i.Write(_ByteArray, 0, _ByteArray.Length);
-                i.Close();
-                i2 = true;
+                FileStream fileStream = new FileStream(_FileName, FileMode.Create, FileAccess.Write);
+                fileStream.Write(_ByteArray, 0, _ByteArray.Length);
+                fileStream.Close();
             }
             catch (Exception exp)
             {
                 Console.WriteLine(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1136), exp.ToString());
                 return false;
             }
-            return i2;
+            return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string initFolder(string FolderPath)
         {
-            try
+            // An empty path, or one with leading or doubled separators, yields empty segments
+            // that are matched against, or added as, folders with empty names.
+            string[] segments = FolderPath.Split(Path.DirectorySeparatorChar);
+            FolderInfo folderInfo = this.pst.RootFolder;
+            foreach (string segment in segments)
             {
-                // An empty path, or one with leading or doubled separators, yields empty segments
-                // that are matched against, or added as, folders with empty names.
-                string[] array = FolderPath.Split(Path.DirectorySeparatorChar);
-                FolderInfo folderInfo = this.pst.RootFolder;
-                foreach (string value in array)
+                if (this.pst == null)
                 {
-                    if (this.pst == null)
+                    continue;
+                }
+                try
+                {
+                    // Subfolders are matched by exact, case-sensitive display name; a missing
+                    // one is added with the default folder type.
+                    bool found = false;
+                    foreach (FolderInfo subFolder in folderInfo.EnumerateFolders())
                     {
-                        continue;
-                    }
-                    try
-                    {
-                        // Subfolders are matched by exact, case-sensitive display name; a missing
-                        // one is added with the default folder type.
-                        IEnumerable<FolderInfo> enumerable = folderInfo.EnumerateFolders();
-                        bool flag = false;
-                        foreach (FolderInfo folderInfo2 in enumerable)
+                        if (subFolder.DisplayName == segment)
                         {
-                            if (folderInfo2.DisplayName == value)
-                            {
-                                flag = true;
-                                folderInfo = folderInfo2;
-                            }
-                        }
-                        if (!flag)
-                        {
-                            folderInfo = folderInfo.AddSubFolder(value);
+                            found = true;
+                            folderInfo = subFolder;
                         }
                     }
-                    catch
+                    if (!found)
                     {
+                        folderInfo = folderInfo.AddSubFolder(segment);
                     }
                 }
-                // The current folder is stored only if the walk completes. If anything above
-                // throws, the error goes to the caller, so no older folder is reported.
-                this.DestinationFolder = folderInfo;
+                catch
+                {
+                }
             }
-            catch
-            {
-                throw;
-            }
+            // The current folder is stored only if the walk completes. If anything above
+            // throws, the error goes to the caller, so no older folder is reported.
+            this.DestinationFolder = folderInfo;
             return this.DestinationFolder.RetrieveFullPath();
         }
 
@@ -173,7 +162,7 @@ namespace RaldaZo
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string AddFolder(string folderPath, string FolderType)
         {
-            string[] array = folderPath.Split(Path.DirectorySeparatorChar);
+            string[] segments = folderPath.Split(Path.DirectorySeparatorChar);
             // Each pair of accepted spellings is mapped to one folder type string before the path
             // is walked, so the lookup further down runs only when the type is still empty.
             if (FolderType == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1332) || FolderType == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1358))
@@ -197,7 +186,7 @@ namespace RaldaZo
                 FolderType = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1586);
             }
             FolderInfo folderInfo = this.pst.RootFolder;
-            foreach (string value in array)
+            foreach (string segment in segments)
             {
                 // The storage is checked again on every segment; if it is null, every segment is
                 // skipped, but the RootFolder read above would already have thrown.
@@ -209,20 +198,19 @@ namespace RaldaZo
                 // folder reached, so later segments can end up nested under a shallower parent.
                 try
                 {
-                    IEnumerable<FolderInfo> enumerable = folderInfo.EnumerateFolders();
-                    bool flag = false;
+                    bool found = false;
                     // The loop does not stop at the first match, so when sibling folders share a
                     // display name, the last one enumerated becomes the parent for the next
                     // segment.
-                    foreach (FolderInfo folderInfo2 in enumerable)
+                    foreach (FolderInfo subFolder in folderInfo.EnumerateFolders())
                     {
-                        if (folderInfo2.DisplayName == value)
+                        if (subFolder.DisplayName == segment)
                         {
-                            flag = true;
-                            folderInfo = folderInfo2;
+                            found = true;
+                            folderInfo = subFolder;
                         }
                     }
-                    if (!flag)
+                    if (!found)
                     {
                         // An empty type is resolved from the first segment that has to be created,
                         // and that type is then reused for every deeper segment created in the
@@ -230,27 +218,27 @@ namespace RaldaZo
                         // and "C" with the type chosen for "B".
                         if (FolderType == "")
                         {
-                            if (value == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1262))
+                            if (segment == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1262))
                             {
                                 FolderType = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1612);
                             }
-                            else if (value == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1224))
+                            else if (segment == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1224))
                             {
                                 FolderType = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1586);
                             }
-                            else if (value == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1204))
+                            else if (segment == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1204))
                             {
                                 FolderType = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1378);
                             }
-                            else if (value == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1244))
+                            else if (segment == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1244))
                             {
                                 FolderType = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1450);
                             }
-                            else if (value == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1510))
+                            else if (segment == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1510))
                             {
                                 FolderType = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1536);
                             }
-                            else if (value == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1632))
+                            else if (segment == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1632))
                             {
                                 FolderType = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1490);
                             }
@@ -259,7 +247,7 @@ namespace RaldaZo
                                 FolderType = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(1612);
                             }
                         }
-                        folderInfo = folderInfo.AddSubFolder(value, FolderType);
+                        folderInfo = folderInfo.AddSubFolder(segment, FolderType);
                     }
                 }
                 catch
@@ -273,7 +261,7 @@ namespace RaldaZo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string SaveMimeMessage(string filePath, string unusedValue, string body, string bodyType, string attachments, string from, string to, string cc, string bcc, string date, string subject)
         {
-            string text = "";
+            string attachmentName = "";
             try
             {
                 Mime mime = new Mime();
@@ -286,42 +274,38 @@ namespace RaldaZo
                     // while the entries already added are kept.
                     try
                     {
-                        string[] array = Regex.Split(to, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150));
-                        foreach (string text2 in array)
+                        string[] entries = Regex.Split(to, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150));
+                        foreach (string entry in entries)
                         {
-                            if (!(text2 == ""))
+                            if (!(entry == ""))
                             {
                                 // Each recipient entry is split into at most two meaningful parts.
                                 // Only the first two are used, and the second is cleaned before
                                 // use; any further parts are ignored.
-                                string[] array2 = Regex.Split(text2, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(660));
-                                int num = 0;
-                                string text3 = "";
-                                string text4 = "";
-                                num = array2.Length;
-                                if (num == 1)
+                                string[] parts = Regex.Split(entry, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(660));
+                                string displayName = "";
+                                string address = "";
+                                if (parts.Length == 1)
                                 {
-                                    mainEntity.To.Add(new MailboxAddress(text2));
+                                    mainEntity.To.Add(new MailboxAddress(entry));
                                 }
                                 else
                                 {
-                                    if (num > 1)
+                                    if (parts.Length > 1)
                                     {
-                                        text3 = array2[0];
-                                        text4 = array2[1];
-                                        string value = text4.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(666), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(866));
-                                        text4 = value;
+                                        displayName = parts[0];
+                                        address = parts[1].Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(666), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(866));
                                     }
                                     // When both parts are equal after cleaning, a single-argument
                                     // address is added instead of a display-name-plus-address
                                     // pair.
-                                    if (text3 == text4)
+                                    if (displayName == address)
                                     {
-                                        mainEntity.To.Add(new MailboxAddress(text3));
+                                        mainEntity.To.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        mainEntity.To.Add(new MailboxAddress(text3, text4));
+                                        mainEntity.To.Add(new MailboxAddress(displayName, address));
                                     }
                                 }
                             }
@@ -337,36 +321,32 @@ namespace RaldaZo
                     {
                         mainEntity.From = new AddressList();
                         from = from.Trim();
-                        string[] array3 = Regex.Split(from, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150));
-                        foreach (string text5 in array3)
+                        string[] entries = Regex.Split(from, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150));
+                        foreach (string entry in entries)
                         {
-                            if (!(text5 == ""))
+                            if (!(entry == ""))
                             {
-                                string[] array4 = Regex.Split(text5, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(660));
-                                int num2 = 0;
-                                num2 = array4.Length;
-                                if (num2 == 1)
+                                string[] parts = Regex.Split(entry, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(660));
+                                if (parts.Length == 1)
                                 {
-                                    mainEntity.From.Add(new MailboxAddress(text5));
+                                    mainEntity.From.Add(new MailboxAddress(entry));
                                 }
                                 else
                                 {
-                                    string text7 = "";
-                                    string text8 = "";
-                                    if (num2 > 1)
+                                    string displayName = "";
+                                    string address = "";
+                                    if (parts.Length > 1)
                                     {
-                                        text7 = array4[0];
-                                        text8 = array4[1];
-                                        string value3 = text8.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(666), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(866));
-                                        text8 = value3;
+                                        displayName = parts[0];
+                                        address = parts[1].Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(666), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(866));
                                     }
-                                    if (text7 == text8)
+                                    if (displayName == address)
                                     {
-                                        mainEntity.From.Add(new MailboxAddress(text7));
+                                        mainEntity.From.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        mainEntity.From.Add(new MailboxAddress(text7, text8));
+                                        mainEntity.From.Add(new MailboxAddress(displayName, address));
                                     }
                                 }
                             }
@@ -382,36 +362,32 @@ namespace RaldaZo
                     {
                         mainEntity.Cc = new AddressList();
                         cc = cc.Trim();
-                        string[] array5 = Regex.Split(cc, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150));
-                        foreach (string text9 in array5)
+                        string[] entries = Regex.Split(cc, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150));
+                        foreach (string entry in entries)
                         {
-                            if (!(text9 == ""))
+                            if (!(entry == ""))
                             {
-                                string[] array6 = Regex.Split(text9, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(660));
-                                int num3 = 0;
-                                num3 = array6.Length;
-                                if (num3 == 1)
+                                string[] parts = Regex.Split(entry, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(660));
+                                if (parts.Length == 1)
                                 {
-                                    mainEntity.Cc.Add(new MailboxAddress(text9));
+                                    mainEntity.Cc.Add(new MailboxAddress(entry));
                                 }
                                 else
                                 {
-                                    string text10 = "";
-                                    string text11 = "";
-                                    if (num3 > 1)
+                                    string displayName = "";
+                                    string address = "";
+                                    if (parts.Length > 1)
                                     {
-                                        text10 = array6[0];
-                                        text11 = array6[1];
-                                        string value5 = text11.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(666), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(866));
-                                        text11 = value5;
+                                        displayName = parts[0];
+                                        address = parts[1].Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(666), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(866));
                                     }
-                                    if (text10 == text11)
+                                    if (displayName == address)
                                     {
-                                        mainEntity.Cc.Add(new MailboxAddress(text10));
+                                        mainEntity.Cc.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        mainEntity.Cc.Add(new MailboxAddress(text10, text11));
+                                        mainEntity.Cc.Add(new MailboxAddress(displayName, address));
                                     }
                                 }
                             }
@@ -427,36 +403,32 @@ namespace RaldaZo
                     {
                         mainEntity.Bcc = new AddressList();
                         bcc = bcc.Trim();
-                        string[] array7 = Regex.Split(bcc, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150));
-                        foreach (string text12 in array7)
+                        string[] entries = Regex.Split(bcc, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(150));
+                        foreach (string entry in entries)
                         {
-                            if (!(text12 == ""))
+                            if (!(entry == ""))
                             {
-                                string[] array8 = Regex.Split(text12, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(660));
-                                int num4 = 0;
-                                num4 = array8.Length;
-                                if (num4 == 1)
+                                string[] parts = Regex.Split(entry, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(660));
+                                if (parts.Length == 1)
                                 {
-                                    mainEntity.Bcc.Add(new MailboxAddress(text12));
+                                    mainEntity.Bcc.Add(new MailboxAddress(entry));
                                 }
                                 else
                                 {
-                                    string text13 = "";
-                                    string text14 = "";
-                                    if (num4 > 1)
+                                    string displayName = "";
+                                    string address = "";
+                                    if (parts.Length > 1)
                                     {
-                                        text13 = array8[0];
-                                        text14 = array8[1];
-                                        string value7 = text14.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(666), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(866));
-                                        text14 = value7;
+                                        displayName = parts[0];
+                                        address = parts[1].Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(666), ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(866));
                                     }
-                                    if (text13 == text14)
+                                    if (displayName == address)
                                     {
-                                        mainEntity.Bcc.Add(new MailboxAddress(text13));
+                                        mainEntity.Bcc.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        mainEntity.Bcc.Add(new MailboxAddress(text13, text14));
+                                        mainEntity.Bcc.Add(new MailboxAddress(displayName, address));
                                     }
                                 }
                             }
@@ -467,7 +439,7 @@ namespace RaldaZo
                     }
                 }
                 // An unparsable date is ignored, leaving the entity's default date. DateTime.Parse
-                // uses the current culture, so the same text can parse differently on different
+                // uses the current culture, so the same attachmentName can parse differently on different
                 // machines.
                 if (date != null && !(date == ""))
                 {
@@ -490,25 +462,25 @@ namespace RaldaZo
                     mainEntity.ContentType = MediaType_enum.Multipart_mixed;
                     if (attachments != "")
                     {
-                        string[] array9 = Regex.Split(attachments, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(998));
-                        foreach (string text15 in array9)
+                        string[] attachmentPaths = Regex.Split(attachments, ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(998));
+                        foreach (string attachmentPath in attachmentPaths)
                         {
-                            if (!(text15 == ""))
+                            if (!(attachmentPath == ""))
                             {
                                 // Only the file name, without its directory, is stored as the
                                 // attachment name.
-                                text = Path.GetFileName(text15);
+                                attachmentName = Path.GetFileName(attachmentPath);
                                 // Attachments are added before the body part, so the body is the
                                 // last child entity.
                                 MimeEntity mimeEntity = mainEntity.ChildEntities.Add();
                                 mimeEntity.ContentType = MediaType_enum.Application_octet_stream;
                                 mimeEntity.ContentDisposition = ContentDisposition_enum.Attachment;
                                 mimeEntity.ContentTransferEncoding = ContentTransferEncoding_enum.Base64;
-                                mimeEntity.ContentDisposition_FileName = text;
+                                mimeEntity.ContentDisposition_FileName = attachmentName;
                                 // The file is read from disk at this point. If a file is missing,
                                 // the guard below stops the remaining attachments, but the body is
                                 // still written.
-                                mimeEntity.DataFromFile(text15);
+                                mimeEntity.DataFromFile(attachmentPath);
                             }
                         }
                     }
@@ -518,22 +490,22 @@ namespace RaldaZo
                 }
                 try
                 {
-                    MimeEntity mimeEntity2 = mainEntity.ChildEntities.Add();
+                    MimeEntity bodyEntity = mainEntity.ChildEntities.Add();
                     // Body types other than the two checked here leave an empty child entity with
                     // no content set.
                     if (bodyType == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(958))
                     {
-                        mimeEntity2.ContentType = MediaType_enum.Text_plain;
-                        mimeEntity2.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
-                        mimeEntity2.ContentDisposition = ContentDisposition_enum.Inline;
-                        mimeEntity2.DataText = body;
+                        bodyEntity.ContentType = MediaType_enum.Text_plain;
+                        bodyEntity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+                        bodyEntity.ContentDisposition = ContentDisposition_enum.Inline;
+                        bodyEntity.DataText = body;
                     }
                     else if (bodyType == ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(946))
                     {
-                        mimeEntity2.ContentType = MediaType_enum.Text_html;
-                        mimeEntity2.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
-                        mimeEntity2.ContentDisposition = ContentDisposition_enum.Inline;
-                        mimeEntity2.DataText = body;
+                        bodyEntity.ContentType = MediaType_enum.Text_html;
+                        bodyEntity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+                        bodyEntity.ContentDisposition = ContentDisposition_enum.Inline;
+                        bodyEntity.DataText = body;
                     }
                 }
                 catch
@@ -550,26 +522,23 @@ namespace RaldaZo
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string ReadFileText(string e)
+        private static string ReadFileText(string path)
         {
-            StreamReader i;
             string text = "";
-            char value;
-            int count = 0;
-            i = new StreamReader(e, Encoding.UTF8, true);
-            while (!i.EndOfStream)
+            char character;
+            StreamReader reader = new StreamReader(path, Encoding.UTF8, true);
+            while (!reader.EndOfStream)
             {
                 // End of stream is checked before each Read, so an empty file gives an empty
                 // string.
-                value = (char)i.Read();
-                if (Convert.ToInt32(value) != 0)
+                character = (char)reader.Read();
+                if (character != '\0')
                 {
-                    text = string.Concat(text, value);
+                    text = string.Concat(text, character);
                 }
-                count++;
             }
-            i.Close();
-            i.Dispose();
+            reader.Close();
+            reader.Dispose();
             return text;
         }
     }
