@@ -191,7 +191,7 @@ namespace RaldaZo
                                                         MapiMessage message = SourceStorage.ExtractMessage(messageinfo);
                                                         var skipMessage = false;
                                                         // The date filter is inclusive or exclusive
-                                                        // according to DateRange. The picker values are read
+                                                        // according to IsDateBeween. The picker values are read
                                                         // from the worker thread without Invoke.
                                                         if (chkdate.Checked)
                                                         {
@@ -261,7 +261,7 @@ namespace RaldaZo
                                         FolderInfo folderInfo = SourceStorage.GetFolderById(folderList.folderInfo.EntryId);
                                         // Each checked folder becomes a directory under the
                                         // destination. The full source path is flattened by
-                                        // ReplaceSpecialChar into a single name.
+                                        // CleanText into a single name.
                                         var folderPath = Destination_Folder_Path + "\\" + CleanText(folderInfo.RetrieveFullPath());
                                         // CreateDirectory does nothing if the directory already
                                         // exists, so re-running into the same destination adds
@@ -348,8 +348,7 @@ namespace RaldaZo
                                                         {
                                                             try
                                                             {
-                                                                MapiContact contact = new MapiContact();
-                                                                contact = (MapiContact)message.ToMapiMessageItem();
+                                                                MapiContact contact = (MapiContact)message.ToMapiMessageItem();
                                                                 contact.Save(folderPath + "\\" + fileName + i.ToString() + ".eml", ContactSaveFormat.VCard);
                                                             }
                                                             catch
@@ -364,8 +363,7 @@ namespace RaldaZo
                                                             // silently.
                                                             try
                                                             {
-                                                                MapiCalendar calendar = new MapiCalendar();
-                                                                calendar = (MapiCalendar)message.ToMapiMessageItem();
+                                                                MapiCalendar calendar = (MapiCalendar)message.ToMapiMessageItem();
                                                                 calendar.Save(folderPath + "\\" + fileName + i.ToString() + ".html", AppointmentSaveFormat.Ics);
                                                             }
                                                             catch
@@ -651,8 +649,7 @@ namespace RaldaZo
                                                                         // banner of equals signs, so the entries can be told
                                                                         // apart.
                                                                         var separator = "=======================================================================================================" + Environment.NewLine + "EMAIL MESSAGE" + Environment.NewLine + "=======================================================================================================" + Environment.NewLine;
-                                                                        var readFilePath = messageFilePath;
-                                                                        StreamReader streamReader = new StreamReader(readFilePath);
+                                                                        StreamReader streamReader = new StreamReader(messageFilePath);
                                                                         var content = streamReader.ReadToEnd();
                                                                         // The reader is closed before File.Delete, because
                                                                         // the delete would fail while the file is still
@@ -665,7 +662,7 @@ namespace RaldaZo
                                                                         // The staging file is deleted only after its content
                                                                         // has been written to the master file. If the append
                                                                         // throws, the file stays on disk.
-                                                                        File.Delete(readFilePath);
+                                                                        File.Delete(messageFilePath);
                                                                     }
                                                                 }
                                                                 catch
@@ -715,7 +712,7 @@ namespace RaldaZo
                         else if (OutputFormat == "ICS")
                         {
                             // The ICS choice builds a text file per item from its fields and
-                            // writes it through WriteOutputFile.
+                            // writes it through SaveMimeMessage.
                             foreach (var folderList in FolderList)
                             {
                                 if (CheckNodeExists(folderList.FullPath))

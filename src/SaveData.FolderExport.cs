@@ -20,7 +20,7 @@ namespace RaldaZo
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            int textFileSize1;
+            int pstSize;
             // Locks the input controls and shows the busy indicator until one of the restore
             // blocks below runs.
             BeginInvoke(new MethodInvoker(delegate { btn_Convert.Enabled = false;
@@ -28,7 +28,7 @@ namespace RaldaZo
                 btn_Cancel.Enabled = false;
                 lanGroup.Enabled = false;
                 btn_Another_Folder.Enabled = false;
-                textFileSize1 = Convert.ToInt32(language.Text);
+                pstSize = Convert.ToInt32(language.Text);
                 pnlLoading.Visible = true;
                 loadingCircle1.Active = true;
                 })
@@ -167,12 +167,12 @@ namespace RaldaZo
 
                                     // The target folder object is built and created again for each
                                     // message before the message is added to it.
-                                    string folderPath3 = folderPath2 + Gard20JhnC(288);
-                                    Folder folder1 = new Folder(folderPath3);
-                                    folder1.CreateAsNewItemContainer();
+                                    string targetPath = folderPath2 + Gard20JhnC(288);
+                                    Folder folder = new Folder(targetPath);
+                                    folder.CreateAsNewItemContainer();
                                     // The counter is increased only after AddMessage returns
                                     // without throwing.
-                                    folder1.AddMessage(message);  counter ++;
+                                    folder.AddMessage(message);  counter ++;
 
                                 }
                                 catch (Exception ecx1) { MessageBox.Show(Gard20JhnC(1112) + ecx1.Message); }
@@ -252,10 +252,10 @@ namespace RaldaZo
 
                                     // Each message is added under folderPath1, and the folder is
                                     // created again on each pass.
-                                    string folderPath3 = folderPath1 + Gard20JhnC(302);
-                                    Folder folder1 = new Folder(folderPath3);
-                                    folder1.CreateAsNewItemContainer();
-                                    folder1.AddMessage(message);  counter ++;
+                                    string targetPath = folderPath1 + Gard20JhnC(302);
+                                    Folder folder = new Folder(targetPath);
+                                    folder.CreateAsNewItemContainer();
+                                    folder.AddMessage(message);  counter ++;
 
                                 }
                                 catch (Exception ecx1) { MessageBox.Show(Gard20JhnC(1111) + ecx1.Message); }

@@ -174,8 +174,7 @@ namespace RaldaZo
             OutputFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(0);
             PopulateFolderTree(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(3292));
             FileOrFolderTreeView.ExpandAll();
-            int index = language.FindString(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(3436));
-            language.SelectedIndex = index;
+            language.SelectedIndex = language.FindString(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(3436));
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -153,11 +153,11 @@ namespace RaldaZo
         /// </summary>
         private bool isMsoutlook()
         {
-            Type loutook = null;
+            Type outlookType = null;
             try
             {
-                loutook = Type.GetTypeFromProgID(obf_String.Instance.LocaleCode(10));
-                if (loutook == null)
+                outlookType = Type.GetTypeFromProgID(obf_String.Instance.LocaleCode(10));
+                if (outlookType == null)
                 {
                     RegistryKey stUnregOutlook = null;
                     try
@@ -184,7 +184,7 @@ namespace RaldaZo
                             // tried.
                             if (dblLregOutlook != 0)
                             {
-                                loutook = Type.GetTypeFromProgID(obf_String.Instance.LocaleCode(106) + dblLregOutlook.ToString().Replace(obf_String.Instance.LocaleCode(150), obf_String.Instance.LocaleCode(156)));
+                                outlookType = Type.GetTypeFromProgID(obf_String.Instance.LocaleCode(106) + dblLregOutlook.ToString().Replace(obf_String.Instance.LocaleCode(150), obf_String.Instance.LocaleCode(156)));
                             }
 
                         }
@@ -193,7 +193,7 @@ namespace RaldaZo
                 }
             }
             catch (Exception) { }
-            return (loutook != null);
+            return (outlookType != null);
         }
         /// <summary>
         /// The button caption decides the action: export when it matches the export text, otherwise
