@@ -22,16 +22,16 @@ namespace RaldaZo
 {
     public class RightExportItems : Form
     {
-        string res = "Export as PST";
+        string exportFormat = "Export as PST";
         string desti_text = "";
         Mime message;
-        Thread t;
+        Thread thread;
         ThreadStart starter;
         PersonalStorage inpStorage, pstStore;
         Aspose.Email.Storage.Pst.FolderInfo destFolder;
         string destinationdir = "";
         int count;
-        int start;
+        int cancelRequested;
         string destinationpath;
         StreamWriter writer;
         public string SelectedFolder { get; set; }
@@ -55,7 +55,7 @@ namespace RaldaZo
 
         private void rbEML_CheckedChanged(object sender, EventArgs e)
         {
-            res = "Export as MSG";
+            exportFormat = "Export as MSG";
         }
 
         private bool IsOutlookInstalled()
@@ -104,8 +104,8 @@ namespace RaldaZo
         {
             try
             {
-                start = 0;
-                if ((this.res != "") && btnExport.Text == "Export")
+                cancelRequested = 0;
+                if ((this.exportFormat != "") && btnExport.Text == "Export")
                 {
 
                     if (desti_text == "")
@@ -176,7 +176,7 @@ namespace RaldaZo
                     // still reset and the completion message is still shown.
                     if (tempMessageList.Count > 0)
                     {
-                        if (this.res == "Export as PST")
+                        if (this.exportFormat == "Export as PST")
                         {
                             // Order matters here: the store must exist before AddFolder and
                             // initFolder walk pstStore.RootFolder, and initFolder sets destFolder,
@@ -234,7 +234,7 @@ namespace RaldaZo
                             }
                             catch { }
                         }
-                        else if (this.res == "Export as PDF")
+                        else if (this.exportFormat == "Export as PDF")
                         {
                             // Each file-per-item format writes into a subfolder named after
                             // SelectedFolder with path-illegal characters and spaces removed, e.g.
@@ -308,7 +308,7 @@ namespace RaldaZo
                             catch { }
                         }
 
-                        else if (this.res == "Export as MSG")
+                        else if (this.exportFormat == "Export as MSG")
                         {
                             string tempPath1 = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
                             Directory.CreateDirectory(tempPath1);
@@ -454,7 +454,7 @@ namespace RaldaZo
                             }
                             catch { }
                         }
-                        else if (this.res == "Export as HTML")
+                        else if (this.exportFormat == "Export as HTML")
                         {
                             // The HTML export collects all items into one file named after the
                             // folder, with spaces turned into underscores in both the folder path
@@ -562,7 +562,7 @@ namespace RaldaZo
 
                         }
 
-                        else if (this.res == "Export as EMLX")
+                        else if (this.exportFormat == "Export as EMLX")
                         {
                             string tempPath1 = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
                             Directory.CreateDirectory(tempPath1);
@@ -636,7 +636,7 @@ namespace RaldaZo
                             catch { }
                         }
 
-                        else if (this.res == "Export as TextFile")
+                        else if (this.exportFormat == "Export as TextFile")
                         {
                             string tempPath1 = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
                             Directory.CreateDirectory(tempPath1);
@@ -837,18 +837,18 @@ namespace RaldaZo
                         try
                         {
                             var allFolder = curfolder.EnumerateFolders();
-                            bool createNew = false;
+                            bool found = false;
                             // If several children share a display name, the last one enumerated
                             // wins.
                             foreach (var f in allFolder)
                             {
                                 if (f.DisplayName == path)
                                 {
-                                    createNew = true;
+                                    found = true;
                                     curfolder = f;
                                 }
                             }
-                            if (createNew == false)
+                            if (!found)
                             {
                                 curfolder = curfolder.AddSubFolder(path);
                             }
@@ -938,16 +938,16 @@ namespace RaldaZo
                     try
                     {
                         var allFolder = curfolder.EnumerateFolders();
-                        bool createNew = false;
+                        bool found = false;
                         foreach (var f in allFolder)
                         {
                             if (f.DisplayName == path)
                             {
-                                createNew = true;
+                                found = true;
                                 curfolder = f;
                             }
                         }
-                        if (createNew == false)
+                        if (!found)
                         {
                             if (FolderType == "")
                             {
@@ -1007,39 +1007,35 @@ namespace RaldaZo
                 {
                     try
                     {
-                        string[] ctrl = System.Text.RegularExpressions.Regex.Split(Tos, ";");
-                        foreach (string txttoname in ctrl)
+                        string[] entries = System.Text.RegularExpressions.Regex.Split(Tos, ";");
+                        foreach (string entry in entries)
                         {
-                            if (txttoname != "")
+                            if (entry != "")
                             {
                                 // Splitting on "<" gives the display name in the first element and
                                 // the address, with ">" removed, in the second. A value without
                                 // "<" is added as a bare address.
-                                string[] potop = System.Text.RegularExpressions.Regex.Split(txttoname, "<");
-                                int arr = 0;
-                                string disp = "";
-                                string name = "";
-                                arr = potop.Length;
-                                if (arr == 1)
+                                string[] parts = System.Text.RegularExpressions.Regex.Split(entry, "<");
+                                string displayName = "";
+                                string address = "";
+                                if (parts.Length == 1)
                                 {
-                                    mainPart.To.Add(new MailboxAddress(txttoname));
+                                    mainPart.To.Add(new MailboxAddress(entry));
                                 }
                                 else
                                 {
-                                    if (arr > 1)
+                                    if (parts.Length > 1)
                                     {
-                                        disp = potop[0];
-                                        name = potop[1];
-                                        string poto2 = name.Replace(">", "");
-                                        name = poto2;
+                                        displayName = parts[0];
+                                        address = parts[1].Replace(">", "");
                                     }
-                                    if (disp == name)
+                                    if (displayName == address)
                                     {
-                                        mainPart.To.Add(new MailboxAddress(disp));
+                                        mainPart.To.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        mainPart.To.Add(new MailboxAddress(disp, name));
+                                        mainPart.To.Add(new MailboxAddress(displayName, address));
                                     }
                                 }
                             }
@@ -1053,37 +1049,33 @@ namespace RaldaZo
                     {
                         mainPart.From = new AddressList();
                         sender = sender.Trim();
-                        string[] potos = System.Text.RegularExpressions.Regex.Split(sender, ";");
-                        foreach (string senderr in potos)
+                        string[] entries = System.Text.RegularExpressions.Regex.Split(sender, ";");
+                        foreach (string entry in entries)
                         {
 
-                            if (senderr != "")
+                            if (entry != "")
                             {
-                                string[] potop = System.Text.RegularExpressions.Regex.Split(senderr, "<");
-                                int arr = 0;
-                                arr = potop.Length;
-                                if (arr == 1)
+                                string[] parts = System.Text.RegularExpressions.Regex.Split(entry, "<");
+                                if (parts.Length == 1)
                                 {
-                                    mainPart.From.Add(new MailboxAddress(senderr));
+                                    mainPart.From.Add(new MailboxAddress(entry));
                                 }
                                 else
                                 {
-                                    string disp = "";
-                                    string name = "";
-                                    if (arr > 1)
+                                    string displayName = "";
+                                    string address = "";
+                                    if (parts.Length > 1)
                                     {
-                                        disp = potop[0];
-                                        name = potop[1];
-                                        string poto2 = name.Replace(">", "");
-                                        name = poto2;
+                                        displayName = parts[0];
+                                        address = parts[1].Replace(">", "");
                                     }
-                                    if (disp == name)
+                                    if (displayName == address)
                                     {
-                                        mainPart.From.Add(new MailboxAddress(disp));
+                                        mainPart.From.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        mainPart.From.Add(new MailboxAddress(disp, name));
+                                        mainPart.From.Add(new MailboxAddress(displayName, address));
                                     }
                                 }
                             }
@@ -1098,37 +1090,33 @@ namespace RaldaZo
                     {
                         mainPart.Cc = new AddressList();
                         Ccs = Ccs.Trim();
-                        string[] potos = System.Text.RegularExpressions.Regex.Split(Ccs, ";");
-                        foreach (string senderr in potos)
+                        string[] entries = System.Text.RegularExpressions.Regex.Split(Ccs, ";");
+                        foreach (string entry in entries)
                         {
 
-                            if (senderr != "")
+                            if (entry != "")
                             {
-                                string[] potop = System.Text.RegularExpressions.Regex.Split(senderr, "<");
-                                int arr = 0;
-                                arr = potop.Length;
-                                if (arr == 1)
+                                string[] parts = System.Text.RegularExpressions.Regex.Split(entry, "<");
+                                if (parts.Length == 1)
                                 {
-                                    mainPart.Cc.Add(new MailboxAddress(senderr));
+                                    mainPart.Cc.Add(new MailboxAddress(entry));
                                 }
                                 else
                                 {
-                                    string disp = "";
-                                    string name = "";
-                                    if (arr > 1)
+                                    string displayName = "";
+                                    string address = "";
+                                    if (parts.Length > 1)
                                     {
-                                        disp = potop[0];
-                                        name = potop[1];
-                                        string poto2 = name.Replace(">", "");
-                                        name = poto2;
+                                        displayName = parts[0];
+                                        address = parts[1].Replace(">", "");
                                     }
-                                    if (disp == name)
+                                    if (displayName == address)
                                     {
-                                        mainPart.Cc.Add(new MailboxAddress(disp));
+                                        mainPart.Cc.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        mainPart.Cc.Add(new MailboxAddress(disp, name));
+                                        mainPart.Cc.Add(new MailboxAddress(displayName, address));
                                     }
                                 }
                             }
@@ -1142,37 +1130,33 @@ namespace RaldaZo
                     {
                         mainPart.Bcc = new AddressList();
                         Bccs = Bccs.Trim();
-                        string[] potos = System.Text.RegularExpressions.Regex.Split(Bccs, ";");
-                        foreach (string senderr in potos)
+                        string[] entries = System.Text.RegularExpressions.Regex.Split(Bccs, ";");
+                        foreach (string entry in entries)
                         {
 
-                            if (senderr != "")
+                            if (entry != "")
                             {
-                                string[] potop = System.Text.RegularExpressions.Regex.Split(senderr, "<");
-                                int arr = 0;
-                                arr = potop.Length;
-                                if (arr == 1)
+                                string[] parts = System.Text.RegularExpressions.Regex.Split(entry, "<");
+                                if (parts.Length == 1)
                                 {
-                                    mainPart.Bcc.Add(new MailboxAddress(senderr));
+                                    mainPart.Bcc.Add(new MailboxAddress(entry));
                                 }
                                 else
                                 {
-                                    string disp = "";
-                                    string name = "";
-                                    if (arr > 1)
+                                    string displayName = "";
+                                    string address = "";
+                                    if (parts.Length > 1)
                                     {
-                                        disp = potop[0];
-                                        name = potop[1];
-                                        string poto2 = name.Replace(">", "");
-                                        name = poto2;
+                                        displayName = parts[0];
+                                        address = parts[1].Replace(">", "");
                                     }
-                                    if (disp == name)
+                                    if (displayName == address)
                                     {
-                                        mainPart.Bcc.Add(new MailboxAddress(disp));
+                                        mainPart.Bcc.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        mainPart.Bcc.Add(new MailboxAddress(disp, name));
+                                        mainPart.Bcc.Add(new MailboxAddress(displayName, address));
                                     }
                                 }
                             }
@@ -1525,27 +1509,27 @@ namespace RaldaZo
 
         private void rbPST_CheckedChanged(object sender, EventArgs e)
         {
-            res = "Export as PST";
+            exportFormat = "Export as PST";
         }
 
         private void rbEMLX_CheckedChanged(object sender, EventArgs e)
         {
-            res = "Export as EMLX";
+            exportFormat = "Export as EMLX";
         }
 
         private void rbHTML_CheckedChanged(object sender, EventArgs e)
         {
-            res = "Export as HTML";
+            exportFormat = "Export as HTML";
         }
 
         private void rbPDF_CheckedChanged(object sender, EventArgs e)
         {
-            res = "Export as PDF";
+            exportFormat = "Export as PDF";
         }
 
         private void rbText_CheckedChanged(object sender, EventArgs e)
         {
-            res = "Export as TextFile";
+            exportFormat = "Export as TextFile";
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -1553,14 +1537,14 @@ namespace RaldaZo
             DialogResult res = MessageBox.Show("Are you sure want to close this window ?", "Contoso PST / OST Converter for 2016", MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes)
             {
-                start = 1;
+                cancelRequested = 1;
                 try
                 {
                     // t is never assigned in this class, so this access throws and the catch
                     // swallows it; closing does not stop the BackgroundWorker.
-                    if (t.ThreadState.ToString() == ThreadState.Running.ToString() && t != null)
+                    if (thread.ThreadState == ThreadState.Running && thread != null)
                     {
-                        t.Abort();
+                        thread.Abort();
                         starter = null;
                     }
                 }
@@ -1572,9 +1556,9 @@ namespace RaldaZo
         {
             try
             {
-                if (t.ThreadState.ToString() == ThreadState.Running.ToString() && t != null)
+                if (thread.ThreadState == ThreadState.Running && thread != null)
                 {
-                    t.Abort();
+                    thread.Abort();
                     starter = null;
                 }
             }
