@@ -155,8 +155,7 @@ namespace RaldaZo
                 {
                     if (btnExport.InvokeRequired)
                     {
-                        Button m_sender = btnExport;
-                        m_sender.Invoke((MethodInvoker)delegate ()
+                        btnExport.Invoke((MethodInvoker)delegate ()
                         {
                             btnExport.Enabled = false;
                             pnlLoading.Visible = true;
@@ -208,8 +207,7 @@ namespace RaldaZo
                                         destFolder.AddMessage(message);
                                         if (lblStatus.InvokeRequired)
                                         {
-                                            Label m_sender = lblStatus;
-                                            m_sender.Invoke((MethodInvoker)delegate ()
+                                            lblStatus.Invoke((MethodInvoker)delegate ()
                                             {
                                                 // progressBar.Value is set to the running count, up
                                                 // to the number of items chosen.
@@ -239,8 +237,8 @@ namespace RaldaZo
                             // Each file-per-item format writes into a subfolder named after
                             // SelectedFolder with path-illegal characters and spaces removed, e.g.
                             // "Inbox\Old Mail" becomes "InboxOldMail".
-                            string tempPath1 = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
-                            Directory.CreateDirectory(tempPath1);
+                            string exportFolder = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
+                            Directory.CreateDirectory(exportFolder);
                             try
                             {
                                 int i = 0;
@@ -277,15 +275,14 @@ namespace RaldaZo
                                         // Only the folder, subject and index are counted, not the
                                         // extension. When that exceeds 250 characters the subject
                                         // is cut to at most its first 25 characters.
-                                        if (GetLength(tempPath1 + "" + @"\" + subject + i.ToString()) > 250)
+                                        if (GetLength(exportFolder + "" + @"\" + subject + i.ToString()) > 250)
                                         {
                                             subject = subject.Substring(0, Math.Min(25, subject.Length));
                                         }
-                                        message.Save(tempPath1 + @"\" + subject + i.ToString() + ".pdf");
+                                        message.Save(exportFolder + @"\" + subject + i.ToString() + ".pdf");
                                         if (lblStatus.InvokeRequired)
                                         {
-                                            Label m_sender = lblStatus;
-                                            m_sender.Invoke((MethodInvoker)delegate ()
+                                            lblStatus.Invoke((MethodInvoker)delegate ()
                                             {
                                                 progressBar.Value = i;
                                                 if (message.Subject != null)
@@ -310,8 +307,8 @@ namespace RaldaZo
 
                         else if (this.exportFormat == "Export as MSG")
                         {
-                            string tempPath1 = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
-                            Directory.CreateDirectory(tempPath1);
+                            string exportFolder = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
+                            Directory.CreateDirectory(exportFolder);
                             try
                             {
                                 int i = 0;
@@ -350,35 +347,31 @@ namespace RaldaZo
                                             subject = subject.Replace(@"<", "");
                                             subject = subject.Replace(@">", "");
                                             subject = subject.Replace(@"|", "");
-                                            if (GetLength(tempPath1 + "" + @"\" + subject + i.ToString()) > 250)
+                                            if (GetLength(exportFolder + "" + @"\" + subject + i.ToString()) > 250)
                                             {
                                                 subject = subject.Substring(0, Math.Min(25, subject.Length));
                                             }
                                             {
-                                                string tempPath2 = System.IO.Path.GetTempPath();
                                                 string mimetype = "";
                                                 string emlattachments = "";
-                                                string strValue = "";
+                                                string bodyText = "";
                                                 // The body type picks the MIME type handed to
                                                 // CreateEmlFile, which writes a text/plain,
                                                 // text/html or text/rtf body part.
                                                 if (message.BodyType == Aspose.Email.Mapi.BodyContentType.Html)
                                                 {
-                                                    tempPath2 = tempPath2 + ".html";
                                                     mimetype = "text/html";
-                                                    strValue = message.BodyHtml;
+                                                    bodyText = message.BodyHtml;
                                                 }
                                                 else if (message.BodyType == Aspose.Email.Mapi.BodyContentType.Text)
                                                 {
                                                     mimetype = "text/plain";
-                                                    tempPath2 = tempPath2 + ".txt";
-                                                    strValue = message.Body;
+                                                    bodyText = message.Body;
                                                 }
                                                 else
                                                 {
                                                     mimetype = "text/rtf";
-                                                    tempPath2 = tempPath2 + ".html";
-                                                    strValue = message.BodyRtf;
+                                                    bodyText = message.BodyRtf;
                                                 }
                                                 // Each attachment is written to the temp folder
                                                 // under its own file name and the paths are joined
@@ -426,13 +419,12 @@ namespace RaldaZo
                                                 }
                                                 // The index suffix keeps messages whose cleaned
                                                 // subjects match in separate .eml files.
-                                                CreateEmlFile(tempPath1 + @"\" + subject + i.ToString() + ".eml", message.Headers.ToString(), strValue, mimetype, emlattachments, mfrom, mTo, mCc, mBcc, message.DeliveryTime.ToString(), message.Subject);
+                                                CreateEmlFile(exportFolder + @"\" + subject + i.ToString() + ".eml", message.Headers.ToString(), bodyText, mimetype, emlattachments, mfrom, mTo, mCc, mBcc, message.DeliveryTime.ToString(), message.Subject);
                                             }
                                         }
                                         if (lblStatus.InvokeRequired)
                                         {
-                                            Label m_sender = lblStatus;
-                                            m_sender.Invoke((MethodInvoker)delegate ()
+                                            lblStatus.Invoke((MethodInvoker)delegate ()
                                             {
                                                 progressBar.Value = i;
                                                 if (message.Subject != null)
@@ -459,15 +451,15 @@ namespace RaldaZo
                             // The HTML export collects all items into one file named after the
                             // folder, with spaces turned into underscores in both the folder path
                             // and the file name.
-                            string tempPath = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
-                            tempPath = tempPath.Replace(@" ", "_");
-                            DirectoryInfo di = Directory.CreateDirectory(tempPath);
-                            string Folderpath = di.Name.Replace(@"\", "_").Replace(@"""", "_").Replace(@"*", "_").Replace(@" ", "_");
-                            string fullfilename = tempPath + @"\" + Folderpath + ".html";
+                            string exportFolder = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
+                            exportFolder = exportFolder.Replace(@" ", "_");
+                            DirectoryInfo di = Directory.CreateDirectory(exportFolder);
+                            string fileName = di.Name.Replace(@"\", "_").Replace(@"""", "_").Replace(@"*", "_").Replace(@" ", "_");
+                            string htmlFilePath = exportFolder + @"\" + fileName + ".html";
                             // The writer is opened before the loop and closed after it; each item
                             // is first saved as a temporary .eml beside it, read back, appended,
                             // and then deleted.
-                            writer = new StreamWriter(fullfilename);
+                            writer = new StreamWriter(htmlFilePath);
                             {
 
                                 try
@@ -505,11 +497,11 @@ namespace RaldaZo
                                                 subject = subject.Replace(@"<", "");
                                                 subject = subject.Replace(@">", "");
                                                 subject = subject.Replace(@"|", "");
-                                                if (GetLength(tempPath + "" + @"\" + subject + i.ToString()) > 250)
+                                                if (GetLength(exportFolder + "" + @"\" + subject + i.ToString()) > 250)
                                                 {
                                                     subject = subject.Substring(0, Math.Min(25, subject.Length));
                                                 }
-                                                string tempfilename = tempPath + @"\" + subject + i.ToString() + ".eml";
+                                                string tempfilename = exportFolder + @"\" + subject + i.ToString() + ".eml";
                                                 message.Save(tempfilename, SaveOptions.DefaultEml);
                                                 try
                                                 {
@@ -518,16 +510,15 @@ namespace RaldaZo
                                                         // Each item is written as a header bar followed by
                                                         // an iframe whose src attribute is filled with the
                                                         // HTML-encoded EML text wrapped in single quotes.
-                                                        string preval = @"<div align=""left"" style=""background-color:#01A9DB;width:100%;""><font size=4px color=""white"">&nbsp;&nbsp;Read MIME Message</font></div><hr><iframe style=""width:100%;height:100%;"" width=""100%"" height=""100%"" src=""";
-                                                        string selectedFile = tempfilename;
-                                                        StreamReader reader = new StreamReader(selectedFile);
-                                                        string text = reader.ReadToEnd();
+                                                        string itemHeader = @"<div align=""left"" style=""background-color:#01A9DB;width:100%;""><font size=4px color=""white"">&nbsp;&nbsp;Read MIME Message</font></div><hr><iframe style=""width:100%;height:100%;"" width=""100%"" height=""100%"" src=""";
+                                                        StreamReader reader = new StreamReader(tempfilename);
+                                                        string eml = reader.ReadToEnd();
                                                         reader.Close();
-                                                        writer.Write(preval);
+                                                        writer.Write(itemHeader);
                                                         writer.Write("'");
-                                                        writer.Write(System.Net.WebUtility.HtmlEncode(text));
+                                                        writer.Write(System.Net.WebUtility.HtmlEncode(eml));
                                                         writer.Write("'");
-                                                        File.Delete(selectedFile);
+                                                        File.Delete(tempfilename);
                                                     }
 
                                                 }
@@ -535,8 +526,7 @@ namespace RaldaZo
                                             }
                                             if (lblStatus.InvokeRequired)
                                             {
-                                                Label m_sender = lblStatus;
-                                                m_sender.Invoke((MethodInvoker)delegate ()
+                                                lblStatus.Invoke((MethodInvoker)delegate ()
                                                 {
                                                     progressBar.Value = i;
                                                     if (message.Subject != null)
@@ -564,8 +554,8 @@ namespace RaldaZo
 
                         else if (this.exportFormat == "Export as EMLX")
                         {
-                            string tempPath1 = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
-                            Directory.CreateDirectory(tempPath1);
+                            string exportFolder = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
+                            Directory.CreateDirectory(exportFolder);
                             try
                             {
                                 int i = 0;
@@ -601,19 +591,18 @@ namespace RaldaZo
                                             subject = subject.Replace(@"<", "");
                                             subject = subject.Replace(@">", "");
                                             subject = subject.Replace(@"|", "");
-                                            if (GetLength(tempPath1 + @"\" + subject + i.ToString()) > 250)
+                                            if (GetLength(exportFolder + @"\" + subject + i.ToString()) > 250)
                                             {
                                                 subject = subject.Substring(0, Math.Min(25, subject.Length));
                                             }
                                             // EMLX files carry the index suffix like the other
                                             // per-item formats.
-                                            string emlxfilename = tempPath1 + @"\" + subject + i.ToString() + ".emlx";
+                                            string emlxfilename = exportFolder + @"\" + subject + i.ToString() + ".emlx";
                                             message.Save(emlxfilename, SaveOptions.CreateSaveOptions(MailMessageSaveType.EmlxFormat));
                                         }
                                         if (lblStatus.InvokeRequired)
                                         {
-                                            Label m_sender = lblStatus;
-                                            m_sender.Invoke((MethodInvoker)delegate ()
+                                            lblStatus.Invoke((MethodInvoker)delegate ()
                                             {
                                                 progressBar.Value = i;
                                                 if (message.Subject != null)
@@ -638,8 +627,8 @@ namespace RaldaZo
 
                         else if (this.exportFormat == "Export as TextFile")
                         {
-                            string tempPath1 = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
-                            Directory.CreateDirectory(tempPath1);
+                            string exportFolder = desti_text + @"\" + CleanFolderName(this.SelectedFolder);
+                            Directory.CreateDirectory(exportFolder);
                             try
                             {
                                 int i = 0;
@@ -675,20 +664,19 @@ namespace RaldaZo
                                             subject = subject.Replace(@"<", "");
                                             subject = subject.Replace(@">", "");
                                             subject = subject.Replace(@"|", "");
-                                            if (GetLength(tempPath1 + "" + @"\" + subject + i.ToString()) > 250)
+                                            if (GetLength(exportFolder + "" + @"\" + subject + i.ToString()) > 250)
                                             {
                                                 subject = subject.Substring(0, Math.Min(25, subject.Length));
                                             }
-                                            string tempfilename = tempPath1 + @"\" + subject + i.ToString() + ".txt";
+                                            string txtFilePath = exportFolder + @"\" + subject + i.ToString() + ".txt";
                                             // The .txt file is produced with the library's default
                                             // HTML save options.
-                                            message.Save(tempfilename, SaveOptions.DefaultHtml);
+                                            message.Save(txtFilePath, SaveOptions.DefaultHtml);
 
                                         }
                                         if (lblStatus.InvokeRequired)
                                         {
-                                            Label m_sender = lblStatus;
-                                            m_sender.Invoke((MethodInvoker)delegate ()
+                                            lblStatus.Invoke((MethodInvoker)delegate ()
                                             {
                                                 progressBar.Value = i;
                                                 if (message.Subject != null)
@@ -718,8 +706,7 @@ namespace RaldaZo
                     // btnExport_Click refuses to start without it.
                     if (btnExport.InvokeRequired)
                     {
-                        Button m_sender = btnExport;
-                        m_sender.Invoke((MethodInvoker)delegate ()
+                        btnExport.Invoke((MethodInvoker)delegate ()
                         {
                             btnExport.Enabled = true;
                             progressBar.Value = 0;
@@ -1197,12 +1184,12 @@ namespace RaldaZo
                                 if (att != "")
                                 {
                                     attFileName = System.IO.Path.GetFileName(att);
-                                    MimeEntity mpart = mainPart.ChildEntities.Add();
-                                    mpart.ContentType = MediaType_enum.Application_octet_stream;
-                                    mpart.ContentDisposition = ContentDisposition_enum.Attachment;
-                                    mpart.ContentTransferEncoding = ContentTransferEncoding_enum.Base64;
-                                    mpart.ContentDisposition_FileName = attFileName;
-                                    mpart.DataFromFile(att);
+                                    MimeEntity attachmentEntity = mainPart.ChildEntities.Add();
+                                    attachmentEntity.ContentType = MediaType_enum.Application_octet_stream;
+                                    attachmentEntity.ContentDisposition = ContentDisposition_enum.Attachment;
+                                    attachmentEntity.ContentTransferEncoding = ContentTransferEncoding_enum.Base64;
+                                    attachmentEntity.ContentDisposition_FileName = attFileName;
+                                    attachmentEntity.DataFromFile(att);
                                 }
                             }
                         }
@@ -1211,27 +1198,27 @@ namespace RaldaZo
                     {
                         try
                         {
-                            MimeEntity entity = mainPart.ChildEntities.Add();
+                            MimeEntity bodyEntity = mainPart.ChildEntities.Add();
                             if (BodyMIMEtype == "text/plain")
                             {
-                                entity.ContentType = MediaType_enum.Text_plain;
-                                entity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
-                                entity.ContentDisposition = ContentDisposition_enum.Inline;
-                                entity.DataText = body;
+                                bodyEntity.ContentType = MediaType_enum.Text_plain;
+                                bodyEntity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+                                bodyEntity.ContentDisposition = ContentDisposition_enum.Inline;
+                                bodyEntity.DataText = body;
                             }
                             else if (BodyMIMEtype == "text/html")
                             {
-                                entity.ContentType = MediaType_enum.Text_html;
-                                entity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
-                                entity.ContentDisposition = ContentDisposition_enum.Inline;
-                                entity.DataText = body;
+                                bodyEntity.ContentType = MediaType_enum.Text_html;
+                                bodyEntity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+                                bodyEntity.ContentDisposition = ContentDisposition_enum.Inline;
+                                bodyEntity.DataText = body;
                             }
                             else if (BodyMIMEtype == "text/rtf")
                             {
-                                entity.ContentType = MediaType_enum.Text_rtf;
-                                entity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
-                                entity.ContentDisposition = ContentDisposition_enum.Inline;
-                                entity.DataText = body;
+                                bodyEntity.ContentType = MediaType_enum.Text_rtf;
+                                bodyEntity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+                                bodyEntity.ContentDisposition = ContentDisposition_enum.Inline;
+                                bodyEntity.DataText = body;
                             }
                         }
                         catch { }
@@ -1253,17 +1240,15 @@ namespace RaldaZo
             StreamReader streamReader;
             string returnStr = "";
             char charRead;
-            int counter = 0;
 
             streamReader = new StreamReader(path, System.Text.Encoding.UTF8, true);
             while (!streamReader.EndOfStream)
             {
                 charRead = (char)streamReader.Read();
-                if (Convert.ToInt32(charRead) != 0)
+                if (charRead != '\0')
                 {
                     returnStr = returnStr + charRead;
                 }
-                counter++;
             }
 
             streamReader.Close();
@@ -1422,7 +1407,6 @@ namespace RaldaZo
             {
                 return "";
             }
-            System.Type type = input.GetType();
             return ((object[])input)[0].ToString();
         }
         /// <summary>
@@ -1467,8 +1451,7 @@ namespace RaldaZo
         private void btnBrowse_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog folderdia = new FolderBrowserDialog();
-            DialogResult result = folderdia.ShowDialog();
-            if (result == DialogResult.OK)
+            if (folderdia.ShowDialog() == DialogResult.OK)
             {
                 desti_text = folderdia.SelectedPath;
                 string dt = DateTime.Now.ToString();
@@ -1494,9 +1477,7 @@ namespace RaldaZo
             if (File.Exists(destNamepath))
             {
                 {
-                    string duplicatename;
-                    DateTime MyDateTime = DateTime.Now;
-                    duplicatename = MyDateTime.ToString();
+                    string duplicatename = DateTime.Now.ToString();
                     duplicatename = duplicatename.Replace(@":", "");
                     duplicatename = duplicatename.Replace(@"\", "");
                     duplicatename = duplicatename.Replace(@"/", "");
@@ -1534,13 +1515,12 @@ namespace RaldaZo
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            DialogResult res = MessageBox.Show("Are you sure want to close this window ?", "Contoso PST / OST Converter for 2016", MessageBoxButtons.YesNo);
-            if (res == DialogResult.Yes)
+            if (MessageBox.Show("Are you sure want to close this window ?", "Contoso PST / OST Converter for 2016", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 cancelRequested = 1;
                 try
                 {
-                    // t is never assigned in this class, so this access throws and the catch
+                    // thread is never assigned in this class, so this access throws and the catch
                     // swallows it; closing does not stop the BackgroundWorker.
                     if (thread.ThreadState == ThreadState.Running && thread != null)
                     {
@@ -1571,52 +1551,48 @@ namespace RaldaZo
         /// </summary>
         private void rbAllItems_CheckedChanged(object sender, EventArgs e)
         {
-            List<int> intOptions = new List<int>();
-            int temps = 0;
-            foreach (MapiMessage ddsdf in tempMessageList)
+            List<int> indices = new List<int>();
+            int index = 0;
+            foreach (MapiMessage message in tempMessageList)
             {
-                intOptions.Add(temps);
-                temps++;
+                indices.Add(index);
+                index++;
             }
-            ExportItemIndex = intOptions;
+            ExportItemIndex = indices;
         }
 
         private void rbSelectedItems_CheckedChanged(object sender, EventArgs e)
         {
-            List<int> intOptions = new List<int>();
+            List<int> indices = new List<int>();
             // Selected indices are row positions in the list view, which match tempMessageList
             // positions only while the view is in the same order as the list.
-            System.Windows.Forms.ListView.SelectedIndexCollection indexes = this.objectListView1.SelectedIndices;
-            foreach (var item in indexes)
+            foreach (int index in this.objectListView1.SelectedIndices)
             {
-                var s = int.Parse(item.ToString());
-                intOptions.Add(s);
+                indices.Add(index);
             }
-            ExportItemIndex = intOptions;
+            ExportItemIndex = indices;
         }
         private void RightExportItems_Load(object sender, EventArgs e)
         {
-            List<int> intOptions = new List<int>();
-            int temps = 0;
-            foreach (MapiMessage ddsdf in tempMessageList)
+            List<int> indices = new List<int>();
+            int index = 0;
+            foreach (MapiMessage message in tempMessageList)
             {
-                intOptions.Add(temps);
-                temps++;
+                indices.Add(index);
+                index++;
             }
-            ExportItemIndex = intOptions;
+            ExportItemIndex = indices;
         }
 
         private void rbCheckedItems_CheckedChanged(object sender, EventArgs e)
         {
-            List<int> intOptions = new List<int>();
-            System.Collections.IList indexes = this.objectListView1.CheckedObjects;
+            List<int> indices = new List<int>();
             // Uses each checked row's no value as the position in tempMessageList.
-            foreach (clsMessageHeader item in indexes)
+            foreach (clsMessageHeader item in this.objectListView1.CheckedObjects)
             {
-                var s = int.Parse(item.no.ToString());
-                intOptions.Add(s);
+                indices.Add(item.no);
             }
-            ExportItemIndex = intOptions;
+            ExportItemIndex = indices;
         }
         #endregion
 
