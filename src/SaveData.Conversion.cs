@@ -17,7 +17,6 @@ namespace RaldaZo
         /// wrapped in an InvokeRequired check, so the same code also works when it is called
         /// directly on the UI thread.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void LoadData(object sender, System.ComponentModel.DoWorkEventArgs doWorkEventArgs)
         {
             // If the source file does not exist, nothing happens: the buttons stay as they are and

@@ -7,7 +7,6 @@ namespace RaldaZo
 {
     public partial class SaveData
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PopulateFolderTree(string folderType)
         {
             int imageIndex = 10;
@@ -165,10 +164,8 @@ namespace RaldaZo
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnCancel_Click(object sender, System.EventArgs e) { Close(); }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SaveData_Load(object sender, System.EventArgs e)
         {
             OutputFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(0);
@@ -177,34 +174,24 @@ namespace RaldaZo
             language.SelectedIndex = language.FindString(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(3436));
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbFormatDefault_CheckedChanged(object sender, System.EventArgs e) { OutputFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(0); lanGroup.Visible = true; }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbFormat1_CheckedChanged(object sender, System.EventArgs e) { OutputFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(732); lanGroup.Visible = false; }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbFormat2_CheckedChanged(object sender, System.EventArgs e) { OutputFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(912); lanGroup.Visible = false; }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbFormat3_CheckedChanged(object sender, System.EventArgs e) { OutputFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(618); lanGroup.Visible = false; }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbFormat4_CheckedChanged(object sender, System.EventArgs e) { OutputFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(946); lanGroup.Visible = false; }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbFormat5_CheckedChanged(object sender, System.EventArgs e) { OutputFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(854); lanGroup.Visible = false; }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnOptionChanged(object sender, System.EventArgs e) { }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbFormat6_CheckedChanged(object sender, System.EventArgs e) { OutputFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(628); lanGroup.Visible = false; }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbFormat7_CheckedChanged(object sender, System.EventArgs e) { OutputFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(638); lanGroup.Visible = false; }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmbSplitSize_TextChanged(object sender, System.EventArgs e)
         {
             try
@@ -222,19 +209,14 @@ namespace RaldaZo
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnControlClick(object sender, System.EventArgs e) { }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnControlEnter(object sender, System.EventArgs e) { }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbFormat8_CheckedChanged(object sender, System.EventArgs e) { OutputFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(618); lanGroup.Visible = false; }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rbFormat9_CheckedChanged(object sender, System.EventArgs e) { OutputFormat = ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(618); lanGroup.Visible = false; }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing) { if (disposing && (components != null)) { components.Dispose(); } base.Dispose(disposing); }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -11,7 +10,6 @@ namespace RaldaZo
 {
     public partial class SaveData : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetLength(string text)
         {
             int length = 0;
@@ -25,7 +23,6 @@ namespace RaldaZo
             return length;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string CleanText(string text)
         {
             text = text.Replace(ggR28nsJVAaC6qvGy2.s5FuYZGG2RKhYsesRd.Gard20JhnC(654), "");
@@ -44,7 +41,6 @@ namespace RaldaZo
         /// Returns false and logs to the console when creating or writing the file throws.
         /// FileMode.Create overwrites an existing file. The stream is not closed if Write throws.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool ByteArrayToFile(string _FileName, byte[] _ByteArray)
         {
             try
@@ -61,7 +57,6 @@ namespace RaldaZo
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string initFolder(string FolderPath)
         {
             // An empty path, or one with leading or doubled separators, yields empty segments
@@ -102,7 +97,6 @@ namespace RaldaZo
             return this.DestinationFolder.RetrieveFullPath();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreatePST(string Path, string PSTStoreName)
         {
             // Both branches assign the same value, so the PSTStoreName argument passed in is never
@@ -147,7 +141,6 @@ namespace RaldaZo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReleaseStore()
         {
             try
@@ -159,7 +152,6 @@ namespace RaldaZo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string AddFolder(string folderPath, string FolderType)
         {
             string[] segments = folderPath.Split(Path.DirectorySeparatorChar);
@@ -258,7 +250,6 @@ namespace RaldaZo
             return folderInfo.RetrieveFullPath();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string SaveMimeMessage(string filePath, string unusedValue, string body, string bodyType, string attachments, string from, string to, string cc, string bcc, string date, string subject)
         {
             string attachmentName = "";
@@ -521,7 +512,6 @@ namespace RaldaZo
             return filePath;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string ReadFileText(string path)
         {
             string text = "";
