@@ -457,8 +457,8 @@ namespace RaldaZo
                             string fileName = di.Name.Replace(@"\", "_").Replace(@"""", "_").Replace(@"*", "_").Replace(@" ", "_");
                             string htmlFilePath = exportFolder + @"\" + fileName + ".html";
                             // The writer is opened before the loop and closed after it; each item
-                            // is first saved as a temporary .eml beside it, read back, appended,
-                            // and then deleted.
+                            // is first saved as EML to a temporary file of its own, read back,
+                            // appended, and then deleted.
                             writer = new StreamWriter(htmlFilePath);
                             {
 
@@ -482,26 +482,7 @@ namespace RaldaZo
                                             && !message.MessageClass.ToLower().Contains("appointment")
                                             && !message.MessageClass.ToLower().Contains("stickynote"))
                                             {
-                                                string subject = message.Subject;
-                                                if (string.IsNullOrEmpty(subject))
-                                                {
-                                                    subject = "";
-                                                }
-                                                subject = subject.Replace(@"\", "");
-                                                subject = subject.Replace("/", "");
-                                                subject = subject.Replace(":", "");
-                                                subject = subject.Replace(@"\", "");
-                                                subject = subject.Replace(@"*", "");
-                                                subject = subject.Replace(@" ", "");
-                                                subject = subject.Replace(@"""", "");
-                                                subject = subject.Replace(@"<", "");
-                                                subject = subject.Replace(@">", "");
-                                                subject = subject.Replace(@"|", "");
-                                                if (GetLength(exportFolder + "" + @"\" + subject + i.ToString()) > 250)
-                                                {
-                                                    subject = subject.Substring(0, Math.Min(25, subject.Length));
-                                                }
-                                                string tempfilename = exportFolder + @"\" + subject + i.ToString() + ".eml";
+                                                string tempfilename = System.IO.Path.GetTempFileName();
                                                 message.Save(tempfilename, SaveOptions.DefaultEml);
                                                 try
                                                 {

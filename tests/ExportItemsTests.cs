@@ -173,6 +173,14 @@ namespace RaldaZo.Tests
         }
 
         [Fact]
+        public void HtmlLeavesTheEmlFilesExportedBeforeIt()
+        {
+            string destination = Export("rbEML");
+            Export("rbHTML", choose: dialog => TestSupport.Set(dialog, "desti_text", destination));
+            Assert.Equal(new[] { "HelloBob1.eml", "Inbox.html", "Lunch2.eml" }, Files(destination));
+        }
+
+        [Fact]
         public void EmlxStartsWithTheMessageLength()
         {
             string destination = Export("rbEMLX");
